@@ -1,0 +1,97 @@
+using UnityEngine;
+
+public class animate_gui : MonoBehaviour {
+    public float Speed;
+    public static bool effetOff = true;
+    // this array holds all the frames of the animation.
+    public Texture2D[] frames;
+
+    
+    // this is how many frames the animation plays
+    // per second.
+    public float framesPerSecond = 10.0f;
+    
+   
+    
+    
+    public void Start (){
+    float DivideX = 480/guiTexture.pixelInset.x;
+    float DivideY = 320/guiTexture.pixelInset.y;
+    float DivideWidth = 480/guiTexture.pixelInset.width;
+    float DivideHeight = 320/guiTexture.pixelInset.height;
+    guiTexture.pixelInset = new Rect(Screen.width / DivideX,Screen.height / DivideY,Screen.width / DivideWidth,Screen.height / DivideHeight);
+}
+    public void Update () {
+    
+    
+bool km = true;
+    
+// Looked up every frame; throws if "nitro_gui" is absent from the scene.
+nitro nitroeftoff = (nitro)GameObject.Find("nitro_gui").GetComponent("nitro");
+
+    // get the index of which frame to display. Calculated by
+    // taking elapsed time, multiply by framesPerSecond, and
+    // then wrap between 0 and frames.Length-1.
+    int index = (int)(Time.time * framesPerSecond);
+  
+    index = index % ( frames.Length );
+
+    // display the frame.
+    guiTexture.texture = frames[index];
+    
+float x;
+if (effetOff)
+{
+
+if(car_controller_gear.Speed > 140)
+{
+// Fade step grows each frame above 140 and is capped at 0.1.
+Speed += 0.0005f;
+if(Speed > 0.1f)
+{
+Speed = 0.1f;
+}
+x = guiTexture.color.a + Speed;
+guiTexture.color = new Color(guiTexture.color.r, guiTexture.color.g, guiTexture.color.b, x);
+// Overwrites the faded alpha, so above 140 the overlay always ends at exactly 0.1.
+x = 0.1f;
+guiTexture.color = new Color(guiTexture.color.r, guiTexture.color.g, guiTexture.color.b, x);
+}
+else
+{
+	// Below or at 140, the nitro effect coroutine is started on every frame while nitro_yes is
+	// true, so several can run at once.
+	if(nitro.nitro_yes == km)
+	StartCoroutine(nitroeftoff.effet());
+}
+
+// At exactly 140 neither branch resets alpha, so the previous value is kept.
+if(car_controller_gear.Speed < 140)
+{
+x = 0;
+guiTexture.color = new Color(guiTexture.color.r, guiTexture.color.g, guiTexture.color.b, x);
+x = 0;
+guiTexture.color = new Color(guiTexture.color.r, guiTexture.color.g, guiTexture.color.b, x);
+}
+// Keeps alpha within 0 to 0.1.
+if(guiTexture.color.a > 0.1f)
+{
+x = 0.1f;
+guiTexture.color = new Color(guiTexture.color.r, guiTexture.color.g, guiTexture.color.b, x);
+}
+if(guiTexture.color.a < 0)
+{
+x = 0;
+guiTexture.color = new Color(guiTexture.color.r, guiTexture.color.g, guiTexture.color.b, x);
+}
+}
+// With effetOff false the overlay is always hidden.
+if (!effetOff)
+{
+x = 0;
+guiTexture.color = new Color(guiTexture.color.r, guiTexture.color.g, guiTexture.color.b, x);
+x = 0;
+guiTexture.color = new Color(guiTexture.color.r, guiTexture.color.g, guiTexture.color.b, x);
+}
+}
+}

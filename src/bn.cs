@@ -1,0 +1,35 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+using UnityScript.Lang;
+
+[Serializable]
+public class bn : MonoBehaviour
+{
+    public bn()
+    {
+    }
+
+    public virtual void Start()
+    {
+        // The divisions are integer divisions. With a font size of 24 the divisor is 20, so a
+        // 960-wide screen gets size 48. A font size above 480 gives a divisor of 0.
+        int fontSize = 480 / ((MonoBehaviour) this).guiText.fontSize;
+        float num = 480f / ((MonoBehaviour) this).guiText.pixelOffset.x;
+        float num1 = 320f / ((MonoBehaviour) this).guiText.pixelOffset.y;
+        ((MonoBehaviour) this).guiText.pixelOffset = new Vector2((float) Screen.width / num, (float) Screen.height / num1);
+        ((MonoBehaviour) this).guiText.fontSize = Screen.width / fontSize;
+    }
+
+    public virtual void Update()
+    {
+    }
+
+    /// <summary>
+    /// Main is not a Unity callback, so nothing shown here calls this assignment.
+    /// </summary>
+    public virtual void Main()
+    {
+        ((MonoBehaviour) this).guiText.text = RuntimeServices.op_Addition(string.Empty, keyboard_iphone.Name);
+    }
+}

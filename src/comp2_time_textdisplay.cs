@@ -1,0 +1,27 @@
+using UnityEngine;
+using System;
+using Boo.Lang;
+using UnityScript.Lang;
+
+[Serializable]
+public class comp2_time_textdisplay : MonoBehaviour
+{
+    public virtual void Start()
+    {
+        // Integer division: a font size of 24 gives 480/24 = 20, so on an 800-pixel-wide screen
+        // the size becomes 800/20 = 40.
+        int fontscale = 480 / this.guiText.fontSize;
+        float hscale = 480 / this.guiText.pixelOffset.x;
+        float vscale = 320 / this.guiText.pixelOffset.y;
+        this.guiText.pixelOffset = new Vector2(Screen.width / hscale, Screen.height / vscale);
+        this.guiText.fontSize = Screen.width / fontscale;
+    }
+    public virtual void Update()
+    {
+        // Only the seconds mod 60 and the milliseconds are shown, so 75.5 s appears as 15.500.
+        this.guiText.text = String.Format("{0:00}.{1:000}", (object)computer2_timer1.seconds_comp2, (object)computer2_timer1.fraction_comp2);
+    }
+    public virtual void Main()
+    {
+    }
+}

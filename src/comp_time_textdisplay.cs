@@ -1,0 +1,27 @@
+using UnityEngine;
+using System;
+using Boo.Lang;
+using UnityScript.Lang;
+
+[Serializable]
+public class comp_time_textdisplay : MonoBehaviour
+{
+    public virtual void Start()
+    {
+        // Scales the 480x320 layout to the screen; a zero font size or zero offset would divide by
+        // zero.
+        int fontscale = 480 / this.guiText.fontSize;
+        float hscale = 480 / this.guiText.pixelOffset.x;
+        float vscale = 320 / this.guiText.pixelOffset.y;
+        this.guiText.pixelOffset = new Vector2(Screen.width / hscale, Screen.height / vscale);
+        this.guiText.fontSize = Screen.width / fontscale;
+    }
+    public virtual void Update()
+    {
+        // Minutes are dropped, so 61.25 s shows as 01.250.
+        this.guiText.text = String.Format("{0:00}.{1:000}", (object)computer_timer1.seconds_comp, (object)computer_timer1.fraction_comp);
+    }
+    public virtual void Main()
+    {
+    }
+}

@@ -1,0 +1,26 @@
+using UnityEngine;
+using System;
+using Boo.Lang;
+using UnityScript.Lang;
+
+[Serializable]
+public class computer1 : MonoBehaviour
+{
+    public virtual void Start()
+    {
+        // Rescales a layout made for 480x320 to the screen. For example, offset x 48 gives hscale
+        // 10, and a 960-pixel-wide screen gives 96.
+        int fontscale = 480 / this.guiText.fontSize;
+        float hscale = 480 / this.guiText.pixelOffset.x;
+        float vscale = 320 / this.guiText.pixelOffset.y;
+        this.guiText.pixelOffset = new Vector2(Screen.width / hscale, Screen.height / vscale);
+        this.guiText.fontSize = Screen.width / fontscale;
+    }
+    public virtual void Update()
+    {
+        this.guiText.text = "Computer 1 ..............";
+    }
+    public virtual void Main()
+    {
+    }
+}

@@ -1,0 +1,25 @@
+using UnityEngine;
+using System;
+using Boo.Lang;
+using UnityScript.Lang;
+
+[Serializable]
+public class computer2 : MonoBehaviour
+{
+    public virtual void Start()
+    {
+        // Same 480x320 rescale; a zero offset axis makes the scale infinite and that coordinate 0.
+        int fontscale = 480 / this.guiText.fontSize;
+        float hscale = 480 / this.guiText.pixelOffset.x;
+        float vscale = 320 / this.guiText.pixelOffset.y;
+        this.guiText.pixelOffset = new Vector2(Screen.width / hscale, Screen.height / vscale);
+        this.guiText.fontSize = Screen.width / fontscale;
+    }
+    public virtual void Update()
+    {
+        this.guiText.text = "Computer 2 ..............";
+    }
+    public virtual void Main()
+    {
+    }
+}

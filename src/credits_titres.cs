@@ -1,0 +1,32 @@
+using UnityEngine;
+
+[System.Serializable]
+public class credits_titres : MonoBehaviour
+{
+	public Font iPadFont;
+	public Font iPadFont2;
+	public Material iPadMat;
+	public Material iPadMat2;
+	private GUIText names;
+	private GUIText web1;
+	void Awake()
+	{
+		names = GameObject.Find("noms").guiText;
+		web1 = GameObject.Find("web").guiText;
+	}
+	void Start()
+	{
+		// Integer division: a font size of 0 throws, and the scale factor is truncated, so sizes
+		// are approximate.
+		int ratioY = 480/guiText.fontSize;  
+		float ratioX = 480/guiText.pixelOffset.x;  
+		float ratioY2 = 320/guiText.pixelOffset.y;  
+		guiText.pixelOffset = new Vector2 (Screen.width/ ratioX, Screen.height/ ratioY2);
+		guiText.fontSize = Screen.width/ratioY;  
+	}
+	void Update ()
+	{
+		guiText.text = "- Developper -\n\n\n- Music -\n\n\n- Support Team -";
+		names.text = "Sam Porter\n\n\nBeatMaker\n\n\nAlex Porter\nChris Porter\nJordan Reyes";
+	}
+}

@@ -1,0 +1,29 @@
+using UnityEngine;
+
+[System.Serializable]
+public class fourth_gear : MonoBehaviour
+{
+	void Start()
+	{
+		float ratioX = 480/guiTexture.pixelInset.x;  
+		float ratioY = 320/guiTexture.pixelInset.y;  
+		float ratioX2 = 480/guiTexture.pixelInset.width;  
+		float ratioY2 = 320/guiTexture.pixelInset.height;  
+		guiTexture.pixelInset = new Rect (Screen.width/ratioX, Screen.height/ratioY, Screen.width/ratioX2, Screen.height/ratioY2);
+	}
+	void Update ()
+	{
+		// Touches count only after the start, with the car departed and the game not paused.
+		if(chrismas_tree_script.start_android == true && car_controller_gear.depart == true && pausse.pauseG == false)
+		{
+			foreach (Touch i in Input.touches) 
+			{
+				if (i.phase == TouchPhase.Began && guiTexture.HitTest (i.position)) 
+				{
+					car_controller_gear.Gear = 4;
+					GameObject.Find("change_gear_sound").audio.Play();
+				}
+			}
+		}
+	}
+}

@@ -1,0 +1,23 @@
+using System;
+using UnityEngine;
+using UnityScript.Lang;
+
+[Serializable]
+public class garage : MonoBehaviour
+{
+    public garage()
+    {
+    }
+
+    /// <summary>
+    /// Opens scene 6 on release, not on press.
+    /// </summary>
+    public virtual void OnMouseUp()
+    {
+        Application.LoadLevel(6);
+    }
+
+    public virtual void Main()
+    {
+    }
+}

@@ -1,0 +1,18 @@
+using System;
+using UnityEngine;
+using UnityScript.Lang;
+
+/// <summary>
+/// This type holds no logic of its own.
+/// </summary>
+[Serializable]
+public class name_enter : MonoBehaviour
+{
+    public name_enter()
+    {
+    }
+
+    public virtual void Main()
+    {
+    }
+}

@@ -1,0 +1,39 @@
+using System;
+using UnityEngine;
+using UnityScript.Lang;
+
+/// <summary>
+/// Because of ExecuteInEditMode, the hover handlers also swap textures in the editor.
+/// </summary>
+[Serializable]
+[ExecuteInEditMode]
+public class next_arrow : MonoBehaviour
+{
+    public Texture2D defaultTexture;
+
+    public Texture2D hoverTexture;
+
+    public next_arrow()
+    {
+    }
+
+    public virtual void OnMouseEnter()
+    {
+        ((MonoBehaviour) this).guiTexture.texture = hoverTexture;
+    }
+
+    public virtual void OnMouseExit()
+    {
+        ((MonoBehaviour) this).guiTexture.texture = defaultTexture;
+    }
+
+    public virtual void OnMouseUp()
+    {
+        // Moves on to scene 4.
+        Application.LoadLevel(4);
+    }
+
+    public virtual void Main()
+    {
+    }
+}

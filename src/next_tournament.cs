@@ -1,0 +1,28 @@
+using System;
+using UnityEngine;
+using UnityScript.Lang;
+
+[Serializable]
+public class next_tournament : MonoBehaviour
+{
+    public next_tournament()
+    {
+    }
+
+    /// <summary>
+    /// Setting the time scale to 0 freezes the game while the yes/no prompt and the dimmed
+    /// background are shown, and the ready graphic is hidden.
+    /// </summary>
+    public virtual void OnMouseUp()
+    {
+        Time.timeScale = (float) 0;
+        ((Behaviour) GameObject.Find("yes").guiTexture).enabled = true;
+        ((Behaviour) GameObject.Find("no").guiTexture).enabled = true;
+        ((Behaviour) GameObject.Find("ready").guiTexture).enabled = false;
+        ((Behaviour) GameObject.Find("bckg_pause_opacity").guiTexture).enabled = true;
+    }
+
+    public virtual void Main()
+    {
+    }
+}

@@ -1,0 +1,42 @@
+using System;
+using UnityEngine;
+using UnityScript.Lang;
+
+[Serializable]
+public class no_pause : MonoBehaviour
+{
+    public no_pause()
+    {
+    }
+
+    public virtual void OnGUI()
+    {
+        // Taps are handled only while the quit confirmation is open.
+        if (pausse.quit == true)
+        {
+            int num1 = 0;
+            // Only touches in the Began phase on this button count, so a held finger does not fire
+            // again on later GUI passes.
+            Touch[] touches = Input.touches;
+            int length = ((Array) touches).Length;
+            while (num1 < length)
+            {
+                if (touches[num1].phase == TouchPhase.Began && ((GUIElement) ((MonoBehaviour) this).guiTexture).HitTest(touches[num1].position))
+                {
+                    ((Behaviour) GameObject.Find("quit").guiTexture).enabled = true;
+                    ((Behaviour) GameObject.Find("resume").guiTexture).enabled = true;
+                    ((Behaviour) GameObject.Find("quit_yes").guiTexture).enabled = false;
+                    ((Behaviour) GameObject.Find("quit_no").guiTexture).enabled = false;
+                    // Closes the quit prompt and returns to the pause menu.
+                    pausse.quit = false;
+                    pausse.pauseG = true;
+                }
+                num1++;
+            }
+        }
+    }
+
+    public virtual void Main()
+    {
+    }
+}

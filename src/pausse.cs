@@ -1,0 +1,67 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class pausse : MonoBehaviour
+{
+	[NonSerialized]
+	public static bool pauseG;
+
+	[NonSerialized]
+	public static bool quit;
+
+	private GUITexture stage;
+
+	private GUITexture quit2;
+
+	private GUITexture resume;
+
+	private GUITexture ready;
+
+	private GUITexture bckg;
+
+	public virtual void Awake()
+	{
+
+		stage = GameObject.Find("stage_bckg").guiTexture;
+		quit2 = GameObject.Find("quit").guiTexture;
+		resume = GameObject.Find("resume").guiTexture;
+		ready = GameObject.Find("ready").guiTexture;
+		bckg = GameObject.Find("bckg_pause_opacity").guiTexture;
+	}
+
+	public virtual void Start()
+	{
+		// Scales the inset authored for a 480x320 layout to the real screen; e.g. x=48 gives
+		// 480/48=10, so on 960 width x becomes 96. An x of zero divides to infinity.
+		float num = 480f / ((Component)this).guiTexture.pixelInset.x;
+		float num2 = 320f / ((Component)this).guiTexture.pixelInset.y;
+		float num3 = 480f / ((Component)this).guiTexture.pixelInset.width;
+		float num4 = 320f / ((Component)this).guiTexture.pixelInset.height;
+		((Component)this).guiTexture.pixelInset = new Rect((float)Screen.width / num, (float)Screen.height / num2, (float)Screen.width / num3, (float)Screen.height / num4);
+	}
+
+	public virtual void Pausse()
+	{
+		GameObject.Find("menu_sound").audio.Play();
+		((Behaviour)stage).enabled = true;
+		((Behaviour)quit2).enabled = true;
+		((Behaviour)resume).enabled = true;
+		((Behaviour)ready).enabled = false;
+		// Freezing timeScale halts physics and WaitForSeconds coroutines until resume restores 1.
+		Time.timeScale = 0f;
+		// Both departure flags are cleared here and set back to true only by resume.
+		car_controller_gear.departrotation = false;
+		car_controller_gear.depart = false;
+		((Behaviour)bckg).enabled = true;
+		// quit and resume act only while this flag is true, so it must be set whenever the menu
+		// opens.
+		pauseG = true;
+		GameObject.Find("Car").audio.Pause();
+	}
+
+	public virtual void OnMouseDown()
+	{
+		Pausse();
+	}
+}

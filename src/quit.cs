@@ -1,0 +1,72 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class quit : MonoBehaviour
+{
+	private GUITexture ha;
+
+	private GUITexture resume;
+
+	private GUITexture bckg;
+
+	public virtual void Awake()
+	{
+
+		ha = GameObject.Find("quit").guiTexture;
+		resume = GameObject.Find("resume").guiTexture;
+		bckg = GameObject.Find("stage_bckg").guiTexture;
+	}
+
+	public virtual void Start()
+	{
+		float num = 480f / ((Component)this).guiTexture.pixelInset.x;
+		float num2 = 320f / ((Component)this).guiTexture.pixelInset.y;
+		float num3 = 480f / ((Component)this).guiTexture.pixelInset.width;
+		float num4 = 320f / ((Component)this).guiTexture.pixelInset.height;
+		((Component)this).guiTexture.pixelInset = new Rect((float)Screen.width / num, (float)Screen.height / num2, (float)Screen.width / num3, (float)Screen.height / num4);
+	}
+
+	public virtual void Quit()
+	{
+		bool flag = true;
+		// Ignores clicks unless the pause menu is open, so quit does nothing mid-race.
+		if (pausse.pauseG == flag)
+		{
+			GameObject.Find("menu_sound").audio.Play();
+			((Behaviour)ha).enabled = false;
+			((Behaviour)resume).enabled = false;
+			((Behaviour)bckg).enabled = false;
+			pausse.pauseG = false;
+			// Each block of four race levels returns to its own selection scene; a levels value
+			// outside these sets loads nothing.
+			if (selectrace1_1.levels == 9 || selectrace1_1.levels == 10 || selectrace1_1.levels == 11 || selectrace1_1.levels == 12)
+			{
+				Application.LoadLevel(7);
+			}
+			if (selectrace1_1.levels == 13 || selectrace1_1.levels == 14 || selectrace1_1.levels == 15 || selectrace1_1.levels == 16)
+			{
+				Application.LoadLevel(22);
+			}
+			if (selectrace1_1.levels == 17 || selectrace1_1.levels == 18 || selectrace1_1.levels == 19 || selectrace1_1.levels == 20)
+			{
+				Application.LoadLevel(23);
+			}
+			if (selectrace1_1.levels == 29 || selectrace1_1.levels == 30 || selectrace1_1.levels == 31 || selectrace1_1.levels == 32)
+			{
+				Application.LoadLevel(27);
+			}
+			if (selectrace1_1.levels == 33 || selectrace1_1.levels == 34 || selectrace1_1.levels == 35 || selectrace1_1.levels == 36)
+			{
+				Application.LoadLevel(28);
+			}
+		}
+		// Runs even when not paused, so the indicator can start without any scene change.
+		Handheld.StartActivityIndicator();
+	}
+
+	public virtual void OnMouseDown()
+	{
+		Quit();
+	}
+}

@@ -1,0 +1,26 @@
+using UnityEngine;
+using System;
+using Boo.Lang;
+using UnityScript.Lang;
+
+[Serializable]
+public class reaction_time : MonoBehaviour
+{
+    public virtual void Start()
+    {
+        // Rescales from 480x320: size 16 gives 30, and 30 on a 480-wide screen stays 16.
+        int fontscale = 480 / this.guiText.fontSize;
+        float hscale = 480 / this.guiText.pixelOffset.x;
+        float vscale = 320 / this.guiText.pixelOffset.y;
+        this.guiText.pixelOffset = new Vector2(Screen.width / hscale, Screen.height / vscale);
+        this.guiText.fontSize = Screen.width / fontscale;
+    }
+    public virtual void Update()
+    {
+        // Seconds are not zero-padded, for example (0.253).
+        this.guiText.text = String.Format("({0}.{1:000})", (object)Timer2.seconds1, (object)Timer2.fraction1);
+    }
+    public virtual void Main()
+    {
+    }
+}

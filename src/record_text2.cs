@@ -1,0 +1,22 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class record_text2 : MonoBehaviour
+{
+	public virtual void Start()
+	{
+		// Repositions only; unlike record_text, the font size stays unscaled.
+		float num = 480f / ((Component)this).guiText.pixelOffset.x;
+		float num2 = 320f / ((Component)this).guiText.pixelOffset.y;
+		((Component)this).guiText.pixelOffset = new Vector2((float)Screen.width / num, (float)Screen.height / num2);
+	}
+
+	/// <summary>
+	/// Reads Timer3's record values rather than Timer1's.
+	/// </summary>
+	public virtual void Update()
+	{
+		((Component)this).guiText.text = string.Format("{0:00}.{1:000}", Timer3.seconds_record3, Timer3.fraction_record3);
+	}
+}

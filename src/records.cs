@@ -1,0 +1,39 @@
+using System;
+using UnityEngine;
+using UnityScript.Lang;
+
+[Serializable]
+[ExecuteInEditMode]
+public class records : MonoBehaviour
+{
+    public Texture2D defaultTexture;
+
+    public Texture2D hoverTexture;
+
+    public records()
+    {
+    }
+
+    /// <summary>
+    /// The hover texture is shown while the pointer is over the button.
+    /// </summary>
+    public virtual void OnMouseEnter()
+    {
+        ((MonoBehaviour) this).guiTexture.texture = hoverTexture;
+    }
+
+    public virtual void OnMouseExit()
+    {
+        ((MonoBehaviour) this).guiTexture.texture = defaultTexture;
+    }
+
+    public virtual void OnMouseUp()
+    {
+        // Opens the records screen, scene 14.
+        Application.LoadLevel(14);
+    }
+
+    public virtual void Main()
+    {
+    }
+}

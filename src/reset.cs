@@ -1,0 +1,36 @@
+using System;
+using UnityEngine;
+using UnityScript.Lang;
+
+[Serializable]
+[ExecuteInEditMode]
+public class reset : MonoBehaviour
+{
+    public Texture2D defaultTexture;
+
+    public Texture2D hoverTexture;
+
+    public reset()
+    {
+    }
+
+    public virtual void OnMouseEnter()
+    {
+        ((MonoBehaviour) this).guiTexture.texture = hoverTexture;
+    }
+
+    public virtual void OnMouseExit()
+    {
+        ((MonoBehaviour) this).guiTexture.texture = defaultTexture;
+    }
+
+    public virtual void OnMouseUp()
+    {
+        // Opens scene 13, the reset confirmation.
+        Application.LoadLevel(13);
+    }
+
+    public virtual void Main()
+    {
+    }
+}

@@ -1,0 +1,113 @@
+using System;
+using UnityEngine;
+using UnityScript.Lang;
+
+[Serializable]
+public class reset_yes : MonoBehaviour
+{
+    public reset_yes()
+    {
+    }
+
+    public virtual void Start()
+    {
+        float num = 480f / ((MonoBehaviour) this).guiTexture.pixelInset.x;
+        float num1 = 320f / ((MonoBehaviour) this).guiTexture.pixelInset.y;
+        float num2 = 480f / ((MonoBehaviour) this).guiTexture.pixelInset.width;
+        float num3 = 320f / ((MonoBehaviour) this).guiTexture.pixelInset.height;
+        ((MonoBehaviour) this).guiTexture.pixelInset = new Rect((float) Screen.width / num, (float) Screen.height / num1, (float) Screen.width / num2, (float) Screen.height / num3);
+    }
+
+    /// <summary>
+    /// Sets the static progress back to the starting values: no money, record time 20.0, top speed
+    /// 262 with 5 gears, no purchases, music and sound on, the default name, stage 9 and a bet of
+    /// 500. Only the statics are touched, and nothing here writes saved prefs.
+    /// </summary>
+    public virtual void Reset()
+    {
+        money.moneyT = 0;
+        Welcome_script.skippy = 0;
+        Timer1.seconds_record = 20;
+        Timer1.fraction_record = 0;
+        GetIn_cars.GetIn = 0;
+        car_controller_gear.max_speed = 262;
+        car_controller_gear.max_gear = 5;
+        resultat_temps.points1 = 0;
+        resultat_temps.points2 = 0;
+        resultat_temps.points3 = 0;
+        buy_G1.buyG = 0;
+        buy_G1.GGG = 0;
+        buy_N1.buyN = 0;
+        buy_N1.NNN = 0;
+        buy_QS.buyQ = 0;
+        buy_QS.QQQ = 0;
+        buy_UR1.buy = 0;
+        buy_UR1.Res = 0;
+        buy_UR1.UR1 = 0;
+        buy_US1.buyS = 0;
+        buy_US1.US1 = 0;
+        buy_US1.Speedo1 = 0;
+        buy_UT1.buyT = 0;
+        buy_UT1.UT1 = 0;
+        buy_UT1.Torque1 = 0;
+        change_cars1.ChangeCar = 0;
+        name_car.Acheter1 = 0;
+        name_car.Acheter2 = 0;
+        name_car.Acheter3 = 0;
+        name_car.Acheter4 = 0;
+        name_car.Acheter5 = 0;
+        name_car.Acheter6 = 0;
+        name_car.Acheter7 = 0;
+        cd.X = 0;
+        music_on.music_save = 1;
+        sound_on.sound_save = 1;
+        keyboard_iphone.Name = "Player 1";
+        keyboard_iphone.theName = "Player 1";
+        // The value 9 matches the default in selectrace1_1's static constructor.
+        selectrace1_1.levels = 9;
+        bet50.betMoney = 500;
+    }
+
+    /// <summary>
+    /// Same close-prompt steps as reset_no, then the full progress reset.
+    /// </summary>
+    public virtual void Disparait2()
+    {
+        if (clear_prefs.reset == 1)
+        {
+            ((Behaviour) GameObject.Find("yes").guiText).enabled = false;
+            ((Behaviour) GameObject.Find("no").guiText).enabled = false;
+            ((Behaviour) GameObject.Find("are_you_sure").guiText).enabled = false;
+            ((Behaviour) GameObject.Find("bckg_opacity").guiTexture).enabled = false;
+            ((Behaviour) GameObject.Find("diviser").guiTexture).enabled = true;
+            ((Behaviour) GameObject.Find("diviser2").guiTexture).enabled = true;
+            ((Behaviour) GameObject.Find("off_text_music").guiTexture).enabled = true;
+            ((Behaviour) GameObject.Find("on_text_music").guiTexture).enabled = true;
+            ((Behaviour) GameObject.Find("off_text_sound").guiTexture).enabled = true;
+            ((Behaviour) GameObject.Find("on_text_sound").guiTexture).enabled = true;
+            ((Behaviour) GameObject.Find("credits_text").guiTexture).enabled = true;
+            ((Behaviour) GameObject.Find("tutorial").guiTexture).enabled = true;
+            ((Behaviour) GameObject.Find("music").guiTexture).enabled = true;
+            ((Behaviour) GameObject.Find("sound").guiTexture).enabled = true;
+            ((Behaviour) GameObject.Find("Clear_prefs").guiTexture).enabled = true;
+            ((Behaviour) GameObject.Find("no_reset").guiTexture).enabled = false;
+            ((Behaviour) GameObject.Find("yes_reset").guiTexture).enabled = false;
+            // The flag is cleared before Reset runs. The reset runs only if the prompt was open.
+            clear_prefs.reset = 0;
+            this.Reset();
+        }
+    }
+
+    public virtual void OnMouseDown()
+    {
+        this.Disparait2();
+    }
+
+    public virtual void Update()
+    {
+    }
+
+    public virtual void Main()
+    {
+    }
+}

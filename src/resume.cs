@@ -1,0 +1,59 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class resume : MonoBehaviour
+{
+	private GUITexture quit;
+
+	private GUITexture hb;
+
+	private GUITexture bckg;
+
+	private GUITexture stage;
+
+	public virtual void Awake()
+	{
+		quit = GameObject.Find("quit").guiTexture;
+		hb = GameObject.Find("resume").guiTexture;
+		bckg = GameObject.Find("bckg_pause_opacity").guiTexture;
+		stage = GameObject.Find("stage_bckg").guiTexture;
+	}
+
+	public virtual void Start()
+	{
+		float num = 480f / ((Component)this).guiTexture.pixelInset.x;
+		float num2 = 320f / ((Component)this).guiTexture.pixelInset.y;
+		float num3 = 480f / ((Component)this).guiTexture.pixelInset.width;
+		float num4 = 320f / ((Component)this).guiTexture.pixelInset.height;
+		((Component)this).guiTexture.pixelInset = new Rect((float)Screen.width / num, (float)Screen.height / num2, (float)Screen.width / num3, (float)Screen.height / num4);
+	}
+	
+	public virtual void Resume()
+	{
+		bool flag = true;
+		// Acts only while paused, so a stray tap cannot unfreeze time.
+		if (pausse.pauseG == flag)
+		{
+			GameObject.Find("menu_sound").audio.Play();
+			// Must undo every change made in pausse.Pausse, including timeScale and both departure
+			// flags.
+			Time.timeScale = 1f;
+			car_controller_gear.departrotation = true;
+			car_controller_gear.depart = true;
+			((Behaviour)quit).enabled = false;
+			((Behaviour)hb).enabled = false;
+			((Behaviour)bckg).enabled = false;
+			((Behaviour)stage).enabled = false;
+			// Cleared so a second tap on quit or resume does nothing.
+			pausse.pauseG = false;
+			// Restarts the car sound paused by Pausse.
+			GameObject.Find("Car").audio.Play();
+		}
+	}
+
+	public virtual void OnMouseDown()
+	{
+		Resume();
+	}
+}

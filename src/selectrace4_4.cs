@@ -1,0 +1,103 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// Tap-to-select button for one track. Its static flag marks it as the chosen track; picking any
+/// other track clears it.
+/// </summary>
+[Serializable]
+public class selectrace4_4 : MonoBehaviour
+{
+    private GUITexture select;
+    [NonSerialized]
+    public static bool reset16;
+
+    public virtual void Awake()
+    {
+        // The highlight frame is looked up once by name and shared by every track button, so the
+        // object must exist when this runs.
+        select = GameObject.Find("selectstage1_1").guiTexture;
+    }
+
+    public virtual void Start()
+    {
+        // Layout is authored for a 480x320 screen. A stored height of 40 gives 320/40 = 8, so on a
+        // 640-high screen the height becomes 640/8 = 80. A zero inset value collapses that value
+        // to zero.
+        float num = (float) (480f / guiTexture.pixelInset.x);
+        float num2 = (float) (320f / guiTexture.pixelInset.y);
+        float num3 = (float) (480f / guiTexture.pixelInset.width);
+        float num4 = (float) (320f / guiTexture.pixelInset.height);
+        guiTexture.pixelInset = new Rect((float) (Screen.width / num), (float) (Screen.height / num2), (float) (Screen.width / num3), (float) (Screen.height / num4));
+    }
+
+    public virtual void Select4()
+    {
+        // Tapping the already selected track does nothing: no sound, no marker move.
+        if (!reset16)
+        {
+            // Track number 32 is written as hex, 0x20.
+            selectrace1_1.levels = 0x20;
+            selectrace1_1.start = 0;
+            selectrace4_1.reset13 = false;
+            selectrace4_2.reset14 = false;
+            selectrace4_3.reset15 = false;
+            // Exactly one of the twenty flags stays true, so the next tap on any other button
+            // passes its guard.
+            reset16 = true;
+            selectrace1_1.reset1 = false;
+            selectrace1_2.reset2 = false;
+            selectrace1_3.reset3 = false;
+            selectrace1_4.reset4 = false;
+            selectrace2_1.reset5 = false;
+            selectrace2_2.reset6 = false;
+            selectrace2_3.reset7 = false;
+            selectrace2_4.reset8 = false;
+            selectrace3_1.reset9 = false;
+            selectrace3_2.reset10 = false;
+            selectrace3_3.reset11 = false;
+            selectrace3_4.reset12 = false;
+            selectrace5_1.reset17 = false;
+            selectrace5_2.reset18 = false;
+            selectrace5_3.reset19 = false;
+            selectrace5_4.reset20 = false;
+            // With a gamepad in use, the track is still recorded but no sound plays and the
+            // markers stay put.
+            if (!MogaControls.IsMogaControls)
+            {
+                GameObject.Find("menu_sound").audio.Play();
+                // Rect is a struct, so each edit goes through a copy that is written back. Only
+                // the position moves and the marker keeps its own size.
+                float x = this.guiTexture.pixelInset.x;
+                Rect rect = this.select.pixelInset;
+                rect.x = x;
+                this.select.pixelInset = rect;
+                float y = this.guiTexture.pixelInset.y;
+                rect = this.select.pixelInset;
+                rect.y = y;
+                this.select.pixelInset = rect;
+                float num3 = this.guiTexture.pixelInset.x;
+                rect = GameObject.Find("start").guiTexture.pixelInset;
+                rect.x = num3;
+                GameObject.Find("start").guiTexture.pixelInset = rect;
+                float num4 = this.guiTexture.pixelInset.y;
+                rect = GameObject.Find("start").guiTexture.pixelInset;
+                rect.y = num4;
+                GameObject.Find("start").guiTexture.pixelInset = rect;
+            }
+        }
+    }
+
+    public virtual void OnMouseDown()
+    {
+        Select4();
+    }
+
+    public virtual void Update()
+    {
+    }
+
+    public virtual void Main()
+    {
+    }
+}

@@ -1,0 +1,36 @@
+using UnityEngine;
+
+public class sound_off : MonoBehaviour {
+	
+		void Start()
+	{
+		float inset_width = 480 / guiTexture.pixelInset.x;
+		float inset_height = 320 / guiTexture.pixelInset.y;
+
+		float position_x = 480 / guiTexture.pixelInset.width;
+		float position_y = 320 / guiTexture.pixelInset.height;
+		
+
+		guiTexture.pixelInset = new Rect (Screen.width / inset_width, Screen.height / inset_height, Screen.width / position_x, Screen.height/ position_y);  
+
+	}
+	/// <summary>
+	/// Has an effect only while clear_prefs.reset is 0; sound_on.Update turns sound_save into the
+	/// SoundOn flag.
+	/// </summary>
+	public void soundOff() {
+		// While the reset is not 0, the tap does nothing and no sound plays.
+		if (clear_prefs.reset == 0){
+			sound_on.sound_save = 0;
+			GameObject.Find("menu_sound").audio.Play();
+		}
+	}
+	
+	public void OnMouseDown () {
+	soundOff();
+	
+	}
+	
+	public void Update () {
+	}
+}

@@ -1,0 +1,73 @@
+using UnityEngine;
+
+public class sound_on : MonoBehaviour
+{
+	public static bool SoundOn = true;
+	public static int sound_save = 1;
+	
+	void Start()
+	{
+		float inset_width = 480 / guiTexture.pixelInset.x;
+		float inset_height = 320 / guiTexture.pixelInset.y;
+
+		float position_x = 480 / guiTexture.pixelInset.width;
+		float position_y = 320 / guiTexture.pixelInset.height;
+		
+
+		guiTexture.pixelInset = new Rect (Screen.width / inset_width, Screen.height / inset_height, Screen.width / position_x, Screen.height/ position_y);  
+
+	}
+	
+	/// <summary>
+	/// Sets the saved value to 1, and sound_on.Update reads it on the next frame. Nothing changes
+	/// while clear_prefs.reset is not 0.
+	/// </summary>
+	public void soundOn() {
+		if (clear_prefs.reset == 0) {
+			sound_save = 1;
+			GameObject.Find("menu_sound").audio.Play();
+		}
+	}
+
+	public void OnMouseDown () {
+		
+		soundOn();
+	}
+
+			
+			public void Update(){
+	
+
+			// Only the values 1 and 0 change SoundOn; any other value leaves it as it was.
+			if (sound_save == 1)
+				SoundOn = true;
+				
+			if (sound_save == 0)
+				SoundOn = false;
+					
+			// The active choice is drawn at alpha 0.5 and the inactive one dimmed to 0.2.
+			if(SoundOn == true) {
+				float za = 0.2f;
+				Color za1 = GameObject.Find("off_text_sound").guiTexture.color;
+				za1.a = za;
+				GameObject.Find("off_text_sound").guiTexture.color = za1;
+				float a = 0.5f;
+				Color a1 = GameObject.Find("on_text_sound").guiTexture.color;
+				a1.a = a;
+				GameObject.Find("on_text_sound").guiTexture.color = a1;
+			}
+					
+			if(SoundOn == false) {
+				float z = 0.5f;
+				Color z1 = GameObject.Find("off_text_sound").guiTexture.color;
+				z1.a = z;
+				GameObject.Find("off_text_sound").guiTexture.color = z1;
+				float s = 0.2f;
+				Color s1 = GameObject.Find("on_text_sound").guiTexture.color;
+				s1.a = s;
+				GameObject.Find("on_text_sound").guiTexture.color = s1;
+			
+			}
+			
+	}
+}

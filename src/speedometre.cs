@@ -1,0 +1,26 @@
+using UnityEngine;
+
+public class speedometre : MonoBehaviour
+{
+	
+	public void Start()
+	{
+		// Scales the font size and offset from a 480x320 layout. Integer division: a font size of
+		// 20 gives a = 24, so a 960-wide screen gets 40.
+		int a = 480 / guiText.fontSize;
+		float b = 480 / guiText.pixelOffset.x;
+		float c = 320 / guiText.pixelOffset.y;
+
+		guiText.pixelOffset = new Vector2 (Screen.width / b, Screen.height/ c);
+		guiText.fontSize = Screen.width / a;
+	}
+	
+	
+	public void Update () {
+	
+		 
+	
+	// Shown as a whole number, rounded to the nearest integer.
+	guiText.text = ""+Mathf.RoundToInt(car_controller_gear.Speed);
+	}
+}

@@ -1,0 +1,113 @@
+using UnityEngine;
+using System;
+using Boo.Lang;
+using UnityScript.Lang;
+
+[Serializable]
+public class touch_move : MonoBehaviour
+{
+    public bool compression2;
+    public virtual void FixedUpdate()
+    {
+        bool vrai = true;
+        // While the button is released (compression2 true), the speed falls each physics step.
+        // Higher gears lose less: 1, then 0.85, 0.7, 0.4, 0.25 and 0.1.
+        if (compression2 == vrai && car_controller_gear.Gear == 0)
+        {
+            // Speed1 in gear 0 is never clamped at zero, unlike Speed in the other gears.
+            float MAXIMUM_MAGNITUDE = car_controller_gear.Speed1 - 1;
+            car_controller_gear.Speed1 = MAXIMUM_MAGNITUDE;
+        }
+        if (compression2 == vrai && car_controller_gear.Gear == 1)
+        {
+            float MAXIMUM_MAGNITUDE1 = car_controller_gear.Speed - 1;
+            car_controller_gear.Speed = MAXIMUM_MAGNITUDE1;
+            if (!(car_controller_gear.Speed >= 0))
+            {
+                car_controller_gear.Speed = 0;
+            }
+        }
+        if (compression2 == vrai && car_controller_gear.Gear == 2)
+        {
+            float MAXIMUM_MAGNITUDE2 = car_controller_gear.Speed - .85f;
+            car_controller_gear.Speed = MAXIMUM_MAGNITUDE2;
+            if (!(car_controller_gear.Speed >= 0))
+            {
+                car_controller_gear.Speed = 0;
+            }
+        }
+        if (compression2 == vrai && car_controller_gear.Gear == 3)
+        {
+            float MAXIMUM_MAGNITUDE3 = car_controller_gear.Speed - .7f;
+            car_controller_gear.Speed = MAXIMUM_MAGNITUDE3;
+            if (!(car_controller_gear.Speed >= 0))
+            {
+                car_controller_gear.Speed = 0;
+            }
+        }
+        if (compression2 == vrai && car_controller_gear.Gear == 4)
+        {
+            float MAXIMUM_MAGNITUDE4 = car_controller_gear.Speed - .4f;
+            car_controller_gear.Speed = MAXIMUM_MAGNITUDE4;
+            if (!(car_controller_gear.Speed >= 0))
+            {
+                car_controller_gear.Speed = 0;
+            }
+        }
+        if (compression2 == vrai && car_controller_gear.Gear == 5)
+        {
+            float MAXIMUM_MAGNITUDE5 = car_controller_gear.Speed - .25f;
+            car_controller_gear.Speed = MAXIMUM_MAGNITUDE5;
+            if (!(car_controller_gear.Speed >= 0))
+            {
+                car_controller_gear.Speed = 0;
+            }
+        }
+        if (compression2 == vrai && car_controller_gear.Gear == 6)
+        {
+            float MAXIMUM_MAGNITUDE6 = car_controller_gear.Speed - .1f;
+            car_controller_gear.Speed = MAXIMUM_MAGNITUDE6;
+            if (!(car_controller_gear.Speed >= 0))
+            {
+                car_controller_gear.Speed = 0;
+            }
+        }
+        Touch[] touches = Input.touches;
+        for (int i = 0; i < touches.Length; i++)
+        {
+            Touch ua = touches[i];
+            // Only a stationary touch on the button speeds up, once per touch per step. Two
+            // fingers double the gain.
+            if (ua.phase == TouchPhase.Stationary && this.guiTexture.HitTest(ua.position))
+            {
+                compression2 = false;
+                if (car_controller_gear.Gear == 0)
+                {
+                    // In gear 0 the base gain is 0.7 plus the torque levels. For example, levels
+                    // 0.1 and 0.2 give 1.0 per step.
+                    float ub = car_controller_gear.Speed1 + (.7f + car_controller_gear.torquelvl + car_controller_gear.torquelvlCar);
+                    car_controller_gear.Speed1 = ub;
+                }
+                if (car_controller_gear.Gear > 0)
+                {
+                    float ub = car_controller_gear.Speed + (car_controller_gear.Torque + car_controller_gear.torquelvl + car_controller_gear.torquelvlCar);
+                    car_controller_gear.Speed = ub;
+                }
+            }
+        }
+        Touch[] touches1 = Input.touches;
+        for (int j = 0; j < touches1.Length; j++)
+        {
+            Touch ub = touches1[j];
+            // Lifting a finger on the button starts deceleration on the next step. A finger that
+            // slides off does not.
+            if (ub.phase == TouchPhase.Ended && this.guiTexture.HitTest(ub.position))
+            {
+                compression2 = true;
+            }
+        }
+    }
+    public virtual void Main()
+    {
+    }
+}

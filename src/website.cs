@@ -1,0 +1,40 @@
+using UnityEngine;
+
+[System.Serializable]
+public class website : MonoBehaviour {
+
+	/// <summary>
+	/// Scales the label's offset and font size from a 480x320 reference layout to the current
+	/// screen.
+	/// </summary>
+	public virtual void Start () 
+	{
+		// This is integer division: font 24 gives 20, and font 25 gives 19. A font size of 0
+		// throws.
+		var x1 = (480/guiText.fontSize);
+		
+		
+		var x = (480.000f/guiText.pixelOffset.x);
+		var y = (320.000f/guiText.pixelOffset.y);
+		
+		guiText.pixelOffset = new Vector2(Screen.width/x,Screen.height/y);
+		guiText.fontSize = Screen.width/x1;
+	}
+	
+	
+	public virtual void OnMouseDown () 
+	{
+		Application.OpenURL("http://studio.example");
+	}
+	
+	public virtual void Update () 
+	{
+		
+	}
+	
+	
+	
+	public virtual void Main () 
+	{
+	}
+}
