@@ -286,8 +286,8 @@ public class MoveToWayPoint : MonoBehaviour {
 
 	
 	/// <summary>
-	/// Main is not a Unity message, so plier1 changes only when something calls this. The scene
-	/// groups set base speed factors, each offset by difficulter1.
+	/// UnityScript's top-level code: the engine runs Main right after Awake. The scene groups set
+	/// base speed factors, each offset by difficulter1.
 	/// </summary>
 	public void Main (){
     if(Application.loadedLevel == 9 || Application.loadedLevel == 10 || Application.loadedLevel == 11 || Application.loadedLevel == 12){

@@ -26,8 +26,8 @@ public class animate_gui : MonoBehaviour {
     
 bool km = true;
     
-// Looked up every frame; throws if "nitro_gui" is absent from the scene.
-nitro nitroeftoff = (nitro)GameObject.Find("nitro_gui").GetComponent("nitro");
+// Looked up every frame: the nitro button script cd on "nitro_touch"; throws if it is absent.
+cd nitroeftoff = (cd)GameObject.Find("nitro_touch").GetComponent("cd");
 
     // get the index of which frame to display. Calculated by
     // taking elapsed time, multiply by framesPerSecond, and
@@ -61,7 +61,7 @@ else
 {
 	// Below or at 140, the nitro effect coroutine is started on every frame while nitro_yes is
 	// true, so several can run at once.
-	if(nitro.nitro_yes == km)
+	if(cd.nitro_yes == km)
 	StartCoroutine(nitroeftoff.effet());
 }
 

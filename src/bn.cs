@@ -26,7 +26,7 @@ public class bn : MonoBehaviour
     }
 
     /// <summary>
-    /// Main is not a Unity callback, so nothing shown here calls this assignment.
+    /// UnityScript's top-level code: the engine runs Main right after Awake, so the label shows the player's name.
     /// </summary>
     public virtual void Main()
     {

@@ -57,7 +57,7 @@ public class buy_N1 : MonoBehaviour
 		if (NNN == 1 && buyN == 0)
 		{
 			money.moneyT -= 3000;
-			cd.X = 3f;
+			cd.X = 3;
 			buyN = 1;
 		}
 		// Keeps the shop star in step with ownership every frame.
