@@ -18,6 +18,7 @@ namespace UnityEngine
 			public Stack<IEnumerator> stack = new Stack<IEnumerator>();
 			public Coroutine handle = new Coroutine();
 			public double wakeAt;
+			public int startedIn;
 			public Coroutine waitFor;
 		}
 
@@ -291,7 +292,7 @@ namespace UnityEngine
 
 		internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator body)
 		{
-			Routine r = new Routine { owner = owner };
+			Routine r = new Routine { owner = owner, startedIn = Time.frameCount };
 			r.stack.Push(body);
 			Advance(r);
 			if (!r.handle.done)
@@ -367,7 +368,7 @@ namespace UnityEngine
 			MouseMessages();
 			SendEnabled("Update");
 			foreach (Routine r in routines.ToArray())
-				if (routines.Contains(r) && (r.waitFor == null ? Time.now >= r.wakeAt : r.waitFor.done))
+				if (routines.Contains(r) && r.startedIn != Time.frameCount && (r.waitFor == null ? Time.now >= r.wakeAt : r.waitFor.done))
 				{
 					Advance(r);
 					if (r.handle.done)
