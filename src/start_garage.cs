@@ -17,7 +17,7 @@ public class start_garage : MonoBehaviour
 		// the current static values unchanged.
 		if (buy_QS.buyQ == 1)
 			animate_gui_shift.QS = true;
-		// Speed levels 4 and 5 share the same SpeedUpgrade of 0.0238 and differ only in Speedlvl1.
+		// Speed level n sets SpeedUpgrade to 0.023 plus 0.0002 times n and Speedlvl1 to 5 times n.
 		if (buy_US1.Speedo1 == 1)
 		{
 			car_controller_gear.SpeedUpgrade = 0.0232f;
@@ -40,7 +40,7 @@ public class start_garage : MonoBehaviour
 		}
 		if (buy_US1.Speedo1 == 5)
 		{
-			car_controller_gear.SpeedUpgrade = 0.0238f;
+			car_controller_gear.SpeedUpgrade = 0.024f;
 			car_controller_gear.Speedlvl1 = 25;
 		}
 		// Torque level n sets torquelvl to 0.05 times n and the displayed torque to 100 times n,
