@@ -40,7 +40,7 @@ public abstract class Host
 		object now = f.GetValue(null);
 		if (f.IsInitOnly)
 		{
-			if (now is IList) ((IList) now).Clear();
+			if (now is IList && !(now is Array)) ((IList) now).Clear();
 			if (now is IDictionary) ((IDictionary) now).Clear();
 			return;
 		}
