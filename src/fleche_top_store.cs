@@ -23,9 +23,9 @@ public class fleche_top_store : MonoBehaviour
     	// The arrow may push page to 0. GMS_store clamps it back to 1.
     	GMS_store.page--;
     	
-    	// The click sound plays only if the page stays at 2 or above before the clamp, so nothing
-    	// plays when already on page 1.
-    	if((GMS_store.page >= 2))
+    	// The click sound plays only when the page actually moves, not when pressing past the first
+    	// page.
+    	if((GMS_store.page >= 1))
     		GameObject.Find("menu_sound").audio.Play();
     }
     public void Update()
