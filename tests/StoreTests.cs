@@ -114,7 +114,7 @@ public class StoreTests : Host
 		Assert.Equal(new[] { 37, 6 }, Engine.LoadedScenes);
 	}
 
-	// Two fingers on an arrow at an end push the page past it in one frame: it comes back, and only the move that stays within the pages clicks.
+	// Two fingers on an arrow next to an end push the page past it in one frame; the move that stays within clicks, and the page comes back.
 	[Theory]
 	[InlineData(2, "fleche_top_store", 1)]
 	[InlineData(3, "fleche_garage", 4)]
@@ -136,26 +136,30 @@ public class StoreTests : Host
 		Assert.Equal(end == 1 ? "Remove ads" : "Unlock all game content", Text1());
 	}
 
-	[Fact]
-	public void TheStoreStartsBillingAndAReportedPurchaseGrantsTheOfferWithCongratulations()
+	[Theory]
+	[InlineData(true, "_lite")]
+	[InlineData(false, "")]
+	public void TheStoreStartsBillingAndAReportedPurchaseGrantsTheOfferWithCongratulations(bool lite, string code)
 	{
 		Scenes();
+		start_game.IsStreetDragLite = lite;
 		Engine.Start(6);
 		Tap("inapp_store");
 		Assert.Equal(37, Application.loadedLevel);
-		Assert.Equal(new[] { "init", "queryInventory remove_ad,20mile_lite,50mile_lite,police,pimp,dragster,pack1,pack2,pack3,allgame", "consumeProducts 20mile_lite,50mile_lite" }, GoogleIAB.requests);
+		Assert.Equal(new[] { "init", "queryInventory remove_ad,20mile" + code + ",50mile" + code + ",police,pimp,dragster,pack1,pack2,pack3,allgame", "consumeProducts 20mile" + code + ",50mile" + code }, GoogleIAB.requests);
 
 		Tap("buy_2_1", 3f);
-		Assert.Equal("purchaseProduct 20mile_lite", GoogleIAB.requests.Last());
+		Assert.Equal("purchaseProduct 20mile" + code, GoogleIAB.requests.Last());
 		Assert.True(Shown("Loading"));
 		Assert.True(Shown("bckg_opacity"));
 		Assert.Equal(0, money.moneyT);
 		Assert.Equal(0, GMS_store.bought20k);
 
-		GoogleIABManager.RaisePurchaseSucceeded("20mile_lite");
+		GoogleIABManager.RaisePurchaseSucceeded("20mile" + code);
 		Assert.Equal(20000, money.moneyT);
+		Assert.Equal(1, GMS_store.bought20k);
 		Assert.False(Shown("Loading"));
-		Assert.Equal("consumeProduct 20mile_lite", GoogleIAB.requests.Last());
+		Assert.Equal("consumeProduct 20mile" + code, GoogleIAB.requests.Last());
 		Engine.Run(1.9f);
 		Assert.True(Shown("CongratulationsOnYourPurchase"));
 		Engine.Run(0.2f);
@@ -166,7 +170,6 @@ public class StoreTests : Host
 	// One report grants its own offer once, whichever of the ten listens.
 	[Theory]
 	[InlineData(37, "buy_1_1", true, "remove_ad", "boughtbaniere", 0, 1)]
-	[InlineData(37, "buy_2_1", false, "20mile", "bought20k", 20000, 1)]
 	[InlineData(37, "buy_3_1", true, "50mile_lite", "bought50k", 50000, 1)]
 	[InlineData(37, "buy_3_1", false, "50mile", "bought50k", 50000, 1)]
 	[InlineData(25, "buy_police", true, "police", "boughtpolice", 0, 1)]
