@@ -82,9 +82,8 @@ public class game_saves : MonoBehaviour {
 		cd.X = PlayerPrefs.GetInt("nitro");
 		music_on.music_save = PlayerPrefs.GetInt("music");
 		sound_on.sound_save = PlayerPrefs.GetInt("sound");
-		// Both name fields read the same "playername" key.
 		keyboard_iphone.Name = PlayerPrefs.GetString("playername"); 
-		keyboard_iphone.theName = PlayerPrefs.GetString("playername");
+		keyboard_iphone.theName = PlayerPrefs.GetString("playername1");
 		GMS_store.boughtbaniere = PlayerPrefs.GetInt("boughtbaniere");
 		GMS_store.bought20k = PlayerPrefs.GetInt("bought20k");
 		GMS_store.bought50k = PlayerPrefs.GetInt("bought50k");

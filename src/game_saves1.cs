@@ -158,7 +158,6 @@ public class game_saves1 : MonoBehaviour {
 		PlayerPrefs.SetInt("music", music_on.music_save);
 		PlayerPrefs.SetInt("sound", sound_on.sound_save);
 		PlayerPrefs.SetString("playername", keyboard_iphone.Name);
-		// This writes "playername1", while Loading reads "playername" for theName.
 		PlayerPrefs.SetString("playername1", keyboard_iphone.theName);
 		PlayerPrefs.SetInt("boughtbaniere", GMS_store.boughtbaniere);
 		PlayerPrefs.SetInt("bought20k", GMS_store.bought20k);

@@ -27,7 +27,7 @@ public class reset_yes : MonoBehaviour
     {
         money.moneyT = 0;
         Welcome_script.skippy = 0;
-        Timer1.seconds_record = 20;
+        Timer1.recordTime = 20;
         Timer1.fraction_record = 0;
         GetIn_cars.GetIn = 0;
         car_controller_gear.max_speed = 262;
