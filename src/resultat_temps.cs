@@ -59,10 +59,6 @@ public class resultat_temps : MonoBehaviour
         resultat_temps.record = Timer1.recordTime * 1000;
         resultat_temps.chartAd++;
         Debug.Log("ChartAd = " + resultat_temps.chartAd);
-        // highscore is wins minus losses and total counts every race, for example 10 wins, 3
-        // middle places and 4 losses give highscore 6 and total 17.
-        resultat_temps.highscore = resultat_temps.points1 - resultat_temps.points3;
-        resultat_temps.total = resultat_temps.points1 + resultat_temps.points2 + resultat_temps.points3;
         GameObject.Find("player1").guiText.text = "" + keyboard_iphone.Name;
         int fontscale = 480 / this.guiText.fontSize;
         float hscale = 480 / this.guiText.pixelOffset.x;
@@ -143,6 +139,10 @@ public class resultat_temps : MonoBehaviour
             money.moneyT += -1 * bet50.betMoney;
             resultat_temps.points3++;
         }
+        // highscore is wins minus losses and total counts every race, for example 10 wins, 3
+        // middle places and 4 losses give highscore 6 and total 17.
+        resultat_temps.highscore = resultat_temps.points1 - resultat_temps.points3;
+        resultat_temps.total = resultat_temps.points1 + resultat_temps.points2 + resultat_temps.points3;
         // All three leaderboards are submitted on every visit to the result screen.
         PlayGameServices.submitScore("LEADERBOARD_ID_1", (long)resultat_temps.record);
         PlayGameServices.submitScore("LEADERBOARD_ID_2", (long)resultat_temps.total);
