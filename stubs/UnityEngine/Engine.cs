@@ -181,7 +181,7 @@ namespace UnityEngine
 		static void DestroyNow(Object obj)
 		{
 			GameObject o = obj as GameObject;
-			if (o == null)
+			if ((object) o == null)
 			{
 				Component c = (Component) obj;
 				Gone(c);
@@ -445,7 +445,7 @@ namespace UnityEngine
 			int level = Application.pendingLevel;
 			Application.pendingLevel = -1;
 			foreach (GameObject o in Objects.ToArray())
-				if (!KeptRoot(o))
+				if (!o.destroyed && !KeptRoot(o))
 					DestroyNow(o);
 			Make(level);
 			SendAll("OnLevelWasLoaded", level);

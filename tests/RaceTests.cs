@@ -1,0 +1,195 @@
+using System;
+using UnityEngine;
+using Xunit;
+
+/// <summary>The race (scenes 9-20, 29-36): lights, driving, nitro, opponents, finish and pause.</summary>
+public class RaceTests : Host
+{
+	static GameObject Off(string name, params Type[] scripts)
+	{
+		GameObject o = Texture(name, scripts);
+		o.guiTexture.enabled = false;
+		return o;
+	}
+
+	static GameObject At(GameObject o, float x, float z)
+	{
+		o.transform.position = new Vector3(x, 0.24f, z);
+		return o;
+	}
+
+	static GameObject Box(string name, float x, float z, bool trigger, params Type[] scripts)
+	{
+		GameObject o = At(Object(name, scripts), x, z);
+		Add<Collider>(o).isTrigger = trigger;
+		return o;
+	}
+
+	// The race scene's objects, made again on each load of the level.
+	static void RaceScene(int level)
+	{
+		selectrace1_1.levels = level;
+		Engine.Scenes[level] = () =>
+		{
+			GameObject car = Box("Car", -3.3f, -681f, false);
+			car.tag = "player1";
+			Add<AudioSource>(car);
+			Add<Camera>(Object("Camera_start_up"));
+			GameObject main = Object("Main Camera", typeof(Camera), typeof(SmoothFollow));
+			main.camera.enabled = false;
+			main.GetComponent<SmoothFollow>().target = car.transform;
+			Add<Camera>(Object("Camera_finish")).enabled = false;
+			GameObject cam = Sound("cam");
+			Add<Animation>(cam);
+			foreach (string s in new[] { "beep_sound", "beep_sound2", "crash_sound", "change_gear_sound", "menu_sound" })
+				Sound(s);
+			Find("beep_sound").audio.clipLength = Find("beep_sound2").audio.clipLength = 0.1f;
+			foreach (string s in new[] { "go", "greenlight", "christmastree", "depart_indicateur1", "ready", "amberlights1", "amberlights2", "amberlights3", "false_start", "finish_gui", "Disqualifier", "stage_bckg", "quit", "resume", "bckg_pause_opacity", "change_gear_bckg", "change_gear2", "cur_gear2", "user_interface6" })
+				Off(s);
+			Find("quit").AddComponent<quit>();
+			Find("resume").AddComponent<resume>();
+			Texture("tree", typeof(chrismas_tree_script));
+			Text("GUI Timer", typeof(Timer1));
+			Text("reaction_timer", typeof(Timer2)).guiText.enabled = false;
+			Text("reaction_text", typeof(reaction_time));
+			Object("reaction", typeof(collision_reaction), typeof(reaction_destroy));
+			Object("Time_comp1", typeof(computer_timer1));
+			Object("Time_comp2", typeof(computer2_timer1));
+			Text("comp1_name", typeof(computer1));
+			Text("comp2_name", typeof(computer2));
+			Text("comp1_time", typeof(comp_time_textdisplay));
+			Text("comp2_time", typeof(comp2_time_textdisplay));
+			foreach (string s in new[] { "vert_test", "jaune_test", "rouge_test", "user_interface", "cur_gear" })
+				Texture(s);
+			foreach (string s in new[] { "Gear_text", "neutre_text", "nitro_count" })
+				Text(s);
+			Text("speedometre", typeof(speedometre));
+			foreach (string s in new[] { "text_see_ya", "damn", "fumee_pneu", "fumee_pneu1", "fumee_pneu_gauche", "fumee_pneu_gauche1" })
+				Add<Renderer>(Object(s)).enabled = false;
+			foreach (string s in new[] { "mustang", "camaro70", "barracuda", "nissan", "camaro2k8", "alfa_romeo", "cadillac", "grand_am", "police_car", "cadillac_pimp", "Dragster" })
+				Object(s).transform.parent = car.transform;
+			Texture("pause_touch", typeof(pausse));
+			GameObject move = Texture("move_touch", typeof(car_controller_gear));
+			move.GetComponent<car_controller_gear>().from1 = Object("from").transform;
+			move.GetComponent<car_controller_gear>().to = Object("to").transform;
+			Texture("1", typeof(first_gear));
+			Texture("2", typeof(second_gear));
+			Texture("3", typeof(third_gear));
+			Texture("4", typeof(fourth_gear));
+			Texture("5", typeof(fifth_gear));
+			Texture("6", typeof(sixth_gear));
+			Find("cur_gear").AddComponent<cur_gear>();
+			Texture("nitro_gui");
+			Texture("effet_de_vitesse", typeof(animate_gui)).GetComponent<animate_gui>().frames = new[] { new Texture2D() };
+			Texture("nitro_touch", typeof(cd));
+			Texture("shift_hint", typeof(animate_gui_shift)).GetComponent<animate_gui_shift>().frames = new[] { new Texture2D() };
+			GameObject smoke = Object("smoke", typeof(animate_fumee_pneu), typeof(Renderer));
+			smoke.GetComponent<animate_fumee_pneu>().frames = new[] { new Texture2D(), new Texture2D() };
+			Object("wheel", typeof(dc));
+			Object("wheel_comp1", typeof(Wheel_turn_computer1));
+			Object("wheel_comp2", typeof(Wheel_turn_computer2));
+			Opponent("computer", "player2", -9f, "waypoint_wp1", "waypoint_finish", typeof(MoveToWayPoint));
+			Opponent("computer2", "player3", 2.5f, "waypoint_wp2", "waypoint2_finish", typeof(computer2_2));
+			Add<Renderer>(Object("see_ya_punk_comp2"));
+			Box("finish_comp1", -9f, 1440f, true, typeof(computer_timer1_exit));
+			Box("finish_comp2", 2.5f, 1440f, true, typeof(computer2_timer1_exit));
+			Object("finish", typeof(collision_timer));
+			Object("back", typeof(SamsungBackKey2));
+		};
+	}
+
+	static void Opponent(string name, string tag, float x, string wp, string finish, Type script)
+	{
+		GameObject o = Box(name, x, -681f, false);
+		o.tag = tag;
+		MonoBehaviour m = (MonoBehaviour) o.AddComponent(script);
+		m.enabled = false;
+		Transform[] points = { At(Object(wp), x, 0f).transform, At(Object(finish), x, 2000f).transform };
+		script.GetField("WayPoint").SetValue(m, points);
+		script.GetField("Y").SetValue(m, 0.24f);
+	}
+
+	static void Race(int level = 9)
+	{
+		RaceScene(level);
+		Engine.Start(level);
+	}
+
+	// The race up to the green light and the launch (5.4 s).
+	static void Green(int level = 9)
+	{
+		Race(level);
+		Engine.Run(5.4f);
+	}
+
+	// Throttle held from first gear, shifting up near each gear's top, until done or the time is up.
+	static int DriveUntil(Func<bool> done, float seconds = 30f)
+	{
+		Tap("1");
+		int finger = Engine.Hold(Find("move_touch"));
+		for (float t = 0; t < seconds && !done(); t += 0.02f)
+			if (car_controller_gear.Speed >= car_controller_gear.max_speed_gear - 3 && car_controller_gear.Gear < 5)
+				Tap((car_controller_gear.Gear + 1).ToString());
+			else
+				Engine.Frame();
+		return finger;
+	}
+
+	static float Z(string name) { return Find(name).transform.position.z; }
+
+	static bool Shown(string name) { return Find(name).guiTexture.enabled; }
+
+	[Fact]
+	public void LightsCountDownTheGreenStartsTheClocksAndOpponentsAndTheLineStopsTheReactionTimer()
+	{
+		Race();
+		Engine.Run(0.76f);
+		Assert.True(Shown("ready"));
+		Engine.Run(1.4f);
+		Assert.True(Shown("christmastree") && !Shown("ready"));
+		Engine.Run(1.44f);
+		Assert.True(Shown("amberlights1") && Find("beep_sound").audio.isPlaying);
+		Engine.Run(1f);
+		Assert.True(Shown("amberlights3") && !Shown("amberlights1"));
+		Assert.False(Timer1.go || computer_timer1.go_comp || Engine.Script<MoveToWayPoint>("computer").enabled);
+		Engine.Run(0.5f);
+		Assert.True(Shown("greenlight") && Find("beep_sound2").audio.isPlaying);
+		Assert.True(Timer1.go && computer_timer1.go_comp && computer2_timer1.go_comp2);
+		Assert.True(Engine.Script<MoveToWayPoint>("computer").enabled && Engine.Script<computer2_2>("computer2").enabled);
+		Assert.InRange(MoveToWayPoint.Speed_player2, 5f, 9f);
+		Assert.InRange(computer2_2.Speed_player3, 5f, 9f);
+		Assert.False(Timer2.go1 || car_controller_gear.departrotation);
+		Assert.True(Find("reaction_timer").guiText.enabled);
+
+		Engine.Run(0.3f);
+		Assert.True(Timer2.go1 && car_controller_gear.departrotation && !Shown("christmastree"));
+		DriveUntil(() => Z("Car") > -680.9f);
+		Engine.Run(0.1f);
+		Assert.False(Timer2.go1);
+		Assert.InRange(Timer2.playTime1, 0.1f, 0.5f);
+		string shown = string.Format("({0}.{1:000})", Timer2.seconds1, Timer2.fraction1);
+		Assert.Equal(shown, Find("reaction_timer").guiText.text);
+		Assert.Equal(shown, Find("reaction_text").guiText.text);
+		Engine.Run(2.1f);
+		Assert.False(Find("reaction_timer").guiText.enabled);
+		Assert.Equal(shown, Find("reaction_text").guiText.text);
+		Assert.Empty(Engine.Errors);
+	}
+
+	[Theory]
+	[InlineData(3.5f, true)]
+	[InlineData(5.4f, false)]
+	public void MovingPastTheLineBeforeTheGreenIsAFalseStartThatRestartsTheRace(float shiftAt, bool falseStart)
+	{
+		Race();
+		Engine.Run(shiftAt);
+		DriveUntil(() => false, 1f);
+		Assert.Equal(falseStart, Shown("false_start"));
+		Assert.Equal(falseStart, chrismas_tree_script.falseStart);
+		Assert.Equal(falseStart, collision_reaction.stop);
+		Engine.Run(1f);
+		Assert.Equal(falseStart ? new[] { 9, 9 } : new[] { 9 }, Engine.LoadedScenes);
+		if (falseStart)
+			Assert.True(Z("Car") == -681f && !Shown("false_start") && !chrismas_tree_script.falseStart);
+	}
+}
