@@ -25,6 +25,8 @@ public class RaceTests : Host
 		return o;
 	}
 
+	static readonly string[] Cars = { "mustang", "camaro70", "barracuda", "nissan", "camaro2k8", "alfa_romeo", "cadillac", "grand_am", "police_car", "cadillac_pimp", "Dragster" };
+
 	// The race scene's objects, made again on each load of the level.
 	static void RaceScene(int level)
 	{
@@ -66,7 +68,7 @@ public class RaceTests : Host
 			Text("speedometre", typeof(speedometre));
 			foreach (string s in new[] { "text_see_ya", "damn", "fumee_pneu", "fumee_pneu1", "fumee_pneu_gauche", "fumee_pneu_gauche1" })
 				Add<Renderer>(Object(s)).enabled = false;
-			foreach (string s in new[] { "mustang", "camaro70", "barracuda", "nissan", "camaro2k8", "alfa_romeo", "cadillac", "grand_am", "police_car", "cadillac_pimp", "Dragster" })
+			foreach (string s in Cars)
 				Object(s).transform.parent = car.transform;
 			Texture("pause_touch", typeof(pausse));
 			GameObject move = Texture("move_touch", typeof(car_controller_gear));
@@ -191,5 +193,133 @@ public class RaceTests : Host
 		Assert.Equal(falseStart ? new[] { 9, 9 } : new[] { 9 }, Engine.LoadedScenes);
 		if (falseStart)
 			Assert.True(Z("Car") == -681f && !Shown("false_start") && !chrismas_tree_script.falseStart);
+	}
+
+	[Fact]
+	public void TheThrottleRevsInNeutralDrivesInGearAndCoastsOnRelease()
+	{
+		Green();
+		int finger = Engine.Hold(Find("move_touch"));
+		Engine.Run(0.5f);
+		Assert.InRange(car_controller_gear.Speed1, 10f, 15f);
+		Assert.Equal(-681f, Z("Car"));
+		Assert.Equal("N", Find("Gear_text").guiText.text);
+		Assert.Equal(car_controller_gear.Speed1 / 31f * 90f, Find("vert_test").guiTexture.pixelInset.width, 2);
+
+		Tap("1");
+		Engine.Run(1.5f);
+		float speed = car_controller_gear.Speed;
+		Assert.InRange(speed, 30f, 55f);
+		Assert.True(Z("Car") > -670f);
+		Assert.Equal("1", Find("Gear_text").guiText.text);
+		Assert.Equal(Mathf.RoundToInt(speed).ToString(), Find("speedometre").guiText.text);
+		Assert.Equal(1 + speed / 62f * 2, Find("Car").audio.pitch, 3);
+		Assert.Equal(90f, Find("vert_test").guiTexture.pixelInset.width);
+		Assert.Equal(Find("1").guiTexture.pixelInset, Find("cur_gear").guiTexture.pixelInset);
+		Assert.Equal(Z("Car") - 10f, Z("Main Camera"), 3);
+
+		Engine.Release(finger);
+		Engine.Run(0.22f);
+		Assert.InRange(speed - car_controller_gear.Speed, 9f, 11f);
+		Assert.Empty(Engine.Errors);
+	}
+
+	[Theory]
+	[InlineData(1, 62f)]
+	[InlineData(2, 122f)]
+	[InlineData(3, 172f)]
+	[InlineData(4, 222f)]
+	[InlineData(5, 262f)]
+	[InlineData(6, 282f)]
+	public void EachGearHoldsTheSpeedAtItsTop(int gear, float top)
+	{
+		buy_G1.buyG = 1;
+		car_controller_gear.max_gear = 6;
+		Green();
+		Tap(gear.ToString());
+		car_controller_gear.Speed = top - 4;
+		Engine.Hold(Find("move_touch"));
+		Engine.Run(2f);
+		Assert.Equal(gear, car_controller_gear.Gear);
+		Assert.InRange(car_controller_gear.Speed, top - 2, top + 0.5f);
+		Assert.InRange(Find("rouge_test").guiTexture.pixelInset.width, 1f, 12.7f);
+	}
+
+	[Theory]
+	[InlineData("2", 1.5f, false, 0, 0)]
+	[InlineData("2", 2.5f, false, 0, 2)]
+	[InlineData("3", 5.4f, true, 0, 0)]
+	[InlineData("3", 5.4f, false, 0, 3)]
+	[InlineData("6", 5.4f, false, 0, 0)]
+	[InlineData("6", 5.4f, false, 1, 6)]
+	public void GearButtonsActOnlyOnceTheTreeIsUpWhenNotPausedAndSixthOnlyOnceBought(string button, float at, bool paused, int bought, int gear)
+	{
+		buy_G1.buyG = bought;
+		car_controller_gear.max_gear = 5 + bought;
+		Race();
+		Engine.Run(at);
+		if (paused)
+			Tap("pause_touch");
+		Tap(button);
+		Assert.Equal(gear, car_controller_gear.Gear);
+		Assert.Equal(gear > 0, Find("change_gear_sound").audio.isPlaying);
+	}
+
+	[Theory]
+	[InlineData(0, "mustang", 10f)]
+	[InlineData(10, "Dragster", 16f)]
+	public void TheChosenCarIsKeptAndTheCameraFollowsAtItsDistance(int car, string kept, float distance)
+	{
+		GetIn_cars.GetIn = car;
+		Race();
+		Engine.Run(0.1f);
+		Assert.Equal(new[] { kept }, Array.FindAll(Cars, c => Find(c) != null));
+		Assert.Equal(distance, SmoothFollow.distance);
+		Assert.Equal(-681f - distance, Z("Main Camera"), 3);
+		Assert.Equal(car, change_cars1.selected_car);
+	}
+
+	[Theory]
+	[InlineData(0.5f, 4.6f)]
+	[InlineData(-0.5f, -11.2f)]
+	public void TiltSteersWithinTheRoadWithTyreSmoke(float tilt, float edge)
+	{
+		Green();
+		Input.acceleration = new Vector3(tilt, 0, 0);
+		DriveUntil(() => false, 4f);
+		Assert.Equal(edge, Find("Car").transform.position.x);
+		Assert.True(Find("fumee_pneu").renderer.enabled && Find("fumee_pneu_gauche1").renderer.enabled);
+		Input.acceleration = Vector3.zero;
+		Engine.Run(0.1f);
+		Assert.False(Find("fumee_pneu").renderer.enabled);
+		Assert.Equal(Quaternion.identity, Find("Car").transform.rotation);
+	}
+
+	[Fact]
+	public void SmokeAndWheelsAnimateWhileTheCarsRun()
+	{
+		Green();
+		Quaternion still = Find("wheel").transform.rotation;
+		DriveUntil(() => false, 1f);
+		Assert.NotEqual(still, Find("wheel").transform.rotation);
+		Assert.NotEqual(still, Find("wheel_comp1").transform.rotation);
+		Assert.NotEqual(still, Find("wheel_comp2").transform.rotation);
+		animate_fumee_pneu smoke = Engine.Script<animate_fumee_pneu>("smoke");
+		Assert.Same(smoke.frames[(int) (Time.time * 10) % 2], Find("smoke").renderer.material.mainTexture);
+		Engine.Run(0.1f);
+		Assert.Same(smoke.frames[(int) (Time.time * 10) % 2], Find("smoke").renderer.material.mainTexture);
+	}
+
+	[Fact]
+	public void TheOlderThrottleRevsWhileHeldAndFallsOnRelease()
+	{
+		Engine.Scenes[9] = () => Texture("old_throttle", typeof(touch_move));
+		Engine.Start(9);
+		int finger = Engine.Hold(Find("old_throttle"));
+		Engine.Run(0.2f);
+		Assert.Equal(9 * 0.7f, car_controller_gear.Speed1, 3);
+		Engine.Release(finger);
+		Engine.Run(0.1f);
+		Assert.Equal(9 * 0.7f - 4, car_controller_gear.Speed1, 3);
 	}
 }
