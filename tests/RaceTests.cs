@@ -322,4 +322,75 @@ public class RaceTests : Host
 		Engine.Run(0.1f);
 		Assert.Equal(9 * 0.7f - 4, car_controller_gear.Speed1, 3);
 	}
+
+	[Fact]
+	public void NitroAddsThirtyFiveUsesABoostAndStartsTheEffect()
+	{
+		cd.X = 3;
+		Green();
+		int finger = DriveUntil(() => car_controller_gear.Gear == 3 && car_controller_gear.Speed > 110);
+		Assert.Equal("x3", Find("nitro_count").guiText.text);
+		Assert.Equal(0f, Find("effet_de_vitesse").guiTexture.color.a);
+		float speed = car_controller_gear.Speed;
+		Tap("nitro_touch", 0.02f);
+		Assert.InRange(car_controller_gear.Speed - speed, 34f, 36f);
+		Assert.Equal(2, cd.X);
+		Assert.True(cd.nitro_yes);
+		Assert.Equal(new[] { "cam_nitro" }, Find("cam").animation.played);
+		Assert.True(Find("text_see_ya").renderer.enabled);
+		Engine.Run(0.1f);
+		Assert.Equal("x2", Find("nitro_count").guiText.text);
+		Assert.Equal(0.1f, Find("effet_de_vitesse").guiTexture.color.a);
+		Engine.Release(finger);
+		Engine.Run(4f);
+		Assert.False(cd.nitro_yes || Find("text_see_ya").renderer.enabled);
+		Assert.Equal(0f, Find("effet_de_vitesse").guiTexture.color.a);
+	}
+
+	[Theory]
+	[InlineData("3", 90f, 1, 1)]
+	[InlineData("2", 115f, 2, 2)]
+	[InlineData("3", 115f, 0, 0)]
+	[InlineData("3", 115f, 1, 0)]
+	[InlineData("3", 115f, 3, 2)]
+	public void NitroNeedsABoostSpeedAboveHundredAndThirdGearAndTheLastClearsTheShopPurchase(string gear, float speed, int boosts, int left)
+	{
+		buy_N1.buyN = buy_N1.NNN = 1;
+		back_shop.star_vert_N11 = true;
+		cd.X = boosts;
+		Green();
+		Tap(gear);
+		car_controller_gear.Speed = speed;
+		Tap("nitro_touch");
+		Assert.Equal(left, cd.X);
+		Assert.Equal(left < boosts, car_controller_gear.Speed > speed + 30);
+		Assert.Equal(left > 0 ? 1 : 0, buy_N1.buyN);
+		Assert.Equal(left > 0 ? 1 : 0, buy_N1.NNN);
+		Assert.Equal(left > 0, back_shop.star_vert_N11);
+		Assert.Equal(left > 0, Find("nitro_gui").guiTexture.enabled);
+		Assert.Equal(left > 1, Find("nitro_count").guiText.enabled);
+	}
+
+	[Theory]
+	[InlineData(true, 0, 56.832f)]
+	[InlineData(true, 1, 56.832f)]
+	[InlineData(true, 3, 157.664f)]
+	[InlineData(true, 5, 240.16f)]
+	[InlineData(false, 2, 111.832f)]
+	public void QuickShiftLightsAndBeepsTheHintInEachGearsBand(bool bought, int gear, float from)
+	{
+		animate_gui_shift.QS = bought;
+		Green();
+		if (gear > 0)
+			Tap(gear.ToString());
+		car_controller_gear.Speed = car_controller_gear.Speed1 = from - 3;
+		Engine.Frame();
+		Assert.False(Shown("change_gear2"));
+		Assert.False(Find("beep_sound2").audio.isPlaying);
+		car_controller_gear.Speed = car_controller_gear.Speed1 = from + 3;
+		Engine.Frame();
+		Assert.Equal(bought, Shown("change_gear_bckg"));
+		Assert.Equal(bought, Shown("change_gear2"));
+		Assert.Equal(bought, Find("beep_sound2").audio.isPlaying);
+	}
 }
