@@ -93,8 +93,8 @@ public class RaceTests : Host
 			Opponent("computer", "player2", -9f, "waypoint_wp1", "waypoint_finish", typeof(MoveToWayPoint));
 			Opponent("computer2", "player3", 2.5f, "waypoint_wp2", "waypoint2_finish", typeof(computer2_2));
 			Add<Renderer>(Object("see_ya_punk_comp2"));
-			Box("finish_comp1", -9f, 1440f, true, typeof(computer_timer1_exit));
-			Box("finish_comp2", 2.5f, 1440f, true, typeof(computer2_timer1_exit));
+			Box("finish_comp1", -3.3f, 1420f, true, typeof(computer_timer1_exit)).GetComponent<Collider>().size = new Vector3(30, 1, 10);
+			Box("finish_comp2", -3.3f, 1420f, true, typeof(computer2_timer1_exit)).GetComponent<Collider>().size = new Vector3(30, 1, 10);
 			Object("finish", typeof(collision_timer));
 			Object("back", typeof(SamsungBackKey2));
 		};
@@ -106,7 +106,7 @@ public class RaceTests : Host
 		o.tag = tag;
 		MonoBehaviour m = (MonoBehaviour) o.AddComponent(script);
 		m.enabled = false;
-		Transform[] points = { At(Object(wp), x, 0f).transform, At(Object(finish), x, 2000f).transform };
+		Transform[] points = { At(Object(wp), x, -600f).transform, At(Object(finish), x, 2000f).transform };
 		script.GetField("WayPoint").SetValue(m, points);
 		script.GetField("Y").SetValue(m, 0.24f);
 	}
@@ -392,5 +392,70 @@ public class RaceTests : Host
 		Assert.Equal(bought, Shown("change_gear_bckg"));
 		Assert.Equal(bought, Shown("change_gear2"));
 		Assert.Equal(bought, Find("beep_sound2").audio.isPlaying);
+	}
+
+	[Fact]
+	public void OpponentsRaceToTheirFinishWhereTheirTimersStop()
+	{
+		Green();
+		float z1 = 0, z2 = 0;
+		for (int i = 0; i < 1500 && (z1 == 0 || z2 == 0); i++)
+		{
+			Engine.Frame();
+			if (z1 == 0 && !computer_timer1.go_comp)
+				z1 = Z("computer");
+			if (z2 == 0 && !computer2_timer1.go_comp2)
+				z2 = Z("computer2");
+		}
+		Assert.InRange(z1, 1425.5f, 1432f);
+		Assert.InRange(z2, 1425.5f, 1432f);
+		Assert.InRange(computer_timer1.playTime_comp, 8f, 25f);
+		Engine.Run(0.5f);
+		Assert.Equal(string.Format("{0:00}.{1:000}", computer_timer1.seconds_comp, computer_timer1.fraction_comp), Find("comp1_time").guiText.text);
+		Assert.Equal(string.Format("{0:00}.{1:000}", computer2_timer1.seconds_comp2, computer2_timer1.fraction_comp2), Find("comp2_time").guiText.text);
+		Assert.Equal("Computer 1 ..............", Find("comp1_name").guiText.text);
+		Assert.Equal("Computer 2 ..............", Find("comp2_name").guiText.text);
+		Assert.True(Timer1.go);
+		Assert.Empty(Engine.Errors);
+	}
+
+	[Theory]
+	[InlineData(9, 0f, 0.02f, 0.021f, 0.02f, 0.021f)]
+	[InlineData(13, -0.015f, 0.0105f, 0.011f, 0.0105f, 0.011f)]
+	[InlineData(17, 0f, 0.028f, 0.0285f, 0.0285f, 0.029f)]
+	[InlineData(29, 0f, 0.0305f, 0.0315f, 0.0305f, 0.0315f)]
+	[InlineData(33, 0.0075f, 0.041f, 0.042f, 0.041f, 0.042f)]
+	public void OpponentsPaceFollowsTheTournamentAndTheBet(int level, float bet, float low1, float high1, float low2, float high2)
+	{
+		MoveToWayPoint.difficulter1 = computer2_2.difficulter2 = bet;
+		Green(level);
+		Assert.InRange(MoveToWayPoint.plier1, low1, high1);
+		Assert.InRange(computer2_2.plier2, low2, high2);
+		float z1 = Z("computer"), z2 = Z("computer2");
+		Engine.Frame();
+		Assert.Equal(MoveToWayPoint.Speed_player2 * MoveToWayPoint.plier1, Z("computer") - z1, 3);
+		Assert.Equal(computer2_2.Speed_player3 * computer2_2.plier2, Z("computer2") - z2, 3);
+	}
+
+	[Theory]
+	[InlineData(typeof(obstacle1), 1)]
+	[InlineData(typeof(obstacle2), 2)]
+	[InlineData(typeof(obstacle3), 3)]
+	[InlineData(null, 0)]
+	public void AnOpponentChangesLaneForTheCarAheadAsTheObstaclesSayOrCrashesIntoIt(Type obstacle, int lane)
+	{
+		Green();
+		if (obstacle != null)
+			Box("obstacle", -9f, -630f, true, obstacle).transform.position += new Vector3(0, 0.8f, 0);
+		At(Find("Car"), -9f, -630f);
+		AudioSource crash = Find("crash_sound").audio;
+		for (int i = 0; i < 200 && Z("computer") < -625f && !crash.isPlaying; i++)
+			Engine.Frame();
+		Assert.Equal(lane, obstacle1.change_lane);
+		float x = Find("waypoint_wp1").transform.position.x;
+		Assert.Equal(x, Find("waypoint_finish").transform.position.x);
+		Assert.Contains(x, lane == 0 ? new[] { -9f } : lane == 2 ? new[] { 2.5f, -9f } : new[] { -3.3f });
+		Assert.Equal(x == -9f, crash.isPlaying);
+		Assert.Equal(x == -9f, Find("damn").renderer.enabled);
 	}
 }
