@@ -458,4 +458,123 @@ public class RaceTests : Host
 		Assert.Equal(x == -9f, crash.isPlaying);
 		Assert.Equal(x == -9f, Find("damn").renderer.enabled);
 	}
+
+	[Theory]
+	[InlineData(float.PositiveInfinity)]
+	[InlineData(5f)]
+	public void PassingTheFinishStopsTheClockKeepsTheBestTimeAndLoadsTheResults(float record)
+	{
+		Timer1.recordTime = record;
+		Green();
+		DriveUntil(() => Z("Car") > 1433.5f);
+		float time = Timer1.playTime;
+		Assert.False(Timer1.go);
+		Assert.InRange(time, 8f, 20f);
+		Assert.Equal(Math.Min(record, time), Timer1.recordTime);
+		Assert.Equal((int) Math.Min(record, time), Timer1.recordTime2);
+		Assert.Null(Find("Camera_start_up"));
+		Assert.True(Find("Camera_finish").camera.enabled && Shown("finish_gui"));
+		Assert.False(Find("Main Camera").camera.enabled || chrismas_tree_script.start_android);
+		Engine.Run(0.9f);
+		Assert.Equal(time, Timer1.playTime);
+		Assert.True(computer_timer1.go_comp && computer2_timer1.go_comp2);
+		Engine.Run(0.12f);
+		Assert.Equal(new[] { 9, 21 }, Engine.LoadedScenes);
+		Assert.False(computer_timer1.go_comp || computer2_timer1.go_comp2);
+		Assert.True(Handheld.activityIndicator);
+		Assert.Empty(Engine.Errors);
+	}
+
+	[Fact]
+	public void TheClockGivesUpAtFiftyNineSecondsAndGoesBackToTheTournament()
+	{
+		Green(14);
+		Engine.Run(58.5f);
+		Assert.True(Timer1.go);
+		Engine.Run(0.3f);
+		Assert.False(Timer1.go);
+		Assert.Equal("59.999", Find("GUI Timer").guiText.text);
+		Assert.Equal(59, Timer1.seconds);
+		Assert.Equal(999, Timer1.fraction);
+		Assert.Equal(float.PositiveInfinity, Timer1.recordTime);
+		Engine.Run(1f);
+		Assert.Equal(new[] { 14, 22 }, Engine.LoadedScenes);
+	}
+
+	[Fact]
+	public void TheQuarterMileTriggerDisqualifiesTheCarAndRestartsTheRace()
+	{
+		Green();
+		Box("line", -3.3f, -620f, true, typeof(quarter_mile));
+		Box("other_line", 2.5f, -660f, true, typeof(quarter_mile));
+		DriveUntil(() => Shown("Disqualifier"), 5f);
+		Assert.InRange(Z("Car"), -621f, -610f);
+		Engine.Run(1.9f);
+		Assert.Equal(new[] { 9 }, Engine.LoadedScenes);
+		Engine.Run(0.1f);
+		Assert.Equal(new[] { 9, 9 }, Engine.LoadedScenes);
+	}
+
+	[Fact]
+	public void PauseFreezesTheRaceAndResumeUndoesIt()
+	{
+		Green();
+		DriveUntil(() => car_controller_gear.Speed > 30);
+		Tap("pause_touch");
+		Assert.Equal(0f, Time.timeScale);
+		Assert.True(pausse.pauseG && Shown("stage_bckg") && Shown("quit") && Shown("resume") && Shown("bckg_pause_opacity"));
+		Assert.False(car_controller_gear.depart || car_controller_gear.departrotation);
+		Assert.True(Find("menu_sound").audio.isPlaying);
+		float speed = car_controller_gear.Speed, z = Z("Car"), z1 = Z("computer");
+		string clock = Find("GUI Timer").guiText.text;
+		Tap("2");
+		Engine.Run(1f);
+		Assert.Equal(1, car_controller_gear.Gear);
+		Assert.Equal(speed, car_controller_gear.Speed);
+		Assert.Equal(z, Z("Car"));
+		Assert.Equal(z1, Z("computer"));
+		Assert.Equal(clock, Find("GUI Timer").guiText.text);
+
+		Tap("resume");
+		Assert.Equal(1f, Time.timeScale);
+		Assert.False(pausse.pauseG || Shown("stage_bckg") || Shown("quit") || Shown("resume") || Shown("bckg_pause_opacity"));
+		Assert.True(car_controller_gear.depart && car_controller_gear.departrotation);
+		Assert.True(Find("Car").audio.isPlaying);
+		Engine.Run(0.5f);
+		Assert.True(Z("Car") > z && Z("computer") > z1);
+		Assert.NotEqual(clock, Find("GUI Timer").guiText.text);
+		Tap("2");
+		Assert.Equal(2, car_controller_gear.Gear);
+	}
+
+	[Theory]
+	[InlineData(12, 7)]
+	[InlineData(13, 22)]
+	[InlineData(20, 23)]
+	[InlineData(30, 27)]
+	[InlineData(36, 28)]
+	public void QuitFromThePauseMenuGoesBackToTheRacesTournament(int level, int screen)
+	{
+		Green(level);
+		Tap("quit");
+		Assert.Equal(new[] { level }, Engine.LoadedScenes);
+		Tap("pause_touch");
+		Tap("quit");
+		Assert.Equal(new[] { level, screen }, Engine.LoadedScenes);
+		Assert.False(pausse.pauseG);
+	}
+
+	[Fact]
+	public void EscapeFromAPausedRaceGoesBackAndTheNextRacesGearsWork()
+	{
+		Green(10);
+		Tap("pause_touch");
+		Engine.Press(KeyCode.Escape);
+		Engine.Run(0.02f);
+		Assert.Equal(new[] { 10, 7 }, Engine.LoadedScenes);
+		Application.LoadLevel(10);
+		Engine.Run(5.4f);
+		Tap("1");
+		Assert.Equal(1, car_controller_gear.Gear);
+	}
 }
