@@ -5,11 +5,9 @@ using Xunit;
 /// <summary>The race (scenes 9-20, 29-36): lights, driving, nitro, opponents, finish and pause.</summary>
 public class RaceTests : Host
 {
-	static GameObject Off(string name, params Type[] scripts)
+	static void Off(string name)
 	{
-		GameObject o = Texture(name, scripts);
-		o.guiTexture.enabled = false;
-		return o;
+		Texture(name).guiTexture.enabled = false;
 	}
 
 	static GameObject At(GameObject o, float x, float z)
