@@ -40,11 +40,11 @@ public class MogaControls_inapp : MonoBehaviour
 		inapp2Ref = (InApps2) GameObject.Find("buy_2_1").GetComponent(typeof(InApps2));
 		inapp3Ref = (InApps3) GameObject.Find("buy_3_1").GetComponent(typeof(InApps3));
 		inapp4Ref = (InApps4) GameObject.Find("buy_1_2").GetComponent(typeof(InApps4));
-		inapp5Ref = (InApps5) GameObject.Find("buy_1_2").GetComponent(typeof(InApps5));
-		inapp6Ref = (InApps6) GameObject.Find("buy_1_2").GetComponent(typeof(InApps6));
+		inapp5Ref = (InApps5) GameObject.Find("buy_2_2").GetComponent(typeof(InApps5));
+		inapp6Ref = (InApps6) GameObject.Find("buy_3_2").GetComponent(typeof(InApps6));
 		inapp7Ref = (InApps7) GameObject.Find("buy_1_3").GetComponent(typeof(InApps7));
-		inapp8Ref = (InApps8) GameObject.Find("buy_1_3").GetComponent(typeof(InApps8));
-		inapp9Ref = (InApps9) GameObject.Find("buy_1_3").GetComponent(typeof(InApps9));
+		inapp8Ref = (InApps8) GameObject.Find("buy_2_3").GetComponent(typeof(InApps8));
+		inapp9Ref = (InApps9) GameObject.Find("buy_3_3").GetComponent(typeof(InApps9));
 		inapp10Ref = (InApps10) GameObject.Find("buy_1_4").GetComponent(typeof(InApps10));
 	}
 	

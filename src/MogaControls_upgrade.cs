@@ -259,13 +259,11 @@ public class MogaControls_upgrade : MonoBehaviour
 				GameObject.Find("star_vert_R4").tag = "selectedGui";
 				GameObject.Find("star_vert_R5").tag = "selectedGui";
 				
-				// In this branch the torque stars are tagged "selectedGui" just like the
-				// resistance stars, so they are drawn at 0.5 as well.
-				GameObject.Find("star_vert_T1").tag = "selectedGui";
-				GameObject.Find("star_vert_T2").tag = "selectedGui";
-				GameObject.Find("star_vert_T3").tag = "selectedGui";
-				GameObject.Find("star_vert_T4").tag = "selectedGui";
-				GameObject.Find("star_vert_T5").tag = "selectedGui";
+				GameObject.Find("star_vert_T1").tag = "UnselectedGui";
+				GameObject.Find("star_vert_T2").tag = "UnselectedGui";
+				GameObject.Find("star_vert_T3").tag = "UnselectedGui";
+				GameObject.Find("star_vert_T4").tag = "UnselectedGui";
+				GameObject.Find("star_vert_T5").tag = "UnselectedGui";
 				GameObject.Find("5_stars_gris_T").tag = "UnselectedGui";
 				GameObject.Find("5_stars_gris_R").tag = "selectedGui";
 				
