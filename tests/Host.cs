@@ -40,6 +40,13 @@ public abstract class Host
 		object now = f.GetValue(null);
 		if (f.IsInitOnly)
 		{
+			if (now is Array)
+			{
+				if (!firstValues.ContainsKey(f))
+					firstValues[f] = ((Array) now).Clone();
+				Array.Copy((Array) firstValues[f], (Array) now, ((Array) now).Length);
+				return;
+			}
 			if (now is IList) ((IList) now).Clear();
 			if (now is IDictionary) ((IDictionary) now).Clear();
 			return;
