@@ -104,7 +104,12 @@ public class RaceTests : Host
 		o.tag = tag;
 		MonoBehaviour m = (MonoBehaviour) o.AddComponent(script);
 		m.enabled = false;
-		Transform[] points = { At(Object(wp), x, -600f).transform, At(Object(finish), x, 2000f).transform };
+		// Past the last point an opponent loops back to index 9, so a race track has ten or more.
+		Transform[] points = new Transform[10];
+		points[0] = At(Object(wp), x, -600f).transform;
+		points[1] = At(Object(finish), x, 2000f).transform;
+		for (int i = 2; i < points.Length; i++)
+			points[i] = At(Object(name + "_point" + i), x, 2000f + 100 * i).transform;
 		script.GetField("WayPoint").SetValue(m, points);
 		script.GetField("Y").SetValue(m, 0.24f);
 	}
