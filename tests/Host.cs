@@ -69,22 +69,19 @@ public abstract class Host
 
 	protected static GameObject Texture(string name, params Type[] scripts)
 	{
-		GameObject o = Object(name);
-		GUITexture t = o.AddComponent<GUITexture>();
-		t.texture = new Texture2D();
-		t.pixelInset = new Rect(4 + slot % 18 * 26, 4 + slot / 18 % 12 * 26, 24, 24);
-		slot++;
-		foreach (Type s in scripts)
-			o.AddComponent(s);
-		return o;
+		return Element<GUITexture>(name, scripts, (t, x, y) => { t.texture = new Texture2D(); t.pixelInset = new Rect(x, y, 24, 24); });
 	}
 
 	protected static GameObject Text(string name, params Type[] scripts)
 	{
+		return Element<GUIText>(name, scripts, (t, x, y) => { t.fontSize = 12; t.pixelOffset = new Vector2(x, y); });
+	}
+
+	// A GUI element placed in the next free spot, then the scripts on it.
+	static GameObject Element<T>(string name, Type[] scripts, Action<T, float, float> place) where T : Component
+	{
 		GameObject o = Object(name);
-		GUIText t = o.AddComponent<GUIText>();
-		t.fontSize = 12;
-		t.pixelOffset = new Vector2(4 + slot % 18 * 26, 4 + slot / 18 % 12 * 26);
+		place(o.AddComponent<T>(), 4 + slot % 18 * 26, 4 + slot / 18 % 12 * 26);
 		slot++;
 		foreach (Type s in scripts)
 			o.AddComponent(s);
@@ -94,6 +91,8 @@ public abstract class Host
 	protected static GameObject Sound(string name) { GameObject o = Object(name); o.AddComponent<AudioSource>(); return o; }
 
 	protected static GameObject Find(string name) { return GameObject.Find(name); }
+
+	protected static float Alpha(string name) { return Find(name).guiTexture.color.a; }
 
 	// A tap: the touch begins in one frame and ends in the next; then the frames until seconds pass.
 	protected static void Tap(string name, float seconds = 0.04f)

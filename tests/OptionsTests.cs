@@ -9,7 +9,7 @@ public class OptionsTests : Host
 
 	static GameObject Hidden(GameObject o) { o.GetComponent<GUIElement>().enabled = false; return o; }
 
-	static void OptionsScene()
+	internal static void OptionsScene()
 	{
 		Engine.Scenes[2] = () =>
 		{
@@ -50,8 +50,6 @@ public class OptionsTests : Host
 		}
 		Add<music_dontdestroy>(player).music = tracks;
 	}
-
-	static float Alpha(string name) { return Find(name).guiTexture.color.a; }
 
 	[Fact]
 	public void SoundAndMusicSwitchesMuteAndMarkTheActiveLabel()

@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -9,13 +10,6 @@ public class PadMenuTests : Host
 	const string Cars = "Car Dragster cadillac_pimp computer2_cadillac computer2_camaro2k8 computer2_camaro70 computer_alfa_romeo computer_barracuda computer_nissan grand_am police_car";
 
 	static void Objects(string names) { foreach (string n in names.Split(' ')) Object(n); }
-
-	// D-pad presses named by their first letter: U, D, L, R.
-	static void Moves(string moves)
-	{
-		foreach (char m in moves)
-			Press(m == 'U' ? Up : m == 'D' ? Down : m == 'L' ? Left : Right);
-	}
 
 	static void GarageScene()
 	{
@@ -95,24 +89,15 @@ public class PadMenuTests : Host
 		Assert.Equal(new[] { 6, 25 }, Engine.LoadedScenes);
 	}
 
+	// The options screen of OptionsTests, with the pad on top.
 	static void OptionsScene()
 	{
+		OptionsTests.OptionsScene();
+		Action screen = Engine.Scenes[2];
 		Engine.Scenes[2] = () =>
 		{
+			screen();
 			Pad(true, typeof(MogaControls_options));
-			Texture("back_arrow", typeof(backoptions));
-			Texture("tutorial", typeof(tutorial));
-			Texture("on_text_sound", typeof(sound_on));
-			Texture("off_text_sound", typeof(sound_off));
-			Texture("on_text_music", typeof(music_on));
-			Texture("off_text_music", typeof(music_off));
-			Texture("credits_text", typeof(bm));
-			Texture("Clear_prefs", typeof(clear_prefs));
-			Texture("yes_reset", typeof(reset_yes));
-			Texture("no_reset", typeof(reset_no));
-			Textures("sound music bckg_opacity diviser diviser2");
-			Texts("yes no are_you_sure");
-			Sound("menu_sound");
 		};
 		MogaControls.IsMogaControls = true;
 		Engine.Start(2);

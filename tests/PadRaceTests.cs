@@ -90,8 +90,7 @@ public class PadRaceTests : Host
 	public void StageGridMovesWithTheDPad(string moves, string lit)
 	{
 		LevelScene(2);
-		foreach (char m in moves)
-			Press(m == 'U' ? Up : m == 'D' ? Down : m == 'L' ? Left : Right);
+		Moves(moves);
 		for (int i = 1; i <= 4; i++)
 			Assert.Equal("stage" + i + "texture" == lit ? 0.5f : 0.25f, Alpha("stage" + i + "texture"));
 	}

@@ -24,6 +24,13 @@ public class PadTests : Host
 	// A button pressed for one frame, then the frame after.
 	internal static void Press(KeyCode button) { Moga_Input.Press(button); Engine.Run(0.04f); }
 
+	// D-pad presses named by their first letter: U, D, L, R.
+	internal static void Moves(string moves)
+	{
+		foreach (char m in moves)
+			Press(m == 'U' ? Up : m == 'D' ? Down : m == 'L' ? Left : Right);
+	}
+
 	// The stick held for one frame, then let go.
 	internal static void Stick(string axis, float value)
 	{
@@ -35,7 +42,6 @@ public class PadTests : Host
 
 	internal static void Textures(string names) { foreach (string n in names.Split(' ')) Texture(n); }
 	internal static void Texts(string names) { foreach (string n in names.Split(' ')) Text(n); }
-	internal static float Alpha(string name) { return Find(name).guiTexture.color.a; }
 	internal static float TextAlpha(string name) { return Find(name).guiText.color.a; }
 
 	[Theory]
@@ -123,18 +129,16 @@ public class PadTests : Host
 		Assert.False(Find("MogaControllerManager").guiTexture.enabled);
 	}
 
+	// The title screen of StartTests, with the pad on top.
 	static void TitleScene()
 	{
+		StartTests.TitleScene();
+		Action screen = Engine.Scenes[0];
 		Engine.Scenes[0] = () =>
 		{
+			screen();
 			Pad(true, typeof(MogaControls));
 			Object("activation", typeof(MogaActivation));
-			Texture("start_game", typeof(start_game));
-			Texture("more_games", typeof(more_games));
-			Textures("Logo start copyright");
-			Object("title"); Object("flag"); Object("flag2");
-			Add<Animation>(Object("360"));
-			Sound("start_up_sound"); Sound("menu_sound");
 		};
 		Engine.Start(0);
 		Engine.Run(4.1f);
@@ -201,17 +205,16 @@ public class PadTests : Host
 		Assert.Equal(new[] { 1, 3 }, Engine.LoadedScenes);
 	}
 
+	// The tutorial screen of TutorialTests, with the pad and its help pictures on top, as scene 5.
 	static void TutorialScene(bool pro)
 	{
+		TutorialTests.TutorialScene();
+		Action screen = Engine.Scenes[3];
 		Engine.Scenes[5] = () =>
 		{
+			screen();
 			Pad(pro, typeof(MogaControls_tutorial));
-			Texture("fleche_tuto2", typeof(tuto_plus));
-			Texture("fleche_tuto", typeof(tuto_moins));
-			Texture("skip_text", typeof(Skip_touch));
-			Textures("tuto Moga_texture Moga_texture2 shop_item_bckg1_2");
-			Texts("pages pages_max");
-			Sound("menu_sound");
+			Textures("Moga_texture Moga_texture2 shop_item_bckg1_2");
 		};
 		Engine.Start(5);
 		Engine.Run(0.04f);
@@ -237,13 +240,18 @@ public class PadTests : Host
 		Assert.True(Handheld.activityIndicator);
 	}
 
+	static void CreditsScene()
+	{
+		Engine.Scenes[4] = () => { Pad(false, typeof(MogaControls_credits)); Texture("back_arrow", typeof(options1)); Sound("menu_sound"); };
+	}
+
 	[Theory]
 	[InlineData(B)]
 	[InlineData(L1)]
 	[InlineData(L2)]
 	public void CreditsPadGoesBack(KeyCode button)
 	{
-		Engine.Scenes[4] = () => { Pad(false, typeof(MogaControls_credits)); Texture("back_arrow", typeof(options1)); Sound("menu_sound"); };
+		CreditsScene();
 		Engine.Start(4);
 		Press(A);
 		Assert.Equal(4, Application.loadedLevel);
@@ -254,7 +262,7 @@ public class PadTests : Host
 	[Fact]
 	public void CreditsStickLeftGoesBack()
 	{
-		Engine.Scenes[4] = () => { Pad(false, typeof(MogaControls_credits)); Texture("back_arrow", typeof(options1)); Sound("menu_sound"); };
+		CreditsScene();
 		Engine.Start(4);
 		Stick("Horizontal", -0.5f);
 		Assert.Equal(4, Application.loadedLevel);
@@ -269,13 +277,9 @@ public class PadTests : Host
 	[InlineData(R2)]
 	public void ResultsPadGoesToTheNextStageSet(KeyCode button)
 	{
-		Engine.Scenes[10] = () =>
-		{
-			Pad(false, typeof(MogaControls_results));
-			Texture("next", typeof(result_next));
-			Texts("player1 computer1 computer2 temps reaction_results temps_comp temps_comp2 bet text");
-			Sound("menu_sound");
-		};
+		ResultsTests.ResultsScene();
+		Action screen = Engine.Scenes[21];
+		Engine.Scenes[10] = () => { screen(); Pad(false, typeof(MogaControls_results)); };
 		selectrace1_1.levels = 14;
 		Engine.Start(10);
 		Press(button);

@@ -9,6 +9,13 @@ public class ResultsTests : Host
 		Timer1.playTime = player;
 		computer_timer1.playTime_comp = comp1;
 		computer2_timer1.playTime_comp2 = comp2;
+		ResultsScene();
+		Engine.Start(21);
+		Engine.Run(0.04f);
+	}
+
+	internal static void ResultsScene()
+	{
 		Engine.Scenes[21] = () =>
 		{
 			foreach (string name in new[] { "player1", "computer1", "computer2", "reaction_results", "bet", "text" })
@@ -24,8 +31,6 @@ public class ResultsTests : Host
 			Texture("podium", typeof(OFresults));
 			Texture("podium1", typeof(OFresults1));
 		};
-		Engine.Start(21);
-		Engine.Run(0.04f);
 	}
 
 	static float Height(string group) { return Find(group).transform.position.y; }

@@ -4,7 +4,7 @@ using Xunit;
 /// <summary>The start: title screen (scene 0), more games, name entry (scene 1).</summary>
 public class StartTests : Host
 {
-	static void TitleScene()
+	internal static void TitleScene()
 	{
 		Engine.Scenes[0] = () =>
 		{

@@ -6,7 +6,7 @@ public class TutorialTests : Host
 {
 	static readonly Texture2D[] frames = { new Texture2D(), new Texture2D(), new Texture2D(), new Texture2D() };
 
-	static void TutorialScene()
+	internal static void TutorialScene()
 	{
 		Engine.Scenes[3] = () =>
 		{
@@ -19,8 +19,6 @@ public class TutorialTests : Host
 			Sound("menu_sound");
 		};
 	}
-
-	static float Alpha(string name) { return Find(name).guiTexture.color.a; }
 
 	[Fact]
 	public void ArrowsStepThePagesAndSkipLoadsTheGarage()
