@@ -30,7 +30,6 @@ public class Moga_Input : MonoBehaviour
 	// Host: a button pressed for the next frame, released in the one after; an axis held until set again.
 	public static void Press(KeyCode button) { Engine.Press(button); releasedIn[button] = Time.frameCount + 2; }
 	public static void SetAxis(string axis, float value) { axes[axis] = value; }
-	public static void Clear() { axes.Clear(); releasedIn.Clear(); }
 
 	public static bool GetKeyDown(KeyCode button) { return Moga_ControllerManager.connected && Input.GetKeyDown(button); }
 	public static bool GetKeyUp(KeyCode button) { int f; return Moga_ControllerManager.connected && releasedIn.TryGetValue(button, out f) && f == Time.frameCount; }

@@ -27,7 +27,6 @@ namespace UnityEngine
 		public void Translate(Vector3 translation) { position = position + rotation * translation; }
 		public void Translate(float x, float y, float z) { Translate(new Vector3(x, y, z)); }
 		public void Rotate(float x, float y, float z) { rotation = rotation * Quaternion.Euler(x, y, z); }
-		public void Rotate(Vector3 angles) { Rotate(angles.x, angles.y, angles.z); }
 		public Vector3 TransformDirection(Vector3 direction) { return rotation * direction; }
 		public Vector3 forward { get { return rotation * Vector3.forward; } }
 
@@ -118,7 +117,6 @@ namespace UnityEngine
 		// Host: the clips played, in order.
 		public readonly List<string> played = new List<string>();
 		public bool Play(string animation) { played.Add(animation); return true; }
-		public bool Play() { played.Add(""); return true; }
 	}
 
 	public class Camera : Behaviour { }

@@ -90,12 +90,6 @@ namespace UnityEngine
 			return hit.collider != null;
 		}
 
-		public static bool Raycast(Vector3 origin, Vector3 direction, float distance)
-		{
-			RaycastHit hit;
-			return Raycast(origin, direction, out hit, distance);
-		}
-
 		static readonly HashSet<(Collider, Collider)> touching = new HashSet<(Collider, Collider)>();
 
 		internal static void Reset() { touching.Clear(); }
