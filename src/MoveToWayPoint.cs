@@ -221,9 +221,8 @@ public class MoveToWayPoint : MonoBehaviour {
 		    }
 		
 		
-	    // When Loop is off and every waypoint is passed, this index equals the array length and
-	    // throws.
-	    var moveDirection1 = WayPoint[CurrentWayPoint].position - thisTransform.position;
+	    // Past the last waypoint (before Loop jumps back, or with Loop off) it faces the last one.
+	    var moveDirection1 = WayPoint[Mathf.Min(CurrentWayPoint, WayPoint.Length - 1)].position - thisTransform.position;
 	    var LookRotation = Quaternion.LookRotation(moveDirection1); 
 		 thisTransform.rotation = LookRotation;
 		

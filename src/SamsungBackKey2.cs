@@ -8,7 +8,6 @@ public class SamsungBackKey2 : MonoBehaviour {
 	
 	public void Update (){
 		if(Input.GetKeyDown(KeyCode.Escape)) {
-			pausse.pauseG = false;
 			// Back returns to the menu scene for the group that holds the chosen race. Race scenes
 			// 9–12 lead to 7, 13–16 to 22, 17–20 to 23, 29–32 to 27 and 33–36 to 28. Any other
 			// value does nothing.

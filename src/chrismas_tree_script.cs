@@ -168,6 +168,7 @@ public class chrismas_tree_script : MonoBehaviour
         }
         falseStart = false;
         start_android = false;
+        pausse.pauseG = false;
         // Same 480x320 rescale as the garage buttons; a zero inset component divides by zero.
         float num = 480 / guiTexture.pixelInset.x;
         float num2 = 320 / guiTexture.pixelInset.y;

@@ -259,8 +259,8 @@ public class computer2_2 : MonoBehaviour
 				CurrentWayPoint = 9;
 			}
 		}
-		// Runs even when the index is past the end, so with Loop off this indexes beyond WayPoint.
-		r = WayPoint[CurrentWayPoint].position - thisTransform.position;
+		// Past the last waypoint (before Loop jumps back, or with Loop off) it faces the last one.
+		r = WayPoint[Mathf.Min(CurrentWayPoint, WayPoint.Length - 1)].position - thisTransform.position;
 		thisTransform.rotation = Quaternion.LookRotation(r);
 		// Height is pinned to Y and x to the road edges -12.7..5.6 every step.
 		if(thisTransform.position.y < Y)

@@ -31,6 +31,8 @@ public class RaceTests : Host
 		selectrace1_1.levels = level;
 		Engine.Scenes[level] = () =>
 		{
+			// The back key before the car controller: Escape reaches it first.
+			Object("back", typeof(SamsungBackKey2));
 			GameObject car = Box("Car", -3.3f, -681f, false);
 			car.tag = "player1";
 			Add<AudioSource>(car);
@@ -94,7 +96,6 @@ public class RaceTests : Host
 			Box("finish_comp1", -3.3f, 1420f, true, typeof(computer_timer1_exit)).GetComponent<Collider>().size = new Vector3(30, 1, 10);
 			Box("finish_comp2", -3.3f, 1420f, true, typeof(computer2_timer1_exit)).GetComponent<Collider>().size = new Vector3(30, 1, 10);
 			Object("finish", typeof(collision_timer));
-			Object("back", typeof(SamsungBackKey2));
 		};
 	}
 
@@ -419,6 +420,9 @@ public class RaceTests : Host
 		Assert.Equal("Computer 1 ..............", Find("comp1_name").guiText.text);
 		Assert.Equal("Computer 2 ..............", Find("comp2_name").guiText.text);
 		Assert.True(Timer1.go);
+		// On past their last waypoint (z 2900), where they turn back to the tenth.
+		Engine.Run(8f);
+		Assert.True(Z("computer") > 2000f && Z("computer2") > 2000f);
 		Assert.Empty(Engine.Errors);
 	}
 
@@ -436,8 +440,8 @@ public class RaceTests : Host
 		Assert.InRange(computer2_2.plier2, low2, high2);
 		float z1 = Z("computer"), z2 = Z("computer2");
 		Engine.Frame();
-		Assert.Equal(MoveToWayPoint.Speed_player2 * MoveToWayPoint.plier1, Z("computer") - z1, 3);
-		Assert.Equal(computer2_2.Speed_player3 * computer2_2.plier2, Z("computer2") - z2, 3);
+		Assert.Equal(MoveToWayPoint.Speed_player2 * MoveToWayPoint.plier1, Z("computer") - z1, 0.001f);
+		Assert.Equal(computer2_2.Speed_player3 * computer2_2.plier2, Z("computer2") - z2, 0.001f);
 	}
 
 	[Theory]

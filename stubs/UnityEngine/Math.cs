@@ -123,6 +123,7 @@ namespace UnityEngine
 		public const float Infinity = float.PositiveInfinity;
 		public static float Abs(float f) { return Math.Abs(f); }
 		public static float Min(float a, float b) { return Math.Min(a, b); }
+		public static int Min(int a, int b) { return Math.Min(a, b); }
 		public static int RoundToInt(float f) { return (int) Math.Round(f, MidpointRounding.ToEven); }
 		public static float Clamp01(float f) { return Math.Max(0f, Math.Min(1f, f)); }
 	}
