@@ -13,8 +13,8 @@ public class Backgaragetext : MonoBehaviour
 		
 		
 		// Integer division: with fontSize 20 this gives 24, so on an 800-wide screen the font
-		// becomes 800/24 = 33. A fontSize above 480 gives 0 and a divide by zero.
-		int calcul = 480/guiText.fontSize;
+		// becomes 800/24 = 33. A fontSize of 0 (the font's own) or above 480 is left as it is.
+		int calcul = guiText.fontSize > 0 ? 480/guiText.fontSize : 0;
 			
 		
 			// Offsets are kept as screen fractions: an offset of 40 becomes divisor 12, so on 960
@@ -28,7 +28,7 @@ public class Backgaragetext : MonoBehaviour
 		
 		guiText.pixelOffset = new Vector2(Screen.width/x, Screen.height/y);
 		
-		guiText.fontSize = Screen.width/calcul;
+		if (calcul > 0) guiText.fontSize = Screen.width/calcul;
 			
 	}
 	

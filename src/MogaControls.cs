@@ -134,7 +134,8 @@ public class MogaControls : MonoBehaviour
             StartGameRef.StartGame();
             Debug.Log("R1");
         }
-        if(Moga_Input.GetKeyDown(MogaController.p1ButtonStart))
+        // Start with more games selected is handled above alone.
+        if(Moga_Input.GetKeyDown(MogaController.p1ButtonStart) && selected == 0)
         {
             StartGameRef.StartGame();
             Debug.Log("Start");

@@ -48,12 +48,12 @@ public void Awake() {
 
 	public void Start()
 	{
-		int a = 480 / guiText.fontSize;
+		int a = guiText.fontSize > 0 ? 480 / guiText.fontSize : 0;
 		float b = 480 / guiText.pixelOffset.x;
 		float c = 320 / guiText.pixelOffset.y;
 
 		guiText.pixelOffset = new Vector2 (Screen.width / b, Screen.height/ c);
-		guiText.fontSize = Screen.width / a;
+		if (a > 0) guiText.fontSize = Screen.width / a;
 	}
 
 

@@ -55,6 +55,8 @@ public class animate_gui_shift : MonoBehaviour {
     
     if(QS == test){
     change.enabled = true;
+    // The hint goes off each step unless the current gear's band lights it again.
+    change2.enabled = false;
     // Gear 0 compares Speed1 while all other gears compare Speed.
     if(car_controller_gear.Gear == 0)
     {
@@ -67,7 +69,6 @@ public class animate_gui_shift : MonoBehaviour {
        }
        }
        else{
-            // Only gear 0 clears the hint; in other gears it stays on once lit.
             change2.enabled = false;
             
             }

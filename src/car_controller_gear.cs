@@ -29,7 +29,7 @@ public class car_controller_gear : MonoBehaviour
     public static float torquelvlCar;
     
     [System.NonSerialized]
-    public static int SpeedUpgradeCar;
+    public static float SpeedUpgradeCar;
     
     [System.NonSerialized]
     public static float Speedlvl1Car;
@@ -339,7 +339,7 @@ public class car_controller_gear : MonoBehaviour
             
             Speedlvl1Car = 10;
             
-            SpeedUpgradeCar = (int)mc;
+            SpeedUpgradeCar = mc;
             
             torquelvlCar = 0.025f;
             
@@ -384,7 +384,7 @@ public class car_controller_gear : MonoBehaviour
             
             Speedlvl1Car = 10;
             
-            SpeedUpgradeCar = (int)mc;
+            SpeedUpgradeCar = mc;
             
             torquelvlCar = 0.05f;
             
@@ -429,7 +429,7 @@ public class car_controller_gear : MonoBehaviour
             
             Speedlvl1Car = 20;
             
-            SpeedUpgradeCar = (int)md;
+            SpeedUpgradeCar = md;
             
             torquelvlCar = 0.05f;
             
@@ -474,7 +474,7 @@ public class car_controller_gear : MonoBehaviour
             
             Speedlvl1Car = 20;
             
-            SpeedUpgradeCar = (int)md;
+            SpeedUpgradeCar = md;
             
             torquelvlCar = 0.075f;
             
@@ -519,7 +519,7 @@ public class car_controller_gear : MonoBehaviour
             
             Speedlvl1Car = 30;
             
-            SpeedUpgradeCar = (int)me;
+            SpeedUpgradeCar = me;
             
             torquelvlCar = 0.075f;
             
@@ -563,7 +563,7 @@ public class car_controller_gear : MonoBehaviour
             
             Speedlvl1Car = 30;
             
-            SpeedUpgradeCar = (int)me;
+            SpeedUpgradeCar = me;
             
             torquelvlCar = 0.1f;
             
@@ -607,7 +607,7 @@ public class car_controller_gear : MonoBehaviour
             
             Speedlvl1Car = 40;
             
-            SpeedUpgradeCar = (int)mf;
+            SpeedUpgradeCar = mf;
             
             torquelvlCar = 0.125f;
             
@@ -652,7 +652,7 @@ public class car_controller_gear : MonoBehaviour
             
             Speedlvl1Car = 40;
             
-            SpeedUpgradeCar = (int)mf;
+            SpeedUpgradeCar = mf;
             
             torquelvlCar = 0.15f;
             
@@ -697,7 +697,7 @@ public class car_controller_gear : MonoBehaviour
             
             Speedlvl1Car = 60;
             
-            SpeedUpgradeCar = (int)mg;
+            SpeedUpgradeCar = mg;
             
             torquelvlCar = 0.6f;
             

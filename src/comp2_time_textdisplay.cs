@@ -10,11 +10,11 @@ public class comp2_time_textdisplay : MonoBehaviour
     {
         // Integer division: a font size of 24 gives 480/24 = 20, so on an 800-pixel-wide screen
         // the size becomes 800/20 = 40.
-        int fontscale = 480 / this.guiText.fontSize;
+        int fontscale = this.guiText.fontSize > 0 ? 480 / this.guiText.fontSize : 0;
         float hscale = 480 / this.guiText.pixelOffset.x;
         float vscale = 320 / this.guiText.pixelOffset.y;
         this.guiText.pixelOffset = new Vector2(Screen.width / hscale, Screen.height / vscale);
-        this.guiText.fontSize = Screen.width / fontscale;
+        if (fontscale > 0) this.guiText.fontSize = Screen.width / fontscale;
     }
     public virtual void Update()
     {

@@ -10,11 +10,11 @@ public class comp_time_textdisplay : MonoBehaviour
     {
         // Scales the 480x320 layout to the screen; a zero font size or zero offset would divide by
         // zero.
-        int fontscale = 480 / this.guiText.fontSize;
+        int fontscale = this.guiText.fontSize > 0 ? 480 / this.guiText.fontSize : 0;
         float hscale = 480 / this.guiText.pixelOffset.x;
         float vscale = 320 / this.guiText.pixelOffset.y;
         this.guiText.pixelOffset = new Vector2(Screen.width / hscale, Screen.height / vscale);
-        this.guiText.fontSize = Screen.width / fontscale;
+        if (fontscale > 0) this.guiText.fontSize = Screen.width / fontscale;
     }
     public virtual void Update()
     {

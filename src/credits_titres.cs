@@ -16,13 +16,13 @@ public class credits_titres : MonoBehaviour
 	}
 	void Start()
 	{
-		// Integer division: a font size of 0 throws, and the scale factor is truncated, so sizes
-		// are approximate.
-		int ratioY = 480/guiText.fontSize;  
+		// Integer division: the scale factor is truncated, so sizes are approximate. A font size of
+		// 0 (the font's own) is left as it is.
+		int ratioY = guiText.fontSize > 0 ? 480/guiText.fontSize : 0;  
 		float ratioX = 480/guiText.pixelOffset.x;  
 		float ratioY2 = 320/guiText.pixelOffset.y;  
 		guiText.pixelOffset = new Vector2 (Screen.width/ ratioX, Screen.height/ ratioY2);
-		guiText.fontSize = Screen.width/ratioY;  
+		if (ratioY > 0) guiText.fontSize = Screen.width/ratioY;  
 	}
 	void Update ()
 	{

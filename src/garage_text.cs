@@ -14,11 +14,11 @@ public class garage_text : MonoBehaviour
 	public static int armor = 50;
 	void Start()
 	{
-		int ratioY = 480/guiText.fontSize;  
+		int ratioY = guiText.fontSize > 0 ? 480/guiText.fontSize : 0;  
 		float ratioX = 480/guiText.pixelOffset.x;  
 		float ratioY2 = 320/guiText.pixelOffset.y;  
 		guiText.pixelOffset = new Vector2 (Screen.width/ ratioX, Screen.height/ ratioY2);
-		guiText.fontSize = Screen.width/ratioY;  
+		if (ratioY > 0) guiText.fontSize = Screen.width/ratioY;  
 	}
 	void Update ()
 	{

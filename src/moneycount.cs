@@ -27,10 +27,10 @@ public class moneycount : MonoBehaviour
     {
         // Integer ratio from the 480-wide layout, e.g. fontSize 24 gives 20, so a 960-wide screen
         // gets 48.
-        int fontScale = 480 / this.guiText.fontSize;
+        int fontScale = this.guiText.fontSize > 0 ? 480 / this.guiText.fontSize : 0;
         this.guiText.pixelOffset = new Vector2(UnityEngine.Screen.width / (480f / this.guiText.pixelOffset.x), UnityEngine.Screen.height / (320f / this.guiText.pixelOffset.y));
         // Uses the ratio taken before the size changes; truncation can make fonts slightly bigger.
-        this.guiText.fontSize = UnityEngine.Screen.width / fontScale;
+        if (fontScale > 0) this.guiText.fontSize = UnityEngine.Screen.width / fontScale;
     }
 
     public virtual void Update()

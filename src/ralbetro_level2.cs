@@ -113,10 +113,9 @@ public class ralbetro_level2 : MonoBehaviour
 
 	public virtual void Ralbetro2()
 	{
-		// The sound and activity indicator start before the trophy check, so they also run when
-		// the stage is locked.
+		// The sound plays before the trophy check, so it also plays when the stage is locked; the
+		// activity indicator starts only with the load.
 		GameObject.Find("menu_sound").audio.Play();
-		Handheld.StartActivityIndicator();
 		// The two checks split points1 at 10 and do not overlap: below 10 shows the lock, 10 or
 		// more loads scene 22.
 		if (resultat_temps.points1 < 10)
@@ -125,6 +124,7 @@ public class ralbetro_level2 : MonoBehaviour
 		}
 		if (resultat_temps.points1 > 9)
 		{
+			Handheld.StartActivityIndicator();
 			Application.LoadLevel(22);
 		}
 	}

@@ -110,15 +110,15 @@ public class ralbetro_level3 : MonoBehaviour
 	public virtual void Ralbetro3()
 	{
 		GameObject.Find("menu_sound").audio.Play();
-		Handheld.StartActivityIndicator();
-		// Below 20 only the lock shows. At 20 or more scene 23 loads. The sound and indicator play
-		// in both cases.
+		// Below 20 only the lock shows. At 20 or more scene 23 loads. The sound plays in both
+		// cases, the indicator only with the load.
 		if (resultat_temps.points1 < 20)
 		{
 			StartCoroutine_Auto(@lock());
 		}
 		if (resultat_temps.points1 > 19)
 		{
+			Handheld.StartActivityIndicator();
 			Application.LoadLevel(23);
 		}
 	}

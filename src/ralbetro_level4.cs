@@ -84,13 +84,13 @@ public class ralbetro_level4 : MonoBehaviour {
 		
 	public virtual void Ralbetro4 (){
 		GameObject.Find("menu_sound").audio.Play();
-		Handheld.StartActivityIndicator();
 		// The two tests split at 30 trophies. Below 30 the lock notice shows; 30 or more loads
 		// scene 27.
 		if (resultat_temps.points1 <30){
 		StartCoroutine (@lock());
 		}
 		if (resultat_temps.points1 >29){
+		Handheld.StartActivityIndicator();
 		Application.LoadLevel(27);
 		}
 	}

@@ -79,12 +79,12 @@ public class ralbetro_level5 : MonoBehaviour {
 		
 	public virtual void Ralbetro5 (){
 		GameObject.Find("menu_sound").audio.Play();
-		Handheld.StartActivityIndicator();
 		// The split is at 40 trophies. Below 40 the lock notice shows; 40 or more loads scene 28.
 		if (resultat_temps.points1 <40){
 		StartCoroutine (@lock());
 		}
 		if (resultat_temps.points1 >39){
+		Handheld.StartActivityIndicator();
 		Application.LoadLevel(28);
 		}
 	}

@@ -60,11 +60,11 @@ public class resultat_temps : MonoBehaviour
         resultat_temps.chartAd++;
         Debug.Log("ChartAd = " + resultat_temps.chartAd);
         GameObject.Find("player1").guiText.text = "" + keyboard_iphone.Name;
-        int fontscale = 480 / this.guiText.fontSize;
+        int fontscale = this.guiText.fontSize > 0 ? 480 / this.guiText.fontSize : 0;
         float hscale = 480 / this.guiText.pixelOffset.x;
         float vscale = 320 / this.guiText.pixelOffset.y;
         this.guiText.pixelOffset = new Vector2(Screen.width / hscale, Screen.height / vscale);
-        this.guiText.fontSize = Screen.width / fontscale;
+        if (fontscale > 0) this.guiText.fontSize = Screen.width / fontscale;
         // Exact ties are split by adding 1 ms to the computer, so the player wins a tie. A tie
         // between the computers goes to computer 1.
         if (Timer1.playTime == computer_timer1.playTime_comp)

@@ -14,9 +14,12 @@ public class touch_move : MonoBehaviour
         // Higher gears lose less: 1, then 0.85, 0.7, 0.4, 0.25 and 0.1.
         if (compression2 == vrai && car_controller_gear.Gear == 0)
         {
-            // Speed1 in gear 0 is never clamped at zero, unlike Speed in the other gears.
             float MAXIMUM_MAGNITUDE = car_controller_gear.Speed1 - 1;
             car_controller_gear.Speed1 = MAXIMUM_MAGNITUDE;
+            if (!(car_controller_gear.Speed1 >= 0))
+            {
+                car_controller_gear.Speed1 = 0;
+            }
         }
         if (compression2 == vrai && car_controller_gear.Gear == 1)
         {

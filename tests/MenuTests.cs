@@ -92,6 +92,9 @@ public class MenuTests : Host
 			Texture("Logo", typeof(Logo)).guiTexture.pixelInset = new Rect(40, 20, 96, 64);
 			Texture("panel", typeof(GuiTexturePosition)).guiTexture.pixelInset = new Rect(40, 20, 96, 64);
 			Text("label", typeof(GuiTextPosition)).guiText.pixelOffset = new Vector2(40, 20);
+			GUIText ownSize = Text("own_size", typeof(GuiTextPosition)).guiText;
+			ownSize.pixelOffset = new Vector2(40, 20);
+			ownSize.fontSize = 0;
 			Object("360", typeof(start_game_360));
 		};
 		Engine.Start(0);
@@ -103,6 +106,8 @@ public class MenuTests : Host
 		}
 		Assert.Equal(new Vector3(80, 40, 0), (Vector3) Find("label").guiText.pixelOffset);
 		Assert.Equal(24, Find("label").guiText.fontSize);
+		Assert.Equal(new Vector3(80, 40, 0), (Vector3) Find("own_size").guiText.pixelOffset);
+		Assert.Equal(0, Find("own_size").guiText.fontSize);
 		Assert.True(Vector3.Distance(Vector3.right, Find("360").transform.forward) < 1e-3f);
 	}
 

@@ -153,6 +153,10 @@ public class PadTests : Host
 		Assert.Equal(0.25f, Alpha("start"));
 		Press(A);
 		Assert.Single(Application.openedURLs);
+		Press(Start);
+		Engine.Run(2f);
+		Assert.Equal(2, Application.openedURLs.Count);
+		Assert.Equal(new[] { 0 }, Engine.LoadedScenes);
 
 		Stick("Vertical", -0.6f);
 		Assert.Equal(0.25f, Alpha("more_games"));

@@ -270,9 +270,9 @@ public class RaceTests : Host
 	}
 
 	[Theory]
-	[InlineData(0, "mustang", 10f)]
-	[InlineData(10, "Dragster", 16f)]
-	public void TheChosenCarIsKeptAndTheCameraFollowsAtItsDistance(int car, string kept, float distance)
+	[InlineData(0, "mustang", 10f, 0.023f)]
+	[InlineData(10, "Dragster", 16f, 0.073f)]
+	public void TheChosenCarIsKeptAndTheCameraFollowsAtItsDistance(int car, string kept, float distance, float step)
 	{
 		GetIn_cars.GetIn = car;
 		Race();
@@ -281,6 +281,14 @@ public class RaceTests : Host
 		Assert.Equal(distance, SmoothFollow.distance);
 		Assert.Equal(-681f - distance, Z("Main Camera"), 3);
 		Assert.Equal(car, change_cars1.selected_car);
+
+		// Each physics step moves the car its speed times the upgrade and the car's own upgrade.
+		Engine.Run(5.3f);
+		Tap("1");
+		car_controller_gear.Speed = 50;
+		float z = Z("Car");
+		Engine.Frame();
+		Assert.Equal(car_controller_gear.Speed * step, Z("Car") - z, 3);
 	}
 
 	[Theory]
@@ -325,6 +333,8 @@ public class RaceTests : Host
 		Engine.Release(finger);
 		Engine.Run(0.1f);
 		Assert.Equal(9 * 0.7f - 4, car_controller_gear.Speed1, 3);
+		Engine.Run(0.2f);
+		Assert.Equal(0f, car_controller_gear.Speed1);
 	}
 
 	[Fact]

@@ -211,6 +211,7 @@ public class TournamentTests : Host
 		Tap("next");
 		Engine.Run(notice - 0.1f);
 		Assert.True(Find("lock_rouge").guiTexture.enabled);
+		Assert.False(Handheld.activityIndicator);
 		Engine.Run(0.1f);
 		Assert.False(Find("lock_rouge").guiTexture.enabled);
 		Assert.True(Find("Cadenas").guiTexture.enabled);
@@ -222,6 +223,7 @@ public class TournamentTests : Host
 		Assert.False(Find("Cadenas").guiTexture.enabled);
 		Tap("next");
 		Assert.Equal(new[] { Screens[t], Screens[t + 1] }, Engine.LoadedScenes);
+		Assert.True(Handheld.activityIndicator);
 	}
 
 	[Theory]
