@@ -1,7 +1,6 @@
 using UnityEngine;
 using System;
 using System.Collections.Generic;
-using Boo.Lang.Runtime;
 
 [Serializable]
 public class InApps8 : MonoBehaviour

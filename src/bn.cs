@@ -1,7 +1,5 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
-using UnityScript.Lang;
 
 [Serializable]
 public class bn : MonoBehaviour
@@ -30,6 +28,6 @@ public class bn : MonoBehaviour
     /// </summary>
     public virtual void Main()
     {
-        ((MonoBehaviour) this).guiText.text = RuntimeServices.op_Addition(string.Empty, keyboard_iphone.Name);
+        ((MonoBehaviour) this).guiText.text = "" + keyboard_iphone.Name;
     }
 }

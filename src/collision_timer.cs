@@ -2,8 +2,6 @@ using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 using System;
-using Boo.Lang;
-using UnityScript.Lang;
 
 [Serializable]
 public class collision_timer : MonoBehaviour

@@ -1,7 +1,5 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
-using UnityScript.Lang;
 
 [Serializable]
 public class keyboard_iphone : MonoBehaviour
@@ -52,7 +50,7 @@ public class keyboard_iphone : MonoBehaviour
             {
                 // The name is capped at 12 characters by writing the cut text back into the
                 // keyboard, so the field itself cannot grow past the limit.
-                if (Extensions.get_length(this.kb.text) > 12)
+                if (this.kb.text.Length > 12)
                 {
                     this.kb.text = this.kb.text.Substring(0, 12);
                 }
@@ -66,7 +64,7 @@ public class keyboard_iphone : MonoBehaviour
                 Application.LoadLevel(3);
             }
         }
-        this.Nametext.guiText.text = RuntimeServices.op_Addition(string.Empty, keyboard_iphone.theName);
+        this.Nametext.guiText.text = "" + keyboard_iphone.theName;
         // Name is copied every frame, so other screens always see the latest typed value.
         keyboard_iphone.Name = keyboard_iphone.theName;
     }

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using UnityScript.Lang;
 
 /// <summary>
 /// Because of ExecuteInEditMode, the hover handlers also swap textures in the editor.
