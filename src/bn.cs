@@ -12,11 +12,11 @@ public class bn : MonoBehaviour
     {
         // The divisions are integer divisions. With a font size of 24 the divisor is 20, so a
         // 960-wide screen gets size 48. A font size above 480 gives a divisor of 0.
-        int fontSize = 480 / ((MonoBehaviour) this).guiText.fontSize;
-        float num = 480f / ((MonoBehaviour) this).guiText.pixelOffset.x;
-        float num1 = 320f / ((MonoBehaviour) this).guiText.pixelOffset.y;
-        ((MonoBehaviour) this).guiText.pixelOffset = new Vector2((float) Screen.width / num, (float) Screen.height / num1);
-        ((MonoBehaviour) this).guiText.fontSize = Screen.width / fontSize;
+        int fontSize = 480 / guiText.fontSize;
+        float num = 480f / guiText.pixelOffset.x;
+        float num1 = 320f / guiText.pixelOffset.y;
+        guiText.pixelOffset = new Vector2((float) Screen.width / num, (float) Screen.height / num1);
+        guiText.fontSize = Screen.width / fontSize;
     }
 
     public virtual void Update()
@@ -28,6 +28,6 @@ public class bn : MonoBehaviour
     /// </summary>
     public virtual void Main()
     {
-        ((MonoBehaviour) this).guiText.text = "" + keyboard_iphone.Name;
+        guiText.text = "" + keyboard_iphone.Name;
     }
 }

@@ -13,22 +13,22 @@ public class buy_QS : MonoBehaviour
 
 	public virtual IEnumerator NotEnough()
 	{
-		((Behaviour)GameObject.Find("bckg_opacity").guiTexture).enabled = true;
-		((Behaviour)GameObject.Find("lock_rouge").guiTexture).enabled = true;
-		((Behaviour)GameObject.Find("lock_text").guiText).enabled = true;
-		yield return (object)new WaitForSeconds(1f);
-		((Behaviour)GameObject.Find("bckg_opacity").guiTexture).enabled = false;
-		((Behaviour)GameObject.Find("lock_rouge").guiTexture).enabled = false;
-		((Behaviour)GameObject.Find("lock_text").guiText).enabled = false;
+		GameObject.Find("bckg_opacity").guiTexture.enabled = true;
+		GameObject.Find("lock_rouge").guiTexture.enabled = true;
+		GameObject.Find("lock_text").guiText.enabled = true;
+		yield return new WaitForSeconds(1f);
+		GameObject.Find("bckg_opacity").guiTexture.enabled = false;
+		GameObject.Find("lock_rouge").guiTexture.enabled = false;
+		GameObject.Find("lock_text").guiText.enabled = false;
 	}
 
 	public virtual void Start()
 	{
-		float num = 480f / ((Component)this).guiTexture.pixelInset.x;
-		float num2 = 320f / ((Component)this).guiTexture.pixelInset.y;
-		float num3 = 480f / ((Component)this).guiTexture.pixelInset.width;
-		float num4 = 320f / ((Component)this).guiTexture.pixelInset.height;
-		((Component)this).guiTexture.pixelInset = new Rect((float)Screen.width / num, (float)Screen.height / num2, (float)Screen.width / num3, (float)Screen.height / num4);
+		float num = 480f / guiTexture.pixelInset.x;
+		float num2 = 320f / guiTexture.pixelInset.y;
+		float num3 = 480f / guiTexture.pixelInset.width;
+		float num4 = 320f / guiTexture.pixelInset.height;
+		guiTexture.pixelInset = new Rect((float)Screen.width / num, (float)Screen.height / num2, (float)Screen.width / num3, (float)Screen.height / num4);
 	}
 
 	public virtual void Buy_QS()

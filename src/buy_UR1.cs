@@ -16,22 +16,22 @@ public class buy_UR1 : MonoBehaviour
 
 	public virtual IEnumerator NotEnough()
 	{
-		((Behaviour)GameObject.Find("bckg_opacity").guiTexture).enabled = true;
-		((Behaviour)GameObject.Find("lock_rouge").guiTexture).enabled = true;
-		((Behaviour)GameObject.Find("lock_text").guiText).enabled = true;
-		yield return (object)new WaitForSeconds(1f);
-		((Behaviour)GameObject.Find("bckg_opacity").guiTexture).enabled = false;
-		((Behaviour)GameObject.Find("lock_rouge").guiTexture).enabled = false;
-		((Behaviour)GameObject.Find("lock_text").guiText).enabled = false;
+		GameObject.Find("bckg_opacity").guiTexture.enabled = true;
+		GameObject.Find("lock_rouge").guiTexture.enabled = true;
+		GameObject.Find("lock_text").guiText.enabled = true;
+		yield return new WaitForSeconds(1f);
+		GameObject.Find("bckg_opacity").guiTexture.enabled = false;
+		GameObject.Find("lock_rouge").guiTexture.enabled = false;
+		GameObject.Find("lock_text").guiText.enabled = false;
 	}
 
 	public virtual void Start()
 	{
-		float num = 480f / ((Component)this).guiTexture.pixelInset.x;
-		float num2 = 320f / ((Component)this).guiTexture.pixelInset.y;
-		float num3 = 480f / ((Component)this).guiTexture.pixelInset.width;
-		float num4 = 320f / ((Component)this).guiTexture.pixelInset.height;
-		((Component)this).guiTexture.pixelInset = new Rect((float)Screen.width / num, (float)Screen.height / num2, (float)Screen.width / num3, (float)Screen.height / num4);
+		float num = 480f / guiTexture.pixelInset.x;
+		float num2 = 320f / guiTexture.pixelInset.y;
+		float num3 = 480f / guiTexture.pixelInset.width;
+		float num4 = 320f / guiTexture.pixelInset.height;
+		guiTexture.pixelInset = new Rect((float)Screen.width / num, (float)Screen.height / num2, (float)Screen.width / num3, (float)Screen.height / num4);
 	}
 
 	/// <summary>
@@ -104,11 +104,11 @@ public class buy_UR1 : MonoBehaviour
 		// Base stats at tier 0: armor 50, control 0, no angle reduction.
 		if (Res == 0)
 		{
-			((Behaviour)GameObject.Find("star_vert_R1").guiTexture).enabled = false;
-			((Behaviour)GameObject.Find("star_vert_R2").guiTexture).enabled = false;
-			((Behaviour)GameObject.Find("star_vert_R3").guiTexture).enabled = false;
-			((Behaviour)GameObject.Find("star_vert_R4").guiTexture).enabled = false;
-			((Behaviour)GameObject.Find("star_vert_R5").guiTexture).enabled = false;
+			GameObject.Find("star_vert_R1").guiTexture.enabled = false;
+			GameObject.Find("star_vert_R2").guiTexture.enabled = false;
+			GameObject.Find("star_vert_R3").guiTexture.enabled = false;
+			GameObject.Find("star_vert_R4").guiTexture.enabled = false;
+			GameObject.Find("star_vert_R5").guiTexture.enabled = false;
 			garage_text.armor = 50;
 			garage_text.Control = 0;
 			car_controller_gear.angle_moins = 0;
@@ -124,11 +124,11 @@ public class buy_UR1 : MonoBehaviour
 		// 0.006.
 		if (Res == 1)
 		{
-			((Behaviour)GameObject.Find("star_vert_R1").guiTexture).enabled = true;
-			((Behaviour)GameObject.Find("star_vert_R2").guiTexture).enabled = false;
-			((Behaviour)GameObject.Find("star_vert_R3").guiTexture).enabled = false;
-			((Behaviour)GameObject.Find("star_vert_R4").guiTexture).enabled = false;
-			((Behaviour)GameObject.Find("star_vert_R5").guiTexture).enabled = false;
+			GameObject.Find("star_vert_R1").guiTexture.enabled = true;
+			GameObject.Find("star_vert_R2").guiTexture.enabled = false;
+			GameObject.Find("star_vert_R3").guiTexture.enabled = false;
+			GameObject.Find("star_vert_R4").guiTexture.enabled = false;
+			GameObject.Find("star_vert_R5").guiTexture.enabled = false;
 			back_upgrade.star_vert_R11 = true;
 			garage_text.armor = 55;
 			garage_text.Control = 5;
@@ -143,11 +143,11 @@ public class buy_UR1 : MonoBehaviour
 		}
 		if (Res == 2)
 		{
-			((Behaviour)GameObject.Find("star_vert_R1").guiTexture).enabled = true;
-			((Behaviour)GameObject.Find("star_vert_R2").guiTexture).enabled = true;
-			((Behaviour)GameObject.Find("star_vert_R3").guiTexture).enabled = false;
-			((Behaviour)GameObject.Find("star_vert_R4").guiTexture).enabled = false;
-			((Behaviour)GameObject.Find("star_vert_R5").guiTexture).enabled = false;
+			GameObject.Find("star_vert_R1").guiTexture.enabled = true;
+			GameObject.Find("star_vert_R2").guiTexture.enabled = true;
+			GameObject.Find("star_vert_R3").guiTexture.enabled = false;
+			GameObject.Find("star_vert_R4").guiTexture.enabled = false;
+			GameObject.Find("star_vert_R5").guiTexture.enabled = false;
 			back_upgrade.star_vert_R22 = true;
 			garage_text.armor = 60;
 			garage_text.Control = 10;
@@ -161,11 +161,11 @@ public class buy_UR1 : MonoBehaviour
 		}
 		if (Res == 3)
 		{
-			((Behaviour)GameObject.Find("star_vert_R1").guiTexture).enabled = true;
-			((Behaviour)GameObject.Find("star_vert_R2").guiTexture).enabled = true;
-			((Behaviour)GameObject.Find("star_vert_R3").guiTexture).enabled = true;
-			((Behaviour)GameObject.Find("star_vert_R4").guiTexture).enabled = false;
-			((Behaviour)GameObject.Find("star_vert_R5").guiTexture).enabled = false;
+			GameObject.Find("star_vert_R1").guiTexture.enabled = true;
+			GameObject.Find("star_vert_R2").guiTexture.enabled = true;
+			GameObject.Find("star_vert_R3").guiTexture.enabled = true;
+			GameObject.Find("star_vert_R4").guiTexture.enabled = false;
+			GameObject.Find("star_vert_R5").guiTexture.enabled = false;
 			back_upgrade.star_vert_R33 = true;
 			garage_text.armor = 65;
 			garage_text.Control = 15;
@@ -179,11 +179,11 @@ public class buy_UR1 : MonoBehaviour
 		}
 		if (Res == 4)
 		{
-			((Behaviour)GameObject.Find("star_vert_R1").guiTexture).enabled = true;
-			((Behaviour)GameObject.Find("star_vert_R2").guiTexture).enabled = true;
-			((Behaviour)GameObject.Find("star_vert_R3").guiTexture).enabled = true;
-			((Behaviour)GameObject.Find("star_vert_R4").guiTexture).enabled = true;
-			((Behaviour)GameObject.Find("star_vert_R5").guiTexture).enabled = false;
+			GameObject.Find("star_vert_R1").guiTexture.enabled = true;
+			GameObject.Find("star_vert_R2").guiTexture.enabled = true;
+			GameObject.Find("star_vert_R3").guiTexture.enabled = true;
+			GameObject.Find("star_vert_R4").guiTexture.enabled = true;
+			GameObject.Find("star_vert_R5").guiTexture.enabled = false;
 			back_upgrade.star_vert_R44 = true;
 			garage_text.armor = 70;
 			garage_text.Control = 20;
@@ -198,11 +198,11 @@ public class buy_UR1 : MonoBehaviour
 		// Top tier: all five stars lit, armor 75, control 25, angle_moins 0.01; no tier 6 exists.
 		if (Res == 5)
 		{
-			((Behaviour)GameObject.Find("star_vert_R1").guiTexture).enabled = true;
-			((Behaviour)GameObject.Find("star_vert_R2").guiTexture).enabled = true;
-			((Behaviour)GameObject.Find("star_vert_R3").guiTexture).enabled = true;
-			((Behaviour)GameObject.Find("star_vert_R4").guiTexture).enabled = true;
-			((Behaviour)GameObject.Find("star_vert_R5").guiTexture).enabled = true;
+			GameObject.Find("star_vert_R1").guiTexture.enabled = true;
+			GameObject.Find("star_vert_R2").guiTexture.enabled = true;
+			GameObject.Find("star_vert_R3").guiTexture.enabled = true;
+			GameObject.Find("star_vert_R4").guiTexture.enabled = true;
+			GameObject.Find("star_vert_R5").guiTexture.enabled = true;
 			back_upgrade.star_vert_R55 = true;
 			garage_text.armor = 75;
 			garage_text.Control = 25;

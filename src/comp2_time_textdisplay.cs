@@ -17,7 +17,7 @@ public class comp2_time_textdisplay : MonoBehaviour
     public virtual void Update()
     {
         // Only the seconds mod 60 and the milliseconds are shown, so 75.5 s appears as 15.500.
-        this.guiText.text = String.Format("{0:00}.{1:000}", (object)computer2_timer1.seconds_comp2, (object)computer2_timer1.fraction_comp2);
+        this.guiText.text = String.Format("{0:00}.{1:000}", computer2_timer1.seconds_comp2, computer2_timer1.fraction_comp2);
     }
     public virtual void Main()
     {

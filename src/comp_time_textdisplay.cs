@@ -17,7 +17,7 @@ public class comp_time_textdisplay : MonoBehaviour
     public virtual void Update()
     {
         // Minutes are dropped, so 61.25 s shows as 01.250.
-        this.guiText.text = String.Format("{0:00}.{1:000}", (object)computer_timer1.seconds_comp, (object)computer_timer1.fraction_comp);
+        this.guiText.text = String.Format("{0:00}.{1:000}", computer_timer1.seconds_comp, computer_timer1.fraction_comp);
     }
     public virtual void Main()
     {

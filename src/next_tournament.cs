@@ -15,10 +15,10 @@ public class next_tournament : MonoBehaviour
     public virtual void OnMouseUp()
     {
         Time.timeScale = (float) 0;
-        ((Behaviour) GameObject.Find("yes").guiTexture).enabled = true;
-        ((Behaviour) GameObject.Find("no").guiTexture).enabled = true;
-        ((Behaviour) GameObject.Find("ready").guiTexture).enabled = false;
-        ((Behaviour) GameObject.Find("bckg_pause_opacity").guiTexture).enabled = true;
+        GameObject.Find("yes").guiTexture.enabled = true;
+        GameObject.Find("no").guiTexture.enabled = true;
+        GameObject.Find("ready").guiTexture.enabled = false;
+        GameObject.Find("bckg_pause_opacity").guiTexture.enabled = true;
     }
 
     public virtual void Main()

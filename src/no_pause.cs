@@ -17,15 +17,15 @@ public class no_pause : MonoBehaviour
             // Only touches in the Began phase on this button count, so a held finger does not fire
             // again on later GUI passes.
             Touch[] touches = Input.touches;
-            int length = ((Array) touches).Length;
+            int length = touches.Length;
             while (num1 < length)
             {
-                if (touches[num1].phase == TouchPhase.Began && ((GUIElement) ((MonoBehaviour) this).guiTexture).HitTest(touches[num1].position))
+                if (touches[num1].phase == TouchPhase.Began && guiTexture.HitTest(touches[num1].position))
                 {
-                    ((Behaviour) GameObject.Find("quit").guiTexture).enabled = true;
-                    ((Behaviour) GameObject.Find("resume").guiTexture).enabled = true;
-                    ((Behaviour) GameObject.Find("quit_yes").guiTexture).enabled = false;
-                    ((Behaviour) GameObject.Find("quit_no").guiTexture).enabled = false;
+                    GameObject.Find("quit").guiTexture.enabled = true;
+                    GameObject.Find("resume").guiTexture.enabled = true;
+                    GameObject.Find("quit_yes").guiTexture.enabled = false;
+                    GameObject.Find("quit_no").guiTexture.enabled = false;
                     // Closes the quit prompt and returns to the pause menu.
                     pausse.quit = false;
                     pausse.pauseG = true;

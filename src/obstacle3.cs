@@ -24,15 +24,15 @@ public class obstacle3 : MonoBehaviour
 	/// </summary>
 	public virtual void OnTriggerEnter(Collider other1)
 	{
-		if (((Component)other1).gameObject.tag.Equals("player1"))
+		if (other1.gameObject.tag.Equals("player1"))
 		{
 			obstacle1.change_lane = 3;
 		}
-		if (((Component)other1).gameObject.tag.Equals("player2"))
+		if (other1.gameObject.tag.Equals("player2"))
 		{
 			obstacle1.change_lane2 = 3;
 		}
-		if (((Component)other1).gameObject.tag.Equals("player3"))
+		if (other1.gameObject.tag.Equals("player3"))
 		{
 			obstacle1.change_lane3 = 3;
 		}

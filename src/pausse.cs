@@ -34,26 +34,26 @@ public class pausse : MonoBehaviour
 	{
 		// Scales the inset authored for a 480x320 layout to the real screen; e.g. x=48 gives
 		// 480/48=10, so on 960 width x becomes 96. An x of zero divides to infinity.
-		float num = 480f / ((Component)this).guiTexture.pixelInset.x;
-		float num2 = 320f / ((Component)this).guiTexture.pixelInset.y;
-		float num3 = 480f / ((Component)this).guiTexture.pixelInset.width;
-		float num4 = 320f / ((Component)this).guiTexture.pixelInset.height;
-		((Component)this).guiTexture.pixelInset = new Rect((float)Screen.width / num, (float)Screen.height / num2, (float)Screen.width / num3, (float)Screen.height / num4);
+		float num = 480f / guiTexture.pixelInset.x;
+		float num2 = 320f / guiTexture.pixelInset.y;
+		float num3 = 480f / guiTexture.pixelInset.width;
+		float num4 = 320f / guiTexture.pixelInset.height;
+		guiTexture.pixelInset = new Rect((float)Screen.width / num, (float)Screen.height / num2, (float)Screen.width / num3, (float)Screen.height / num4);
 	}
 
 	public virtual void Pausse()
 	{
 		GameObject.Find("menu_sound").audio.Play();
-		((Behaviour)stage).enabled = true;
-		((Behaviour)quit2).enabled = true;
-		((Behaviour)resume).enabled = true;
-		((Behaviour)ready).enabled = false;
+		stage.enabled = true;
+		quit2.enabled = true;
+		resume.enabled = true;
+		ready.enabled = false;
 		// Freezing timeScale halts physics and WaitForSeconds coroutines until resume restores 1.
 		Time.timeScale = 0f;
 		// Both departure flags are cleared here and set back to true only by resume.
 		car_controller_gear.departrotation = false;
 		car_controller_gear.depart = false;
-		((Behaviour)bckg).enabled = true;
+		bckg.enabled = true;
 		// quit and resume act only while this flag is true, so it must be set whenever the menu
 		// opens.
 		pauseG = true;

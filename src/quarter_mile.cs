@@ -14,10 +14,10 @@ public class quarter_mile : MonoBehaviour
 
 	public virtual IEnumerator Disqualifier()
 	{
-		((Behaviour)((Component)disqualifier).guiTexture).enabled = true;
+		disqualifier.guiTexture.enabled = true;
 		// WaitForSeconds uses scaled time, so a pause during this wait also delays the restart.
-		yield return (object)new WaitForSeconds(2f);
-		((Behaviour)((Component)disqualifier).guiTexture).enabled = false;
+		yield return new WaitForSeconds(2f);
+		disqualifier.guiTexture.enabled = false;
 		// Reloads the current scene, so the race restarts from scratch.
 		Application.LoadLevel(Application.loadedLevel);
 	}
@@ -25,7 +25,7 @@ public class quarter_mile : MonoBehaviour
 	public virtual void OnTriggerEnter(Collider other)
 	{
 		// Only the player1 car triggers disqualification.
-		if (((Component)other).gameObject.tag.Equals("player1"))
+		if (other.gameObject.tag.Equals("player1"))
 		{
 			StartCoroutine(Disqualifier());
 		}

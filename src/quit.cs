@@ -20,11 +20,11 @@ public class quit : MonoBehaviour
 
 	public virtual void Start()
 	{
-		float num = 480f / ((Component)this).guiTexture.pixelInset.x;
-		float num2 = 320f / ((Component)this).guiTexture.pixelInset.y;
-		float num3 = 480f / ((Component)this).guiTexture.pixelInset.width;
-		float num4 = 320f / ((Component)this).guiTexture.pixelInset.height;
-		((Component)this).guiTexture.pixelInset = new Rect((float)Screen.width / num, (float)Screen.height / num2, (float)Screen.width / num3, (float)Screen.height / num4);
+		float num = 480f / guiTexture.pixelInset.x;
+		float num2 = 320f / guiTexture.pixelInset.y;
+		float num3 = 480f / guiTexture.pixelInset.width;
+		float num4 = 320f / guiTexture.pixelInset.height;
+		guiTexture.pixelInset = new Rect((float)Screen.width / num, (float)Screen.height / num2, (float)Screen.width / num3, (float)Screen.height / num4);
 	}
 
 	public virtual void Quit()
@@ -34,9 +34,9 @@ public class quit : MonoBehaviour
 		if (pausse.pauseG == flag)
 		{
 			GameObject.Find("menu_sound").audio.Play();
-			((Behaviour)ha).enabled = false;
-			((Behaviour)resume).enabled = false;
-			((Behaviour)bckg).enabled = false;
+			ha.enabled = false;
+			resume.enabled = false;
+			bckg.enabled = false;
 			pausse.pauseG = false;
 			// Each block of four race levels returns to its own selection scene; a levels value
 			// outside these sets loads nothing.

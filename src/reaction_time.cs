@@ -16,7 +16,7 @@ public class reaction_time : MonoBehaviour
     public virtual void Update()
     {
         // Seconds are not zero-padded, for example (0.253).
-        this.guiText.text = String.Format("({0}.{1:000})", (object)Timer2.seconds1, (object)Timer2.fraction1);
+        this.guiText.text = String.Format("({0}.{1:000})", Timer2.seconds1, Timer2.fraction1);
     }
     public virtual void Main()
     {

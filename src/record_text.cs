@@ -8,12 +8,12 @@ public class record_text : MonoBehaviour
 	{
 		// Font size is also scaled from the 480 reference width; e.g. size 24 gives 20, so a
 		// 960-wide screen gets 48. Integer division truncates the ratio.
-		int num = 480 / ((Component)this).guiText.fontSize;
-		float num2 = 480f / ((Component)this).guiText.pixelOffset.x;
+		int num = 480 / guiText.fontSize;
+		float num2 = 480f / guiText.pixelOffset.x;
 		// Same 480x320 scaling as the textures, applied to the text offset.
-		float num3 = 320f / ((Component)this).guiText.pixelOffset.y;
-		((Component)this).guiText.pixelOffset = new Vector2((float)Screen.width / num2, (float)Screen.height / num3);
-		((Component)this).guiText.fontSize = Screen.width / num;
+		float num3 = 320f / guiText.pixelOffset.y;
+		guiText.pixelOffset = new Vector2((float)Screen.width / num2, (float)Screen.height / num3);
+		guiText.fontSize = Screen.width / num;
 	}
 
 	/// <summary>
@@ -21,6 +21,6 @@ public class record_text : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		((Component)this).guiText.text = string.Format("{0:00}.{1:000}", Timer1.seconds_record, Timer1.fraction_record);
+		guiText.text = string.Format("{0:00}.{1:000}", Timer1.seconds_record, Timer1.fraction_record);
 	}
 }

@@ -7,9 +7,9 @@ public class record_text2 : MonoBehaviour
 	public virtual void Start()
 	{
 		// Repositions only; unlike record_text, the font size stays unscaled.
-		float num = 480f / ((Component)this).guiText.pixelOffset.x;
-		float num2 = 320f / ((Component)this).guiText.pixelOffset.y;
-		((Component)this).guiText.pixelOffset = new Vector2((float)Screen.width / num, (float)Screen.height / num2);
+		float num = 480f / guiText.pixelOffset.x;
+		float num2 = 320f / guiText.pixelOffset.y;
+		guiText.pixelOffset = new Vector2((float)Screen.width / num, (float)Screen.height / num2);
 	}
 
 	/// <summary>
@@ -17,6 +17,6 @@ public class record_text2 : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		((Component)this).guiText.text = string.Format("{0:00}.{1:000}", Timer3.seconds_record3, Timer3.fraction_record3);
+		guiText.text = string.Format("{0:00}.{1:000}", Timer3.seconds_record3, Timer3.fraction_record3);
 	}
 }

@@ -18,12 +18,12 @@ public class records : MonoBehaviour
     /// </summary>
     public virtual void OnMouseEnter()
     {
-        ((MonoBehaviour) this).guiTexture.texture = hoverTexture;
+        guiTexture.texture = hoverTexture;
     }
 
     public virtual void OnMouseExit()
     {
-        ((MonoBehaviour) this).guiTexture.texture = defaultTexture;
+        guiTexture.texture = defaultTexture;
     }
 
     public virtual void OnMouseUp()

@@ -15,12 +15,12 @@ public class reset : MonoBehaviour
 
     public virtual void OnMouseEnter()
     {
-        ((MonoBehaviour) this).guiTexture.texture = hoverTexture;
+        guiTexture.texture = hoverTexture;
     }
 
     public virtual void OnMouseExit()
     {
-        ((MonoBehaviour) this).guiTexture.texture = defaultTexture;
+        guiTexture.texture = defaultTexture;
     }
 
     public virtual void OnMouseUp()

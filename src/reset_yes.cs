@@ -10,11 +10,11 @@ public class reset_yes : MonoBehaviour
 
     public virtual void Start()
     {
-        float num = 480f / ((MonoBehaviour) this).guiTexture.pixelInset.x;
-        float num1 = 320f / ((MonoBehaviour) this).guiTexture.pixelInset.y;
-        float num2 = 480f / ((MonoBehaviour) this).guiTexture.pixelInset.width;
-        float num3 = 320f / ((MonoBehaviour) this).guiTexture.pixelInset.height;
-        ((MonoBehaviour) this).guiTexture.pixelInset = new Rect((float) Screen.width / num, (float) Screen.height / num1, (float) Screen.width / num2, (float) Screen.height / num3);
+        float num = 480f / guiTexture.pixelInset.x;
+        float num1 = 320f / guiTexture.pixelInset.y;
+        float num2 = 480f / guiTexture.pixelInset.width;
+        float num3 = 320f / guiTexture.pixelInset.height;
+        guiTexture.pixelInset = new Rect((float) Screen.width / num, (float) Screen.height / num1, (float) Screen.width / num2, (float) Screen.height / num3);
     }
 
     /// <summary>
@@ -74,23 +74,23 @@ public class reset_yes : MonoBehaviour
     {
         if (clear_prefs.reset == 1)
         {
-            ((Behaviour) GameObject.Find("yes").guiText).enabled = false;
-            ((Behaviour) GameObject.Find("no").guiText).enabled = false;
-            ((Behaviour) GameObject.Find("are_you_sure").guiText).enabled = false;
-            ((Behaviour) GameObject.Find("bckg_opacity").guiTexture).enabled = false;
-            ((Behaviour) GameObject.Find("diviser").guiTexture).enabled = true;
-            ((Behaviour) GameObject.Find("diviser2").guiTexture).enabled = true;
-            ((Behaviour) GameObject.Find("off_text_music").guiTexture).enabled = true;
-            ((Behaviour) GameObject.Find("on_text_music").guiTexture).enabled = true;
-            ((Behaviour) GameObject.Find("off_text_sound").guiTexture).enabled = true;
-            ((Behaviour) GameObject.Find("on_text_sound").guiTexture).enabled = true;
-            ((Behaviour) GameObject.Find("credits_text").guiTexture).enabled = true;
-            ((Behaviour) GameObject.Find("tutorial").guiTexture).enabled = true;
-            ((Behaviour) GameObject.Find("music").guiTexture).enabled = true;
-            ((Behaviour) GameObject.Find("sound").guiTexture).enabled = true;
-            ((Behaviour) GameObject.Find("Clear_prefs").guiTexture).enabled = true;
-            ((Behaviour) GameObject.Find("no_reset").guiTexture).enabled = false;
-            ((Behaviour) GameObject.Find("yes_reset").guiTexture).enabled = false;
+            GameObject.Find("yes").guiText.enabled = false;
+            GameObject.Find("no").guiText.enabled = false;
+            GameObject.Find("are_you_sure").guiText.enabled = false;
+            GameObject.Find("bckg_opacity").guiTexture.enabled = false;
+            GameObject.Find("diviser").guiTexture.enabled = true;
+            GameObject.Find("diviser2").guiTexture.enabled = true;
+            GameObject.Find("off_text_music").guiTexture.enabled = true;
+            GameObject.Find("on_text_music").guiTexture.enabled = true;
+            GameObject.Find("off_text_sound").guiTexture.enabled = true;
+            GameObject.Find("on_text_sound").guiTexture.enabled = true;
+            GameObject.Find("credits_text").guiTexture.enabled = true;
+            GameObject.Find("tutorial").guiTexture.enabled = true;
+            GameObject.Find("music").guiTexture.enabled = true;
+            GameObject.Find("sound").guiTexture.enabled = true;
+            GameObject.Find("Clear_prefs").guiTexture.enabled = true;
+            GameObject.Find("no_reset").guiTexture.enabled = false;
+            GameObject.Find("yes_reset").guiTexture.enabled = false;
             // The flag is cleared before Reset runs. The reset runs only if the prompt was open.
             clear_prefs.reset = 0;
             this.Reset();

@@ -148,7 +148,7 @@ public class resultat_temps : MonoBehaviour
     }
     public virtual void Update()
     {
-        this.guiText.text = String.Format("{0:00}.{1:000}", (object)Timer1.seconds, (object)Timer1.fraction);
+        this.guiText.text = String.Format("{0:00}.{1:000}", Timer1.seconds, Timer1.fraction);
     }
     public virtual void Main()
     {

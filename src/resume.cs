@@ -22,11 +22,11 @@ public class resume : MonoBehaviour
 
 	public virtual void Start()
 	{
-		float num = 480f / ((Component)this).guiTexture.pixelInset.x;
-		float num2 = 320f / ((Component)this).guiTexture.pixelInset.y;
-		float num3 = 480f / ((Component)this).guiTexture.pixelInset.width;
-		float num4 = 320f / ((Component)this).guiTexture.pixelInset.height;
-		((Component)this).guiTexture.pixelInset = new Rect((float)Screen.width / num, (float)Screen.height / num2, (float)Screen.width / num3, (float)Screen.height / num4);
+		float num = 480f / guiTexture.pixelInset.x;
+		float num2 = 320f / guiTexture.pixelInset.y;
+		float num3 = 480f / guiTexture.pixelInset.width;
+		float num4 = 320f / guiTexture.pixelInset.height;
+		guiTexture.pixelInset = new Rect((float)Screen.width / num, (float)Screen.height / num2, (float)Screen.width / num3, (float)Screen.height / num4);
 	}
 	
 	public virtual void Resume()
@@ -41,10 +41,10 @@ public class resume : MonoBehaviour
 			Time.timeScale = 1f;
 			car_controller_gear.departrotation = true;
 			car_controller_gear.depart = true;
-			((Behaviour)quit).enabled = false;
-			((Behaviour)hb).enabled = false;
-			((Behaviour)bckg).enabled = false;
-			((Behaviour)stage).enabled = false;
+			quit.enabled = false;
+			hb.enabled = false;
+			bckg.enabled = false;
+			stage.enabled = false;
 			// Cleared so a second tap on quit or resume does nothing.
 			pausse.pauseG = false;
 			// Restarts the car sound paused by Pausse.

@@ -38,11 +38,11 @@ public class selectrace1_1 : MonoBehaviour
 
     public virtual void Start()
     {
-        float num = 480f / ((MonoBehaviour) this).guiTexture.pixelInset.x;
-        float num1 = 320f / ((MonoBehaviour) this).guiTexture.pixelInset.y;
-        float num2 = 480f / ((MonoBehaviour) this).guiTexture.pixelInset.width;
-        float num3 = 320f / ((MonoBehaviour) this).guiTexture.pixelInset.height;
-        ((MonoBehaviour) this).guiTexture.pixelInset = new Rect((float) Screen.width / num, (float) Screen.height / num1, (float) Screen.width / num2, (float) Screen.height / num3);
+        float num = 480f / guiTexture.pixelInset.x;
+        float num1 = 320f / guiTexture.pixelInset.y;
+        float num2 = 480f / guiTexture.pixelInset.width;
+        float num3 = 320f / guiTexture.pixelInset.height;
+        guiTexture.pixelInset = new Rect((float) Screen.width / num, (float) Screen.height / num1, (float) Screen.width / num2, (float) Screen.height / num3);
     }
 
     /// <summary>
@@ -82,19 +82,19 @@ public class selectrace1_1 : MonoBehaviour
                 GameObject.Find("menu_sound").audio.Play();
                 // The highlight and start button are moved onto this button's own rescaled
                 // position. This relies on Start having already run.
-                float x = ((MonoBehaviour) this).guiTexture.pixelInset.x;
+                float x = guiTexture.pixelInset.x;
                 Rect x1 = this.select.pixelInset;
                 x1.x = x;
                 this.select.pixelInset = x1;
-                float y = ((MonoBehaviour) this).guiTexture.pixelInset.y;
+                float y = guiTexture.pixelInset.y;
                 Rect y1 = this.select.pixelInset;
                 y1.y = y;
                 this.select.pixelInset = y1;
-                float single = ((MonoBehaviour) this).guiTexture.pixelInset.x;
+                float single = guiTexture.pixelInset.x;
                 Rect pixelInset = GameObject.Find("start").guiTexture.pixelInset;
                 pixelInset.x = single;
                 GameObject.Find("start").guiTexture.pixelInset = pixelInset;
-                float y2 = ((MonoBehaviour) this).guiTexture.pixelInset.y;
+                float y2 = guiTexture.pixelInset.y;
                 Rect rect = GameObject.Find("start").guiTexture.pixelInset;
                 rect.y = y2;
                 GameObject.Find("start").guiTexture.pixelInset = rect;

@@ -18,11 +18,11 @@ public class selectrace2_1 : MonoBehaviour
 		// Scales from the 480x320 layout to the real screen. For example, inset y 160 gives be 2,
 		// so on a 640-high screen y becomes 320. A zero inset stays zero, because dividing by the
 		// infinite divisor gives 0.
-		float al = 480.0f/((Component)this).guiTexture.pixelInset.x;
-		float be = 320.0f/((Component)this).guiTexture.pixelInset.y;
-		float ga = 480.0f/((Component)this).guiTexture.pixelInset.width;
-		float de = 320.0f/((Component)this).guiTexture.pixelInset.height;
-		((Component)this).guiTexture.pixelInset = new Rect(Screen.width/al, Screen.height/be, Screen.width/ga, Screen.height/de);
+		float al = 480.0f/guiTexture.pixelInset.x;
+		float be = 320.0f/guiTexture.pixelInset.y;
+		float ga = 480.0f/guiTexture.pixelInset.width;
+		float de = 320.0f/guiTexture.pixelInset.height;
+		guiTexture.pixelInset = new Rect(Screen.width/al, Screen.height/be, Screen.width/ga, Screen.height/de);
 	}
 
 	public virtual void Select1()
@@ -58,21 +58,21 @@ public class selectrace2_1 : MonoBehaviour
 			if (MogaControls.IsMogaControls != true)
 			{
 				GameObject.Find("menu_sound").audio.Play();
-				float ratio_x = ((Component)this).guiTexture.pixelInset.x;
+				float ratio_x = guiTexture.pixelInset.x;
 				// The pixelInset Rect is a value copy: edit it, then assign it back. Width and
 				// height are kept.
 				Rect guiTexturePositionx = select.pixelInset;
 				guiTexturePositionx.x = ratio_x;
 				select.pixelInset = guiTexturePositionx;
-				float ratio_y = ((Component)this).guiTexture.pixelInset.y;
+				float ratio_y = guiTexture.pixelInset.y;
 				Rect guiTexturePositiony = select.pixelInset;
 				guiTexturePositiony.y = ratio_y;
 				select.pixelInset = guiTexturePositiony;
-				float ratio_x2 = ((Component)this).guiTexture.pixelInset.x;
+				float ratio_x2 = guiTexture.pixelInset.x;
 				Rect guiTexturePositionx2 = GameObject.Find("start").guiTexture.pixelInset;
 				guiTexturePositionx2.x = ratio_x2;
 				GameObject.Find("start").guiTexture.pixelInset = guiTexturePositionx2;
-				float ratio_y2 = ((Component)this).guiTexture.pixelInset.y;
+				float ratio_y2 = guiTexture.pixelInset.y;
 				Rect guiTexturePositiony2 = GameObject.Find("start").guiTexture.pixelInset;
 				guiTexturePositiony2.y = ratio_y2;
 				GameObject.Find("start").guiTexture.pixelInset = guiTexturePositiony2;

@@ -18,11 +18,11 @@ public class selectrace2_3 : MonoBehaviour
 		// Maps the 480x320 design layout onto the screen. For example, inset height 80 gives de 4,
 		// so on a 1280-high screen the height becomes 320. An inset of 0 makes the divisor
 		// infinite and the result 0.
-		float al = 480.0f/((Component)this).guiTexture.pixelInset.x;
-		float be = 320.0f/((Component)this).guiTexture.pixelInset.y;
-		float ga = 480.0f/((Component)this).guiTexture.pixelInset.width;
-		float de = 320.0f/((Component)this).guiTexture.pixelInset.height;
-		((Component)this).guiTexture.pixelInset = new Rect(Screen.width/al, Screen.height/be, Screen.width/ga, Screen.height/de);
+		float al = 480.0f/guiTexture.pixelInset.x;
+		float be = 320.0f/guiTexture.pixelInset.y;
+		float ga = 480.0f/guiTexture.pixelInset.width;
+		float de = 320.0f/guiTexture.pixelInset.height;
+		guiTexture.pixelInset = new Rect(Screen.width/al, Screen.height/be, Screen.width/ga, Screen.height/de);
 	}
 
 	public virtual void Select3()
@@ -59,21 +59,21 @@ public class selectrace2_3 : MonoBehaviour
 			if (MogaControls.IsMogaControls != true)
 			{
 				GameObject.Find("menu_sound").audio.Play();
-				float ratio_x = ((Component)this).guiTexture.pixelInset.x;
+				float ratio_x = guiTexture.pixelInset.x;
 				// pixelInset returns a Rect copy, so it is edited and assigned back. Only x and y
 				// change.
 				Rect guiTexturePositionx = select.pixelInset;
 				guiTexturePositionx.x = ratio_x;
 				select.pixelInset = guiTexturePositionx;
-				float ratio_y = ((Component)this).guiTexture.pixelInset.y;
+				float ratio_y = guiTexture.pixelInset.y;
 				Rect guiTexturePositiony = select.pixelInset;
 				guiTexturePositiony.y = ratio_y;
 				select.pixelInset = guiTexturePositiony;
-				float ratio_x2 = ((Component)this).guiTexture.pixelInset.x;
+				float ratio_x2 = guiTexture.pixelInset.x;
 				Rect guiTexturePositionx2 = GameObject.Find("start").guiTexture.pixelInset;
 				guiTexturePositionx2.x = ratio_x2;
 				GameObject.Find("start").guiTexture.pixelInset = guiTexturePositionx2;
-				float ratio_y2 = ((Component)this).guiTexture.pixelInset.y;
+				float ratio_y2 = guiTexture.pixelInset.y;
 				Rect guiTexturePositiony2 = GameObject.Find("start").guiTexture.pixelInset;
 				guiTexturePositiony2.y = ratio_y2;
 				GameObject.Find("start").guiTexture.pixelInset = guiTexturePositiony2;

@@ -17,11 +17,11 @@ public class selectrace3_4 : MonoBehaviour
 	{
 		// Maps the 480x320 layout to the screen. For example, inset x 360 gives al 4/3, so on a
 		// 960-wide screen x becomes 720. An inset of 0 stays 0, because the divisor is infinite.
-		float al = 480.0f/((Component)this).guiTexture.pixelInset.x;
-		float be = 320.0f/((Component)this).guiTexture.pixelInset.y;
-		float ga = 480.0f/((Component)this).guiTexture.pixelInset.width;
-		float de = 320.0f/((Component)this).guiTexture.pixelInset.height;
-		((Component)this).guiTexture.pixelInset = new Rect(Screen.width/al, Screen.height/be, Screen.width/ga, Screen.height/de);
+		float al = 480.0f/guiTexture.pixelInset.x;
+		float be = 320.0f/guiTexture.pixelInset.y;
+		float ga = 480.0f/guiTexture.pixelInset.width;
+		float de = 320.0f/guiTexture.pixelInset.height;
+		guiTexture.pixelInset = new Rect(Screen.width/al, Screen.height/be, Screen.width/ga, Screen.height/de);
 	}
 
 	public virtual void Select4()
@@ -56,21 +56,21 @@ public class selectrace3_4 : MonoBehaviour
 			if (MogaControls.IsMogaControls != true)
 			{
 				GameObject.Find("menu_sound").audio.Play();
-				float ratio_x = ((Component)this).guiTexture.pixelInset.x;
+				float ratio_x = guiTexture.pixelInset.x;
 				// The Rect copy is changed and reassigned, as it is a value type. Only x and y are
 				// taken from this button.
 				Rect guiTexturePositionx = select.pixelInset;
 				guiTexturePositionx.x = ratio_x;
 				select.pixelInset = guiTexturePositionx;
-				float ratio_y = ((Component)this).guiTexture.pixelInset.y;
+				float ratio_y = guiTexture.pixelInset.y;
 				Rect guiTexturePositiony = select.pixelInset;
 				guiTexturePositiony.y = ratio_y;
 				select.pixelInset = guiTexturePositiony;
-				float ratio_x2 = ((Component)this).guiTexture.pixelInset.x;
+				float ratio_x2 = guiTexture.pixelInset.x;
 				Rect guiTexturePositionx2 = GameObject.Find("start").guiTexture.pixelInset;
 				guiTexturePositionx2.x = ratio_x2;
 				GameObject.Find("start").guiTexture.pixelInset = guiTexturePositionx2;
-				float ratio_y2 = ((Component)this).guiTexture.pixelInset.y;
+				float ratio_y2 = guiTexture.pixelInset.y;
 				Rect guiTexturePositiony2 = GameObject.Find("start").guiTexture.pixelInset;
 				guiTexturePositiony2.y = ratio_y2;
 				GameObject.Find("start").guiTexture.pixelInset = guiTexturePositiony2;
