@@ -55,11 +55,11 @@ public class GetIn_cars : MonoBehaviour
     {
         // The inset is authored for a 480x320 layout and rescaled to the real screen. For example,
         // x = 240 gives a divisor of 2, so on a 960-wide screen x becomes 480.
-        float num = 480.0f / guiTexture.pixelInset.x;
-        float num2 = 320.0f / guiTexture.pixelInset.y;
-        float num3 = 480.0f / guiTexture.pixelInset.width;
-        float num4 = 320.0f / guiTexture.pixelInset.height;
-        guiTexture.pixelInset = new Rect(Screen.width / num, Screen.height / num2, Screen.width / num3, Screen.height / num4);
+        float xRatio = 480.0f / guiTexture.pixelInset.x;
+        float yRatio = 320.0f / guiTexture.pixelInset.y;
+        float widthRatio = 480.0f / guiTexture.pixelInset.width;
+        float heightRatio = 320.0f / guiTexture.pixelInset.height;
+        guiTexture.pixelInset = new Rect(Screen.width / xRatio, Screen.height / yRatio, Screen.width / widthRatio, Screen.height / heightRatio);
     }
 
     /// <summary>

@@ -6,15 +6,15 @@ public class Moga_no : MonoBehaviour {
 		// Position and size are kept as fractions of a 480x320 layout. For example, x=240 gives
 		// 480/240=2, and on a 960-wide screen the new x is 960/2=480. A zero inset component
 		// divides to infinity.
-		var newOriginalWidth = 480/guiTexture.pixelInset.x;
-     	var newOriginalHeight = 320/guiTexture.pixelInset.y;
+		var xRatio = 480/guiTexture.pixelInset.x;
+     	var yRatio = 320/guiTexture.pixelInset.y;
 
-		var newX_value= 480/guiTexture.pixelInset.width;
+		var widthRatio= 480/guiTexture.pixelInset.width;
 
-		var newY_value= 320/guiTexture.pixelInset.height;
+		var heightRatio= 320/guiTexture.pixelInset.height;
 		
 		
-     	guiTexture.pixelInset = new Rect(Screen.width/newOriginalWidth,Screen.height/newOriginalHeight,Screen.width/newX_value,Screen.height/newY_value);
+     	guiTexture.pixelInset = new Rect(Screen.width/xRatio,Screen.height/yRatio,Screen.width/widthRatio,Screen.height/heightRatio);
 				
 	}
 	

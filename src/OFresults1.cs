@@ -4,15 +4,15 @@ using UnityEngine;
 public class OFresults1 : MonoBehaviour {
     public void Start (){
 		// Uses the same proportional 480x320 scaling; a zero inset component produces infinity.
-		var newOriginalWidth = 480/guiTexture.pixelInset.x;
-     	var newOriginalHeight = 320/guiTexture.pixelInset.y;
+		var xRatio = 480/guiTexture.pixelInset.x;
+     	var yRatio = 320/guiTexture.pixelInset.y;
 
-		var newX_value= 480/guiTexture.pixelInset.width;
+		var widthRatio= 480/guiTexture.pixelInset.width;
 
-		var newY_value= 320/guiTexture.pixelInset.height;
+		var heightRatio= 320/guiTexture.pixelInset.height;
 		
 		
-     	guiTexture.pixelInset = new Rect(Screen.width/newOriginalWidth,Screen.height/newOriginalHeight,Screen.width/newX_value,Screen.height/newY_value);
+     	guiTexture.pixelInset = new Rect(Screen.width/xRatio,Screen.height/yRatio,Screen.width/widthRatio,Screen.height/heightRatio);
 		
 	}
 	

@@ -21,12 +21,12 @@ public static bool go1 = false;
 
 	public void Start()
 	{
-		int a = guiText.fontSize > 0 ? 480 / guiText.fontSize : 0;
-		float b = 480 / guiText.pixelOffset.x;
-		float c = 320 / guiText.pixelOffset.y;
+		int fontRatio = guiText.fontSize > 0 ? 480 / guiText.fontSize : 0;
+		float xRatio = 480 / guiText.pixelOffset.x;
+		float yRatio = 320 / guiText.pixelOffset.y;
 
-		guiText.pixelOffset = new Vector2 (Screen.width / b, Screen.height/ c);
-		if (a > 0) guiText.fontSize = Screen.width / a;
+		guiText.pixelOffset = new Vector2 (Screen.width / xRatio, Screen.height/ yRatio);
+		if (fontRatio > 0) guiText.fontSize = Screen.width / fontRatio;
 	}
 	
 public void StartTimer() {

@@ -18,12 +18,12 @@ public class bet1000 : MonoBehaviour
 	{
 		// The inset authored for 480x320 is stored as divisors of that size and reapplied to the
 		// real screen: x 120 becomes 4, so on 960 width it is 240.
-		var x = ( (480/guiTexture.pixelInset.x)  );
-		var y = ( (320/guiTexture.pixelInset.y)  );
-		var width = ( (480/guiTexture.pixelInset.width)  );
-		var height = ( (320/guiTexture.pixelInset.height)  );
+		var xRatio = ( (480/guiTexture.pixelInset.x)  );
+		var yRatio = ( (320/guiTexture.pixelInset.y)  );
+		var widthRatio = ( (480/guiTexture.pixelInset.width)  );
+		var heightRatio = ( (320/guiTexture.pixelInset.height)  );
 		
-		guiTexture.pixelInset = new Rect(Screen.width/x,Screen.height/y,Screen.width/width ,Screen.height/height);
+		guiTexture.pixelInset = new Rect(Screen.width/xRatio,Screen.height/yRatio,Screen.width/widthRatio ,Screen.height/heightRatio);
 	}
 	
 	

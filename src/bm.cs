@@ -13,11 +13,11 @@ public class bm : MonoBehaviour
         // Each ratio is the reference 480x320 layout divided by the authored inset, so dividing
         // the real screen size by it rescales the inset proportionally. Example: x 48 gives ratio
         // 10, so on a 960-wide screen x becomes 96. A zero field divides to infinity.
-        float num = 480f / guiTexture.pixelInset.x;
-        float num1 = 320f / guiTexture.pixelInset.y;
-        float num2 = 480f / guiTexture.pixelInset.width;
-        float num3 = 320f / guiTexture.pixelInset.height;
-        guiTexture.pixelInset = new Rect((float) Screen.width / num, (float) Screen.height / num1, (float) Screen.width / num2, (float) Screen.height / num3);
+        float xRatio = 480f / guiTexture.pixelInset.x;
+        float yRatio = 320f / guiTexture.pixelInset.y;
+        float widthRatio = 480f / guiTexture.pixelInset.width;
+        float heightRatio = 320f / guiTexture.pixelInset.height;
+        guiTexture.pixelInset = new Rect(Screen.width / xRatio, Screen.height / yRatio, Screen.width / widthRatio, Screen.height / heightRatio);
     }
 
     public virtual void credits()

@@ -12,11 +12,11 @@ public class bn : MonoBehaviour
     {
         // The divisions are integer divisions. With a font size of 24 the divisor is 20, so a
         // 960-wide screen gets size 48. A font size above 480 gives a divisor of 0.
-        int fontSize = 480 / guiText.fontSize;
-        float num = 480f / guiText.pixelOffset.x;
-        float num1 = 320f / guiText.pixelOffset.y;
-        guiText.pixelOffset = new Vector2((float) Screen.width / num, (float) Screen.height / num1);
-        guiText.fontSize = Screen.width / fontSize;
+        int fontRatio = 480 / guiText.fontSize;
+        float xRatio = 480f / guiText.pixelOffset.x;
+        float yRatio = 320f / guiText.pixelOffset.y;
+        guiText.pixelOffset = new Vector2(Screen.width / xRatio, Screen.height / yRatio);
+        guiText.fontSize = Screen.width / fontRatio;
     }
 
     public virtual void Update()

@@ -34,11 +34,11 @@ public class buy_G1 : MonoBehaviour
 
 	public virtual void Start()
 	{
-		float num = 480f / guiTexture.pixelInset.x;
-		float num2 = 320f / guiTexture.pixelInset.y;
-		float num3 = 480f / guiTexture.pixelInset.width;
-		float num4 = 320f / guiTexture.pixelInset.height;
-		guiTexture.pixelInset = new Rect((float)Screen.width / num, (float)Screen.height / num2, (float)Screen.width / num3, (float)Screen.height / num4);
+		float xRatio = 480f / guiTexture.pixelInset.x;
+		float yRatio = 320f / guiTexture.pixelInset.y;
+		float widthRatio = 480f / guiTexture.pixelInset.width;
+		float heightRatio = 320f / guiTexture.pixelInset.height;
+		guiTexture.pixelInset = new Rect(Screen.width / xRatio, Screen.height / yRatio, Screen.width / widthRatio, Screen.height / heightRatio);
 	}
 
 	public virtual void Buy_G1()

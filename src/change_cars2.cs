@@ -41,11 +41,11 @@ public class change_cars2 : MonoBehaviour
         // Rescales the inset authored for a 480x320 screen to the current screen; e.g. x=48 gives
         // num=10, so on a 1024-wide screen x becomes 102.4. A zero inset x, y, width or height
         // divides by zero and yields infinity, so the scaled value collapses to 0.
-        float num = 480 / guiTexture.pixelInset.x;
-        float num2 = 320 / guiTexture.pixelInset.y;
-        float num3 = 480 / guiTexture.pixelInset.width;
-        float num4 = 320 / guiTexture.pixelInset.height;
-        guiTexture.pixelInset = new Rect(Screen.width / num, Screen.height / num2, Screen.width / num3, Screen.height / num4);
+        float xRatio = 480 / guiTexture.pixelInset.x;
+        float yRatio = 320 / guiTexture.pixelInset.y;
+        float widthRatio = 480 / guiTexture.pixelInset.width;
+        float heightRatio = 320 / guiTexture.pixelInset.height;
+        guiTexture.pixelInset = new Rect(Screen.width / xRatio, Screen.height / yRatio, Screen.width / widthRatio, Screen.height / heightRatio);
     }
     /// <summary>
     /// Only decrements the shared index; the lower bound is enforced in Update, so a tap at car 0

@@ -170,11 +170,11 @@ public class chrismas_tree_script : MonoBehaviour
         start_android = false;
         pausse.pauseG = false;
         // Same 480x320 rescale as the garage buttons; a zero inset component divides by zero.
-        float num = 480 / guiTexture.pixelInset.x;
-        float num2 = 320 / guiTexture.pixelInset.y;
-        float num3 = 480 / guiTexture.pixelInset.width;
-        float num4 = 320 / guiTexture.pixelInset.height;
-        guiTexture.pixelInset = new Rect(Screen.width / num, Screen.height / num2, Screen.width / num3, Screen.height / num4);
+        float xRatio = 480 / guiTexture.pixelInset.x;
+        float yRatio = 320 / guiTexture.pixelInset.y;
+        float widthRatio = 480 / guiTexture.pixelInset.width;
+        float heightRatio = 320 / guiTexture.pixelInset.height;
+        guiTexture.pixelInset = new Rect(Screen.width / xRatio, Screen.height / yRatio, Screen.width / widthRatio, Screen.height / heightRatio);
         // In these scene indices the car light objects are removed; all other scenes keep them.
         if ((((Application.loadedLevel == 9 || Application.loadedLevel == 12) || Application.loadedLevel == 13) || Application.loadedLevel == 15) || Application.loadedLevel == 18 || Application.loadedLevel == 20 || Application.loadedLevel == 29 || Application.loadedLevel == 32 || Application.loadedLevel == 33 || Application.loadedLevel == 35 || Application.loadedLevel == 36)
         {

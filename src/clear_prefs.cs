@@ -23,11 +23,11 @@ public class clear_prefs : MonoBehaviour
         // reset gates the confirmation dialog: 0 means closed; it is set back to 0 on each scene
         // start.
         reset = 0;
-        float num = 480 / guiTexture.pixelInset.x;
-        float num2 = 320 / guiTexture.pixelInset.y;
-        float num3 = 480 / guiTexture.pixelInset.width;
-        float num4 = 320 / guiTexture.pixelInset.height;
-        guiTexture.pixelInset = new Rect(Screen.width / num, Screen.height / num2, Screen.width / num3, Screen.height / num4);
+        float xRatio = 480 / guiTexture.pixelInset.x;
+        float yRatio = 320 / guiTexture.pixelInset.y;
+        float widthRatio = 480 / guiTexture.pixelInset.width;
+        float heightRatio = 320 / guiTexture.pixelInset.height;
+        guiTexture.pixelInset = new Rect(Screen.width / xRatio, Screen.height / yRatio, Screen.width / widthRatio, Screen.height / heightRatio);
     }
 
     static clear_prefs() {

@@ -18,11 +18,11 @@ public class credits_titres : MonoBehaviour
 	{
 		// Integer division: the scale factor is truncated, so sizes are approximate. A font size of
 		// 0 (the font's own) is left as it is.
-		int ratioY = guiText.fontSize > 0 ? 480/guiText.fontSize : 0;  
-		float ratioX = 480/guiText.pixelOffset.x;  
-		float ratioY2 = 320/guiText.pixelOffset.y;  
-		guiText.pixelOffset = new Vector2 (Screen.width/ ratioX, Screen.height/ ratioY2);
-		if (ratioY > 0) guiText.fontSize = Screen.width/ratioY;  
+		int fontRatio = guiText.fontSize > 0 ? 480/guiText.fontSize : 0;  
+		float xRatio = 480/guiText.pixelOffset.x;  
+		float yRatio = 320/guiText.pixelOffset.y;  
+		guiText.pixelOffset = new Vector2 (Screen.width/ xRatio, Screen.height/ yRatio);
+		if (fontRatio > 0) guiText.fontSize = Screen.width/fontRatio;  
 	}
 	void Update ()
 	{

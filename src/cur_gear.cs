@@ -18,11 +18,11 @@ public class cur_gear : MonoBehaviour
 	{
 		// Scales the inset from a 480x320 layout; a zero x, y, width or height gives an infinite
 		// ratio and a zero result.
-		float ratioX = 480/guiTexture.pixelInset.x;  
-		float ratioY = 320/guiTexture.pixelInset.y;  
-		float ratioX2 = 480/guiTexture.pixelInset.width;  
-		float ratioY2 = 320/guiTexture.pixelInset.height;  
-		guiTexture.pixelInset = new Rect (Screen.width/ratioX, Screen.height/ratioY, Screen.width/ratioX2, Screen.height/ratioY2);
+		float xRatio = 480/guiTexture.pixelInset.x;  
+		float yRatio = 320/guiTexture.pixelInset.y;  
+		float widthRatio = 480/guiTexture.pixelInset.width;  
+		float heightRatio = 320/guiTexture.pixelInset.height;  
+		guiTexture.pixelInset = new Rect (Screen.width/xRatio, Screen.height/yRatio, Screen.width/widthRatio, Screen.height/heightRatio);
 		// buyG 1 means the sixth gear is bought: the six-gear marker and interface are shown
 		// instead of the five-gear ones.
 		if(buy_G1.buyG == 1)

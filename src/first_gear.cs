@@ -5,11 +5,11 @@ public class first_gear : MonoBehaviour
 {
 	void Start()
 	{
-		float ratioX = 480/guiTexture.pixelInset.x;  
-		float ratioY = 320/guiTexture.pixelInset.y;  
-		float ratioX2 = 480/guiTexture.pixelInset.width;  
-		float ratioY2 = 320/guiTexture.pixelInset.height;  
-		guiTexture.pixelInset = new Rect (Screen.width/ratioX, Screen.height/ratioY, Screen.width/ratioX2, Screen.height/ratioY2);
+		float xRatio = 480/guiTexture.pixelInset.x;  
+		float yRatio = 320/guiTexture.pixelInset.y;  
+		float widthRatio = 480/guiTexture.pixelInset.width;  
+		float heightRatio = 320/guiTexture.pixelInset.height;  
+		guiTexture.pixelInset = new Rect (Screen.width/xRatio, Screen.height/yRatio, Screen.width/widthRatio, Screen.height/heightRatio);
 	}
 	void Update ()
 	{

@@ -88,11 +88,11 @@ public class ralbetro_level2 : MonoBehaviour
 		// Rescales this button's inset, authored for a 480x320 screen, to the current screen.
 		// Example: x = 120 gives 480/120 = 4, and on a 960-wide screen the new x is 960/4 = 240.
 		// An inset value of zero gives an infinite divisor and a zero result.
-		var iPadX = 480 / guiTexture.pixelInset.x;
-		var iPadY = 320 / guiTexture.pixelInset.y;
-		var iPadW = 480 / guiTexture.pixelInset.width;
-		var iPadH = 320 / guiTexture.pixelInset.height;
-		guiTexture.pixelInset = new Rect(Screen.width / iPadX, Screen.height / iPadY, Screen.width / iPadW, Screen.height / iPadH);
+		var xRatio = 480 / guiTexture.pixelInset.x;
+		var yRatio = 320 / guiTexture.pixelInset.y;
+		var widthRatio = 480 / guiTexture.pixelInset.width;
+		var heightRatio = 320 / guiTexture.pixelInset.height;
+		guiTexture.pixelInset = new Rect(Screen.width / xRatio, Screen.height / yRatio, Screen.width / widthRatio, Screen.height / heightRatio);
 	}
 
 	/// <summary>

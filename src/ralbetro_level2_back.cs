@@ -21,11 +21,11 @@ public class ralbetro_level2_back : MonoBehaviour
 	public virtual void Start()
 	{
 		// Same 480x320 rescaling as the level buttons. A zero inset component gives a zero result.
-		var iPadX = 480 / guiTexture.pixelInset.x;
-		var iPadY = 320 / guiTexture.pixelInset.y;
-		var iPadW = 480 / guiTexture.pixelInset.width;
-		var iPadH = 320 / guiTexture.pixelInset.height;
-		guiTexture.pixelInset = new Rect(Screen.width / iPadX, Screen.height / iPadY, Screen.width / iPadW, Screen.height / iPadH);
+		var xRatio = 480 / guiTexture.pixelInset.x;
+		var yRatio = 320 / guiTexture.pixelInset.y;
+		var widthRatio = 480 / guiTexture.pixelInset.width;
+		var heightRatio = 320 / guiTexture.pixelInset.height;
+		guiTexture.pixelInset = new Rect(Screen.width / xRatio, Screen.height / yRatio, Screen.width / widthRatio, Screen.height / heightRatio);
 	}
 
 	public virtual void BackLevel2()

@@ -85,11 +85,11 @@ public class ralbetro_level3 : MonoBehaviour
 		Time.timeScale = 1;
 		// Scales the 480x320-authored inset to the screen. Example: y = 80 gives 320/80 = 4, and
 		// on a 640-high screen the new y is 160.
-		var iPadX = 480 / guiTexture.pixelInset.x;
-		var iPadY = 320 / guiTexture.pixelInset.y;
-		var iPadW = 480 / guiTexture.pixelInset.width;
-		var iPadH = 320 / guiTexture.pixelInset.height;
-		guiTexture.pixelInset = new Rect(Screen.width / iPadX, Screen.height / iPadY, Screen.width / iPadW, Screen.height / iPadH);
+		var xRatio = 480 / guiTexture.pixelInset.x;
+		var yRatio = 320 / guiTexture.pixelInset.y;
+		var widthRatio = 480 / guiTexture.pixelInset.width;
+		var heightRatio = 320 / guiTexture.pixelInset.height;
+		guiTexture.pixelInset = new Rect(Screen.width / xRatio, Screen.height / yRatio, Screen.width / widthRatio, Screen.height / heightRatio);
 	}
 
 	/// <summary>

@@ -59,13 +59,13 @@ public class ralbetro_level4 : MonoBehaviour {
 		// Each ratio turns the authored inset, laid out for a 480 by 320 reference screen, into a
 		// divisor. For example, x = 120 gives 480 / 120 = 4, so on a 960 wide screen the new x is
 		// 960 / 4 = 240.
-		float macalcul = 480/this.guiTexture.pixelInset.x;
-		float macalcul2 = 320/this.guiTexture.pixelInset.y;
-		float macalcul3 = 480/this.guiTexture.pixelInset.width;
-		float macalcul4 = 320/this.guiTexture.pixelInset.height;
+		float xRatio = 480/this.guiTexture.pixelInset.x;
+		float yRatio = 320/this.guiTexture.pixelInset.y;
+		float widthRatio = 480/this.guiTexture.pixelInset.width;
+		float heightRatio = 320/this.guiTexture.pixelInset.height;
 		// The net effect is inset times screen size over 480 or 320. An inset value of 0 makes the
 		// divisor infinite, so that value stays 0.
-		this.guiTexture.pixelInset= new Rect (Screen.width/macalcul, Screen.height/macalcul2, Screen.width/macalcul3, Screen.height/macalcul4);
+		this.guiTexture.pixelInset= new Rect (Screen.width/xRatio, Screen.height/yRatio, Screen.width/widthRatio, Screen.height/heightRatio);
 		}
 	
 	/// <summary>

@@ -56,11 +56,11 @@ public class ralbetro_level5 : MonoBehaviour {
 	/// </summary>
 	public virtual void Start (){
 		Time.timeScale=1;
-		float macalcul = 480/this.guiTexture.pixelInset.x;
-		float macalcul2 = 320/this.guiTexture.pixelInset.y;
-		float macalcul3 = 480/this.guiTexture.pixelInset.width;
-		float macalcul4 = 320/this.guiTexture.pixelInset.height;
-		this.guiTexture.pixelInset= new Rect (Screen.width/macalcul, Screen.height/macalcul2, Screen.width/macalcul3, Screen.height/macalcul4);
+		float xRatio = 480/this.guiTexture.pixelInset.x;
+		float yRatio = 320/this.guiTexture.pixelInset.y;
+		float widthRatio = 480/this.guiTexture.pixelInset.width;
+		float heightRatio = 320/this.guiTexture.pixelInset.height;
+		this.guiTexture.pixelInset= new Rect (Screen.width/xRatio, Screen.height/yRatio, Screen.width/widthRatio, Screen.height/heightRatio);
 		}
 	
 	/// <summary>

@@ -8,12 +8,12 @@ public class record_text : MonoBehaviour
 	{
 		// Font size is also scaled from the 480 reference width; e.g. size 24 gives 20, so a
 		// 960-wide screen gets 48. Integer division truncates the ratio.
-		int num = 480 / guiText.fontSize;
-		float num2 = 480f / guiText.pixelOffset.x;
+		int fontRatio = 480 / guiText.fontSize;
+		float xRatio = 480f / guiText.pixelOffset.x;
 		// Same 480x320 scaling as the textures, applied to the text offset.
-		float num3 = 320f / guiText.pixelOffset.y;
-		guiText.pixelOffset = new Vector2((float)Screen.width / num2, (float)Screen.height / num3);
-		guiText.fontSize = Screen.width / num;
+		float yRatio = 320f / guiText.pixelOffset.y;
+		guiText.pixelOffset = new Vector2(Screen.width / xRatio, Screen.height / yRatio);
+		guiText.fontSize = Screen.width / fontRatio;
 	}
 
 	/// <summary>

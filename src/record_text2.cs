@@ -7,9 +7,9 @@ public class record_text2 : MonoBehaviour
 	public virtual void Start()
 	{
 		// Repositions only; unlike record_text, the font size stays unscaled.
-		float num = 480f / guiText.pixelOffset.x;
-		float num2 = 320f / guiText.pixelOffset.y;
-		guiText.pixelOffset = new Vector2((float)Screen.width / num, (float)Screen.height / num2);
+		float xRatio = 480f / guiText.pixelOffset.x;
+		float yRatio = 320f / guiText.pixelOffset.y;
+		guiText.pixelOffset = new Vector2(Screen.width / xRatio, Screen.height / yRatio);
 	}
 
 	/// <summary>

@@ -25,11 +25,11 @@ public class selectrace1_3 : MonoBehaviour
 
     public virtual void Start()
     {
-        float num = 480f / guiTexture.pixelInset.x;
-        float num1 = 320f / guiTexture.pixelInset.y;
-        float num2 = 480f / guiTexture.pixelInset.width;
-        float num3 = 320f / guiTexture.pixelInset.height;
-        guiTexture.pixelInset = new Rect((float) Screen.width / num, (float) Screen.height / num1, (float) Screen.width / num2, (float) Screen.height / num3);
+        float xRatio = 480f / guiTexture.pixelInset.x;
+        float yRatio = 320f / guiTexture.pixelInset.y;
+        float widthRatio = 480f / guiTexture.pixelInset.width;
+        float heightRatio = 320f / guiTexture.pixelInset.height;
+        guiTexture.pixelInset = new Rect(Screen.width / xRatio, Screen.height / yRatio, Screen.width / widthRatio, Screen.height / heightRatio);
     }
 
     /// <summary>

@@ -18,11 +18,11 @@ public class selectrace1_4 : MonoBehaviour
 		// The layout was built for a 480x320 screen, and these divisors map it to the real one.
 		// For example, inset x 240 gives al 2, so on a 960-wide screen x becomes 480. An inset of
 		// 0 gives an infinite divisor, so it stays 0.
-		float al = 480.0f/guiTexture.pixelInset.x;
-		float be = 320.0f/guiTexture.pixelInset.y;
-		float ga = 480.0f/guiTexture.pixelInset.width;
-		float de = 320.0f/guiTexture.pixelInset.height;
-		guiTexture.pixelInset = new Rect(Screen.width/al, Screen.height/be, Screen.width/ga, Screen.height/de);
+		float xRatio = 480.0f/guiTexture.pixelInset.x;
+		float yRatio = 320.0f/guiTexture.pixelInset.y;
+		float widthRatio = 480.0f/guiTexture.pixelInset.width;
+		float heightRatio = 320.0f/guiTexture.pixelInset.height;
+		guiTexture.pixelInset = new Rect(Screen.width/xRatio, Screen.height/yRatio, Screen.width/widthRatio, Screen.height/heightRatio);
 	}
 
 	public virtual void Select4()

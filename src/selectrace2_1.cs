@@ -18,11 +18,11 @@ public class selectrace2_1 : MonoBehaviour
 		// Scales from the 480x320 layout to the real screen. For example, inset y 160 gives be 2,
 		// so on a 640-high screen y becomes 320. A zero inset stays zero, because dividing by the
 		// infinite divisor gives 0.
-		float al = 480.0f/guiTexture.pixelInset.x;
-		float be = 320.0f/guiTexture.pixelInset.y;
-		float ga = 480.0f/guiTexture.pixelInset.width;
-		float de = 320.0f/guiTexture.pixelInset.height;
-		guiTexture.pixelInset = new Rect(Screen.width/al, Screen.height/be, Screen.width/ga, Screen.height/de);
+		float xRatio = 480.0f/guiTexture.pixelInset.x;
+		float yRatio = 320.0f/guiTexture.pixelInset.y;
+		float widthRatio = 480.0f/guiTexture.pixelInset.width;
+		float heightRatio = 320.0f/guiTexture.pixelInset.height;
+		guiTexture.pixelInset = new Rect(Screen.width/xRatio, Screen.height/yRatio, Screen.width/widthRatio, Screen.height/heightRatio);
 	}
 
 	public virtual void Select1()

@@ -18,11 +18,11 @@ public class selectrace2_2 : MonoBehaviour
 		// These are divisors from the 480x320 design size. For example, inset width 120 gives ga
 		// 4, so on a 1920-wide screen the width becomes 480. A zero x or y gives an infinite
 		// divisor and stays 0.
-		float al = 480.0f/guiTexture.pixelInset.x;
-		float be = 320.0f/guiTexture.pixelInset.y;
-		float ga = 480.0f/guiTexture.pixelInset.width;
-		float de = 320.0f/guiTexture.pixelInset.height;
-		guiTexture.pixelInset = new Rect(Screen.width/al, Screen.height/be, Screen.width/ga, Screen.height/de);
+		float xRatio = 480.0f/guiTexture.pixelInset.x;
+		float yRatio = 320.0f/guiTexture.pixelInset.y;
+		float widthRatio = 480.0f/guiTexture.pixelInset.width;
+		float heightRatio = 320.0f/guiTexture.pixelInset.height;
+		guiTexture.pixelInset = new Rect(Screen.width/xRatio, Screen.height/yRatio, Screen.width/widthRatio, Screen.height/heightRatio);
 	}
 
 	public virtual void Select2()

@@ -18,11 +18,11 @@ public class selectrace2_3 : MonoBehaviour
 		// Maps the 480x320 design layout onto the screen. For example, inset height 80 gives de 4,
 		// so on a 1280-high screen the height becomes 320. An inset of 0 makes the divisor
 		// infinite and the result 0.
-		float al = 480.0f/guiTexture.pixelInset.x;
-		float be = 320.0f/guiTexture.pixelInset.y;
-		float ga = 480.0f/guiTexture.pixelInset.width;
-		float de = 320.0f/guiTexture.pixelInset.height;
-		guiTexture.pixelInset = new Rect(Screen.width/al, Screen.height/be, Screen.width/ga, Screen.height/de);
+		float xRatio = 480.0f/guiTexture.pixelInset.x;
+		float yRatio = 320.0f/guiTexture.pixelInset.y;
+		float widthRatio = 480.0f/guiTexture.pixelInset.width;
+		float heightRatio = 320.0f/guiTexture.pixelInset.height;
+		guiTexture.pixelInset = new Rect(Screen.width/xRatio, Screen.height/yRatio, Screen.width/widthRatio, Screen.height/heightRatio);
 	}
 
 	public virtual void Select3()

@@ -17,11 +17,11 @@ public class selectrace2_4 : MonoBehaviour
 	{
 		// Scales from the 480x320 reference. For example, inset x 120 gives al 4, so on a
 		// 1440-wide screen x becomes 360. Zero insets stay zero through the infinite divisor.
-		float al = 480.0f/guiTexture.pixelInset.x;
-		float be = 320.0f/guiTexture.pixelInset.y;
-		float ga = 480.0f/guiTexture.pixelInset.width;
-		float de = 320.0f/guiTexture.pixelInset.height;
-		guiTexture.pixelInset = new Rect(Screen.width/al, Screen.height/be, Screen.width/ga, Screen.height/de);
+		float xRatio = 480.0f/guiTexture.pixelInset.x;
+		float yRatio = 320.0f/guiTexture.pixelInset.y;
+		float widthRatio = 480.0f/guiTexture.pixelInset.width;
+		float heightRatio = 320.0f/guiTexture.pixelInset.height;
+		guiTexture.pixelInset = new Rect(Screen.width/xRatio, Screen.height/yRatio, Screen.width/widthRatio, Screen.height/heightRatio);
 	}
 
 	public virtual void Select4()

@@ -24,11 +24,11 @@ public class selectrace4_3 : MonoBehaviour
         // Layout is authored for a 480x320 screen. A stored width of 60 gives 480/60 = 8, so on a
         // 1280-wide screen the width becomes 1280/8 = 160. A zero inset value collapses that value
         // to zero.
-        float num = (float) (480f / guiTexture.pixelInset.x);
-        float num2 = (float) (320f / guiTexture.pixelInset.y);
-        float num3 = (float) (480f / guiTexture.pixelInset.width);
-        float num4 = (float) (320f / guiTexture.pixelInset.height);
-        guiTexture.pixelInset = new Rect((float) (Screen.width / num), (float) (Screen.height / num2), (float) (Screen.width / num3), (float) (Screen.height / num4));
+        float xRatio = 480f / guiTexture.pixelInset.x;
+        float yRatio = 320f / guiTexture.pixelInset.y;
+        float widthRatio = 480f / guiTexture.pixelInset.width;
+        float heightRatio = 320f / guiTexture.pixelInset.height;
+        guiTexture.pixelInset = new Rect(Screen.width / xRatio, Screen.height / yRatio, Screen.width / widthRatio, Screen.height / heightRatio);
     }
 
     public virtual void Select3()

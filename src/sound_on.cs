@@ -7,14 +7,14 @@ public class sound_on : MonoBehaviour
 	
 	void Start()
 	{
-		float inset_width = 480 / guiTexture.pixelInset.x;
-		float inset_height = 320 / guiTexture.pixelInset.y;
+		float xRatio = 480 / guiTexture.pixelInset.x;
+		float yRatio = 320 / guiTexture.pixelInset.y;
 
-		float position_x = 480 / guiTexture.pixelInset.width;
-		float position_y = 320 / guiTexture.pixelInset.height;
+		float widthRatio = 480 / guiTexture.pixelInset.width;
+		float heightRatio = 320 / guiTexture.pixelInset.height;
 		
 
-		guiTexture.pixelInset = new Rect (Screen.width / inset_width, Screen.height / inset_height, Screen.width / position_x, Screen.height/ position_y);  
+		guiTexture.pixelInset = new Rect (Screen.width / xRatio, Screen.height / yRatio, Screen.width / widthRatio, Screen.height/ heightRatio);  
 
 	}
 	

@@ -7,12 +7,12 @@ public class speedometre : MonoBehaviour
 	{
 		// Scales the font size and offset from a 480x320 layout. Integer division: a font size of
 		// 20 gives a = 24, so a 960-wide screen gets 40.
-		int a = guiText.fontSize > 0 ? 480 / guiText.fontSize : 0;
-		float b = 480 / guiText.pixelOffset.x;
-		float c = 320 / guiText.pixelOffset.y;
+		int fontRatio = guiText.fontSize > 0 ? 480 / guiText.fontSize : 0;
+		float xRatio = 480 / guiText.pixelOffset.x;
+		float yRatio = 320 / guiText.pixelOffset.y;
 
-		guiText.pixelOffset = new Vector2 (Screen.width / b, Screen.height/ c);
-		if (a > 0) guiText.fontSize = Screen.width / a;
+		guiText.pixelOffset = new Vector2 (Screen.width / xRatio, Screen.height/ yRatio);
+		if (fontRatio > 0) guiText.fontSize = Screen.width / fontRatio;
 	}
 	
 	

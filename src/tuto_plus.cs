@@ -10,13 +10,13 @@ public class tuto_plus : MonoBehaviour {
 	{
 		// Each ratio says how many inset units fit in the reference size. For example, an inset x
 		// of 48 gives 10, so a 960-wide screen places it at 96.
-		var x1 = (480.000f/guiTexture.pixelInset.x);
-		var x2 = (320.000f/guiTexture.pixelInset.y);
+		var xRatio = (480.000f/guiTexture.pixelInset.x);
+		var yRatio = (320.000f/guiTexture.pixelInset.y);
 		
-		var y1 = (480.000f/guiTexture.pixelInset.width);
-		var y2 = (320.000f/guiTexture.pixelInset.height);
+		var widthRatio = (480.000f/guiTexture.pixelInset.width);
+		var heightRatio = (320.000f/guiTexture.pixelInset.height);
 		
-		guiTexture.pixelInset = new Rect(Screen.width/x1,Screen.height/x2,Screen.width/y1,Screen.height/y2);
+		guiTexture.pixelInset = new Rect(Screen.width/xRatio,Screen.height/yRatio,Screen.width/widthRatio,Screen.height/heightRatio);
 	}
 	
 	/// <summary>

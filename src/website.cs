@@ -11,14 +11,14 @@ public class website : MonoBehaviour {
 	{
 		// This is integer division: font 24 gives 20, and font 25 gives 19. A font size of 0 (the
 		// font's own) is left as it is.
-		var x1 = guiText.fontSize > 0 ? 480/guiText.fontSize : 0;
+		var fontRatio = guiText.fontSize > 0 ? 480/guiText.fontSize : 0;
 		
 		
-		var x = (480.000f/guiText.pixelOffset.x);
-		var y = (320.000f/guiText.pixelOffset.y);
+		var xRatio = (480.000f/guiText.pixelOffset.x);
+		var yRatio = (320.000f/guiText.pixelOffset.y);
 		
-		guiText.pixelOffset = new Vector2(Screen.width/x,Screen.height/y);
-		if (x1 > 0) guiText.fontSize = Screen.width/x1;
+		guiText.pixelOffset = new Vector2(Screen.width/xRatio,Screen.height/yRatio);
+		if (fontRatio > 0) guiText.fontSize = Screen.width/fontRatio;
 	}
 	
 	
