@@ -4,10 +4,6 @@ using UnityEngine;
 [Serializable]
 public class bm : MonoBehaviour
 {
-    public bm()
-    {
-    }
-
     public virtual void Start()
     {
         // Each ratio is the reference 480x320 layout divided by the authored inset, so dividing

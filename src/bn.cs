@@ -4,10 +4,6 @@ using UnityEngine;
 [Serializable]
 public class bn : MonoBehaviour
 {
-    public bn()
-    {
-    }
-
     public virtual void Start()
     {
         // The divisions are integer divisions. With a font size of 24 the divisor is 20, so a

@@ -30,14 +30,6 @@ public class change_cars1 : MonoBehaviour
 	private static readonly int[] ShownCar = { 0, 3, 5, 6, 2, 4, 1, 7, 8, 9, 10 };
 	private static readonly float[] ShownHeight = { 4045.5f, 4044.9f, 4044.8f, 4045.8f, 4047.5f, 4045.8f, 4045.6f, 4046.1f, 4046.4f, 4046f, 4046.47f };
 
-	public change_cars1()
-	{
-	}
-
-	static change_cars1()
-	{
-	}
-
 	// Virtual methods
 	public virtual void Start()
 	{

@@ -210,9 +210,6 @@ public class chrismas_tree_script : MonoBehaviour
         computer2_2.Speed_player3 = 0;
     }
 
-    static chrismas_tree_script() {
-    }
-
     public virtual void Update()
     {
         bool flag = true;

@@ -30,9 +30,6 @@ public class clear_prefs : MonoBehaviour
         guiTexture.pixelInset = new Rect(Screen.width / xRatio, Screen.height / yRatio, Screen.width / widthRatio, Screen.height / heightRatio);
     }
 
-    static clear_prefs() {
-    }
-
     /// <summary>
     /// Opens the reset confirmation: shows the question, yes/no and dimmed background, and hides
     /// the settings controls behind it. Runs only while reset is 0, so repeated taps do nothing

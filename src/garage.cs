@@ -4,10 +4,6 @@ using UnityEngine;
 [Serializable]
 public class garage : MonoBehaviour
 {
-    public garage()
-    {
-    }
-
     /// <summary>
     /// Opens scene 6 on release, not on press.
     /// </summary>

@@ -16,10 +16,6 @@ public class keyboard_iphone : MonoBehaviour
     [NonSerialized]
     public static string Name;
 
-    public keyboard_iphone()
-    {
-    }
-
     /// <summary>
     /// Both name fields start at the same default so the screens that read Name show it before any
     /// typing happens.

@@ -7,10 +7,6 @@ using UnityEngine;
 [Serializable]
 public class name_enter : MonoBehaviour
 {
-    public name_enter()
-    {
-    }
-
     public virtual void Main()
     {
     }

@@ -12,10 +12,6 @@ public class next_arrow : MonoBehaviour
 
     public Texture2D hoverTexture;
 
-    public next_arrow()
-    {
-    }
-
     public virtual void OnMouseEnter()
     {
         guiTexture.texture = hoverTexture;

@@ -12,10 +12,6 @@ public class next_arrow1 : MonoBehaviour
 
     public Texture2D hoverTexture;
 
-    public next_arrow1()
-    {
-    }
-
     public virtual void OnMouseEnter()
     {
         guiTexture.texture = hoverTexture;

@@ -4,10 +4,6 @@ using UnityEngine;
 [Serializable]
 public class next_tournament : MonoBehaviour
 {
-    public next_tournament()
-    {
-    }
-
     /// <summary>
     /// Setting the time scale to 0 freezes the game while the yes/no prompt and the dimmed
     /// background are shown, and the ready graphic is hidden.

@@ -4,10 +4,6 @@ using UnityEngine;
 [Serializable]
 public class no_pause : MonoBehaviour
 {
-    public no_pause()
-    {
-    }
-
     public virtual void OnGUI()
     {
         // Taps are handled only while the quit confirmation is open.

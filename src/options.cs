@@ -4,10 +4,6 @@ using UnityEngine;
 [Serializable]
 public class options : MonoBehaviour
 {
-    public options()
-    {
-    }
-
     public virtual void Start()
     {
         float xRatio = 480f / guiTexture.pixelInset.x;

@@ -4,10 +4,6 @@ using UnityEngine;
 [Serializable]
 public class options1 : MonoBehaviour
 {
-    public options1()
-    {
-    }
-
     public virtual void Start()
     {
         float xRatio = 480f / guiTexture.pixelInset.x;

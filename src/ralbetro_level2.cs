@@ -51,10 +51,6 @@ public class ralbetro_level2 : MonoBehaviour
 
 	public UnityEngine.Material iPadMat2;
 
-	public ralbetro_level2()
-	{
-	}
-
 	/// <summary>
 	/// Every lookup runs once and takes a component from an object found by name, so renaming any
 	/// of these scene objects makes the matching field null and the first use of it throws.

@@ -9,10 +9,6 @@ public class ralbetro_level2_back : MonoBehaviour
 {
 	private UnityEngine.GUITexture select;
 
-	public ralbetro_level2_back()
-	{
-	}
-
 	public virtual void Awake()
 	{
 		select = GameObject.Find("selectstage1_1").guiTexture;

@@ -51,10 +51,6 @@ public class ralbetro_level3 : MonoBehaviour
 
 	public UnityEngine.Material iPadMat2;
 
-	public ralbetro_level3()
-	{
-	}
-
 	/// <summary>
 	/// All lookups are by object name. Here garage uses "back_to_garage_text", not the
 	/// "back_garage" name that ralbetro_level2 uses.

@@ -9,10 +9,6 @@ public class records : MonoBehaviour
 
     public Texture2D hoverTexture;
 
-    public records()
-    {
-    }
-
     /// <summary>
     /// The hover texture is shown while the pointer is over the button.
     /// </summary>

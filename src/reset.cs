@@ -9,10 +9,6 @@ public class reset : MonoBehaviour
 
     public Texture2D hoverTexture;
 
-    public reset()
-    {
-    }
-
     public virtual void OnMouseEnter()
     {
         guiTexture.texture = hoverTexture;

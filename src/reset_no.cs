@@ -4,10 +4,6 @@ using UnityEngine;
 [Serializable]
 public class reset_no : MonoBehaviour
 {
-    public reset_no()
-    {
-    }
-
     public virtual void Start()
     {
         float xRatio = 480f / guiTexture.pixelInset.x;

@@ -4,10 +4,6 @@ using UnityEngine;
 [Serializable]
 public class reset_yes : MonoBehaviour
 {
-    public reset_yes()
-    {
-    }
-
     public virtual void Start()
     {
         float xRatio = 480f / guiTexture.pixelInset.x;

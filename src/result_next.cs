@@ -26,10 +26,6 @@ public class result_next : MonoBehaviour
 
     public Font iPadFont2;
 
-    public result_next()
-    {
-    }
-
     public virtual void Awake()
     {
         this.player1name = GameObject.Find("player1").guiText;

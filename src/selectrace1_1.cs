@@ -19,10 +19,6 @@ public class selectrace1_1 : MonoBehaviour
     [NonSerialized]
     public static int levels;
 
-    public selectrace1_1()
-    {
-    }
-
     /// <summary>
     /// levels starts at 9, the first stage, so results work before any stage is picked.
     /// </summary>

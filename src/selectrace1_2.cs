@@ -9,10 +9,6 @@ public class selectrace1_2 : MonoBehaviour
     [NonSerialized]
     public static bool reset2;
 
-    public selectrace1_2()
-    {
-    }
-
     static selectrace1_2()
     {
         selectrace1_2.reset2 = false;

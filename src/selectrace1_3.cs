@@ -9,10 +9,6 @@ public class selectrace1_3 : MonoBehaviour
     [NonSerialized]
     public static bool reset3;
 
-    public selectrace1_3()
-    {
-    }
-
     static selectrace1_3()
     {
         selectrace1_3.reset3 = false;

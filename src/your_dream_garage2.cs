@@ -5,9 +5,6 @@
 [System.Serializable]
 public class third_gear : UnityEngine.MonoBehaviour
 {
-	public third_gear()
-	{
-	}
 	/// <summary>
 	/// Rescales the inset laid out for a 480x320 screen to the real screen, so x becomes x *
 	/// Screen.width / 480. Example: x = 40 on a 960-wide screen gives a scale of 12 and a new x of
@@ -70,9 +67,6 @@ public class iPad_font : UnityEngine.MonoBehaviour
 	private UnityEngine.GUIText speedoN;
 	private UnityEngine.GUIText Gears;
 	private UnityEngine.GUIText nitro;
-	public iPad_font()
-	{
-	}
 	/// <summary>
 	/// The lookups are done in Awake so the cached texts exist before Start repositions them.
 	/// </summary>
@@ -231,9 +225,6 @@ public class iPad_font : UnityEngine.MonoBehaviour
 [System.Serializable]
 public class medailles_garage_text : UnityEngine.MonoBehaviour
 {
-	public medailles_garage_text()
-	{
-	}
 	public virtual void Start()
 	{
 		float scaleX = 480 / guiTexture.pixelInset.x;
@@ -261,9 +252,6 @@ public class more_games : UnityEngine.MonoBehaviour
 {
 	[System.NonSerialized]
 	public static bool toucher2;
-	static more_games()
-	{
-	}
 	public more_games()
 	{
 	}
@@ -305,9 +293,6 @@ public class more_games : UnityEngine.MonoBehaviour
 [System.Serializable]
 public class more_games2 : UnityEngine.MonoBehaviour
 {
-	public more_games2()
-	{
-	}
 	/// <summary>
 	/// Same 480x320 scaling as the textures, applied to the offset and the font size. fontRatio
 	/// uses integer division: a fontSize of 20 gives 24, and on a 960-wide screen the size becomes
@@ -344,9 +329,6 @@ public class music_dontdestroy : UnityEngine.MonoBehaviour
 	public UnityEngine.AudioSource[] music;
 	[System.NonSerialized]
 	public static int track;
-	static music_dontdestroy()
-	{
-	}
 	public music_dontdestroy()
 	{
 	}
@@ -408,9 +390,6 @@ public class music_dontdestroy : UnityEngine.MonoBehaviour
 [System.Serializable]
 public class music_off : UnityEngine.MonoBehaviour
 {
-	public music_off()
-	{
-	}
 	public virtual void Start()
 	{
 		float scaleX = 480 / guiTexture.pixelInset.x;
@@ -452,9 +431,6 @@ public class music_on : UnityEngine.MonoBehaviour
 	public static bool musicOn = true;
 	[System.NonSerialized]
 	public static int music_save = 1;
-	public music_on()
-	{
-	}
 	public virtual void Start()
 	{
 		float scaleX = 480 / guiTexture.pixelInset.x;
@@ -549,9 +525,6 @@ public class name_car : UnityEngine.MonoBehaviour
 	public static int Acheter9;
 	[System.NonSerialized]
 	public static int Acheter10;
-	static name_car()
-	{
-	}
 	public name_car()
 	{
 	}
@@ -795,9 +768,6 @@ public class cd : UnityEngine.MonoBehaviour
 	public static int X;
 	[System.NonSerialized]
 	public static bool nitro_yes;
-	static cd()
-	{
-	}
 	public cd()
 	{
 	}
@@ -965,9 +935,6 @@ public class obstacle1 : UnityEngine.MonoBehaviour
 	public static int change_lane2;
 	[System.NonSerialized]
 	public static int change_lane3;
-	public obstacle1()
-	{
-	}
 	public virtual void Awake()
 	{
 		carObject = UnityEngine.GameObject.Find("Car");
@@ -1009,9 +976,6 @@ public class obstacle2 : UnityEngine.MonoBehaviour
 	private UnityEngine.GameObject carObject;
 	private UnityEngine.GameObject computer;
 	private UnityEngine.GameObject computer2;
-	public obstacle2()
-	{
-	}
 	public virtual void Awake()
 	{
 		carObject = UnityEngine.GameObject.Find("Car");
