@@ -671,25 +671,25 @@ public class MogaControls_inapp : MonoBehaviour
 			}
 			// Every object still tagged "UnselectedGui" gets texture alpha 0.25. This includes
 			// objects tagged on earlier frames and not retagged in this one.
-			int b = 0;
-			GameObject[] all = GameObject.FindGameObjectsWithTag("UnselectedGui");
-			for (int _l = all.Length; b < _l; b++)
+			int i = 0;
+			GameObject[] unselectedObjects = GameObject.FindGameObjectsWithTag("UnselectedGui");
+			for (int count = unselectedObjects.Length; i < count; i++)
 			{
 				var c85 = 0.25f;
-				Color Color85 = all[b].guiTexture.color;
-				var c85Alpha = Color85.a = c85;
-				all[b].guiTexture.color = Color85;
+				Color color = unselectedObjects[i].guiTexture.color;
+				var c85Alpha = color.a = c85;
+				unselectedObjects[i].guiTexture.color = color;
 			}
 			// Objects tagged "selectedGui" get texture alpha 0.5, twice the dimmed value, which
 			// makes the highlight show.
-			int @as = 0;
-			GameObject[] by = GameObject.FindGameObjectsWithTag("selectedGui");
-			for (int _l = by.Length; @as < _l; @as++)
+			int j = 0;
+			GameObject[] selectedObjects = GameObject.FindGameObjectsWithTag("selectedGui");
+			for (int count = selectedObjects.Length; j < count; j++)
 			{
 				var c86 = 0.5f;
-				Color Color86 = by[@as].guiTexture.color;
-				var c86Alpha = Color86.a = c86;
-				by[@as].guiTexture.color = Color86;
+				Color color = selectedObjects[j].guiTexture.color;
+				var c86Alpha = color.a = c86;
+				selectedObjects[j].guiTexture.color = color;
 			}
 			// The page follows from the index: indices 0 to 8 give index / 3 + 1, and index 9
 			// gives page 4. For example, index 4 gives page 2 and index 8 gives page 3.
@@ -762,8 +762,8 @@ public class MogaControls_inapp : MonoBehaviour
 		}
 		// The d-pad is read only on a MOGA Pro controller. Other controllers move the highlight
 		// with the stick alone.
-		var MogaProB = MogaController.isControllerMogaPro();
-		if (MogaProB == true)
+		bool isMogaPro = MogaController.isControllerMogaPro();
+		if (isMogaPro == true)
 		{
 			// Up moves to the previous offer and down to the next. Each press moves one step, with
 			// no debounce needed because GetKeyDown fires once per press.

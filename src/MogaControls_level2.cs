@@ -235,27 +235,27 @@ public class MogaControls_level2 : MonoBehaviour {
 			// in this same frame.
 			int i = 0;
 		
-			GameObject[] taggedGos = GameObject.FindGameObjectsWithTag("UnselectedGui");
-			for(int iGUI = taggedGos.Length; i < iGUI; i++)
+			GameObject[] unselectedObjects = GameObject.FindGameObjectsWithTag("UnselectedGui");
+			for(int count = unselectedObjects.Length; i < count; i++)
 			{
 				float alph=0.25f;
-				Color c = taggedGos[i].guiTexture.color;
+				Color c = unselectedObjects[i].guiTexture.color;
 				c.a = alph;
-				taggedGos[i].guiTexture.color = c;
+				unselectedObjects[i].guiTexture.color = c;
 			}
 		
 		
 			// The selected stage texture gets 0.5 alpha.
 			int j = 0;
 		
-			GameObject[] taggedGoss = GameObject.FindGameObjectsWithTag("selectedGui");
-			for(int jGUI = taggedGoss.Length; j < jGUI; j++)
+			GameObject[] selectedObjects = GameObject.FindGameObjectsWithTag("selectedGui");
+			for(int count = selectedObjects.Length; j < count; j++)
 			
 			{
 				float alph=0.5f;
-				Color c = taggedGoss[j].guiTexture.color;
+				Color c = selectedObjects[j].guiTexture.color;
 				c.a = alph;
-				taggedGoss[j].guiTexture.color = c;	
+				selectedObjects[j].guiTexture.color = c;	
 			}
 		
 		}

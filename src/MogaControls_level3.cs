@@ -202,21 +202,21 @@ public class MogaControls_level3 : MonoBehaviour
 			// at alpha 0.5 and the others at 0.25. Every object carrying these tags must have a
 			// GUITexture.
 			var i = 0;
-			var GoList = GameObject.FindGameObjectsWithTag("UnselectedGui");
+			var unselectedObjects = GameObject.FindGameObjectsWithTag("UnselectedGui");
 			
-			for (i = 0; i < GoList.Length; i++)
+			for (i = 0; i < unselectedObjects.Length; i++)
 			{
 				// Change the black alpha
-				SetAlpha(GoList[i].guiTexture, 0.25f);
+				SetAlpha(unselectedObjects[i].guiTexture, 0.25f);
 			}
 			
 			var x = 0;
-			var GoList2 = GameObject.FindGameObjectsWithTag("selectedGui");
+			var selectedObjects = GameObject.FindGameObjectsWithTag("selectedGui");
 			
-			for (x = 0; x < GoList2.Length; x++)
+			for (x = 0; x < selectedObjects.Length; x++)
 			{
 				// Change the black alpha
-				SetAlpha(GoList2[x].guiTexture, 0.5f);
+				SetAlpha(selectedObjects[x].guiTexture, 0.5f);
 			}
 		}
 
@@ -226,10 +226,10 @@ public class MogaControls_level3 : MonoBehaviour
 		if(Moga_Input.GetKeyDown(MogaController.p1ButtonB))	garageRef.BackGarage();
 
 		// Check if the controller is a MOGA Pro
-		bool isPro = MogaController.isControllerMogaPro();
+		bool isMogaPro = MogaController.isControllerMogaPro();
 		// The d-pad is read only on a MOGA Pro. The left stick below works on any controller and
 		// sets the same row and column.
-		if(isPro == true)
+		if(isMogaPro == true)
 		{
 			// Check buttons for presses
 			if(Moga_Input.GetKeyDown(MogaController.p1ButtonDPadUp))		

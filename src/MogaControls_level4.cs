@@ -194,21 +194,21 @@ public class MogaControls_level4 : MonoBehaviour
 			// The tags assigned just above decide the alpha: 0.5 for the selected texture and 0.25
 			// for the rest. Each tagged object needs a GUITexture.
 			var i = 0;
-			var GoList = GameObject.FindGameObjectsWithTag("UnselectedGui");
+			var unselectedObjects = GameObject.FindGameObjectsWithTag("UnselectedGui");
 			
-			for (i = 0; i < GoList.Length; i++)
+			for (i = 0; i < unselectedObjects.Length; i++)
 			{
 				// Change the black alpha
-				SetAlpha(GoList[i].guiTexture, 0.25f);
+				SetAlpha(unselectedObjects[i].guiTexture, 0.25f);
 			}
 			
 			var x = 0;
-			var GoList2 = GameObject.FindGameObjectsWithTag("selectedGui");
+			var selectedObjects = GameObject.FindGameObjectsWithTag("selectedGui");
 			
-			for (x = 0; x < GoList2.Length; x++)
+			for (x = 0; x < selectedObjects.Length; x++)
 			{
 				// Change the black alpha
-				SetAlpha(GoList2[x].guiTexture, 0.5f);
+				SetAlpha(selectedObjects[x].guiTexture, 0.5f);
 			}
 		}
 
@@ -218,9 +218,9 @@ public class MogaControls_level4 : MonoBehaviour
 		if(Moga_Input.GetKeyDown(MogaController.p1ButtonB))	garageRef.BackGarage();
 
 		// Check if the controller is a MOGA Pro
-		bool isPro = MogaController.isControllerMogaPro();
+		bool isMogaPro = MogaController.isControllerMogaPro();
 		// The d-pad is read only on a MOGA Pro. The left stick below works on any controller.
-		if(isPro == true)
+		if(isMogaPro == true)
 		{
 			// Check buttons for presses
 			if(Moga_Input.GetKeyDown(MogaController.p1ButtonDPadUp))		

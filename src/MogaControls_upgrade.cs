@@ -301,19 +301,19 @@ public class MogaControls_upgrade : MonoBehaviour
 			// Tags set above are turned into alpha here: every unselected texture is dimmed to
 			// 0.25 and every selected one to 0.5. Any object with these tags but no GUITexture
 			// would fail here.
-			var UnselectedGui = GameObject.FindGameObjectsWithTag("UnselectedGui") ;
-    		for (var i = 0 ; i < UnselectedGui.Length ; i++) 
+			var unselectedObjects = GameObject.FindGameObjectsWithTag("UnselectedGui") ;
+    		for (var i = 0 ; i < unselectedObjects.Length ; i++) 
     		{
     			var unSelectedColor = 0.25f;
-    			SetAlpha(UnselectedGui[i].guiTexture, unSelectedColor);
+    			SetAlpha(unselectedObjects[i].guiTexture, unSelectedColor);
             }
             
-			var selectedGui = GameObject.FindGameObjectsWithTag("selectedGui") ;
-    		for (var _i = 0 ; _i < selectedGui.Length ; _i++)
+			var selectedObjects = GameObject.FindGameObjectsWithTag("selectedGui") ;
+    		for (var i = 0 ; i < selectedObjects.Length ; i++)
     		 {
     			
     		var selectedColor = 0.5f;
-    			SetAlpha(selectedGui[_i].guiTexture, selectedColor);
+    			SetAlpha(selectedObjects[i].guiTexture, selectedColor);
             }
 			
 		
@@ -354,8 +354,8 @@ public class MogaControls_upgrade : MonoBehaviour
 		
 		// The D-pad is only read on a MOGA Pro controller; other controllers use the analog stick
 		// below.
-		var toControllerMogaPro = MogaController.isControllerMogaPro();
-		if(toControllerMogaPro == true)
+		var isMogaPro = MogaController.isControllerMogaPro();
+		if(isMogaPro == true)
 		{
 			
 			if (Moga_Input.GetKeyDown(MogaController.p1ButtonDPadUp)) 
