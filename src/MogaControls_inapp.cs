@@ -675,9 +675,8 @@ public class MogaControls_inapp : MonoBehaviour
 			GameObject[] unselectedObjects = GameObject.FindGameObjectsWithTag("UnselectedGui");
 			for (int count = unselectedObjects.Length; i < count; i++)
 			{
-				var c85 = 0.25f;
 				Color color = unselectedObjects[i].guiTexture.color;
-				var c85Alpha = color.a = c85;
+				color.a = 0.25f;
 				unselectedObjects[i].guiTexture.color = color;
 			}
 			// Objects tagged "selectedGui" get texture alpha 0.5, twice the dimmed value, which
@@ -686,9 +685,8 @@ public class MogaControls_inapp : MonoBehaviour
 			GameObject[] selectedObjects = GameObject.FindGameObjectsWithTag("selectedGui");
 			for (int count = selectedObjects.Length; j < count; j++)
 			{
-				var c86 = 0.5f;
 				Color color = selectedObjects[j].guiTexture.color;
-				var c86Alpha = color.a = c86;
+				color.a = 0.5f;
 				selectedObjects[j].guiTexture.color = color;
 			}
 			// The page follows from the index: indices 0 to 8 give index / 3 + 1, and index 9

@@ -142,22 +142,17 @@ public class MogaControls_upgrade : MonoBehaviour
 				
 				
 				// Labels of the chosen row get full alpha, the other rows 0.25.
-				var allTextColor = 1.0f;
-				SetAlpha(GameObject.Find("speed_text").guiText, allTextColor);
+				SetAlpha(GameObject.Find("speed_text").guiText, 1.0f);
 				
-				allTextColor = 0.25f;
-				SetAlpha(GameObject.Find("torque_text").guiText, allTextColor);
+				SetAlpha(GameObject.Find("torque_text").guiText, 0.25f);
 				
-				allTextColor = 0.25f;
-				SetAlpha(GameObject.Find("weight_text").guiText, allTextColor);
+				SetAlpha(GameObject.Find("weight_text").guiText, 0.25f);
 				
 				
-				var alltextSelectedColor = 1.0f;
-				SetAlpha(GameObject.Find("max_speed_text").guiText, alltextSelectedColor);
+				SetAlpha(GameObject.Find("max_speed_text").guiText, 1.0f);
 				
-				alltextSelectedColor = 0.25f;
-				SetAlpha(GameObject.Find("torque_text2").guiText, alltextSelectedColor);
-				SetAlpha(GameObject.Find("resistance_text").guiText, alltextSelectedColor);
+				SetAlpha(GameObject.Find("torque_text2").guiText, 0.25f);
+				SetAlpha(GameObject.Find("resistance_text").guiText, 0.25f);
 				
 			}
 			
@@ -209,23 +204,17 @@ public class MogaControls_upgrade : MonoBehaviour
 				
 				
 				
-				var allTextColor = 0.25f;
-				SetAlpha(GameObject.Find("speed_text").guiText, allTextColor);
+				SetAlpha(GameObject.Find("speed_text").guiText, 0.25f);
 				
-				allTextColor = 1.0f;
-				SetAlpha(GameObject.Find("torque_text").guiText, allTextColor);
+				SetAlpha(GameObject.Find("torque_text").guiText, 1.0f);
 				
-				allTextColor = 0.25f;
-				SetAlpha(GameObject.Find("weight_text").guiText, allTextColor);
+				SetAlpha(GameObject.Find("weight_text").guiText, 0.25f);
 				
-				var alltextSelectedColor = 0.25f;
-				SetAlpha(GameObject.Find("max_speed_text").guiText, alltextSelectedColor);
+				SetAlpha(GameObject.Find("max_speed_text").guiText, 0.25f);
 				
-				alltextSelectedColor = 1.0f;
-				SetAlpha(GameObject.Find("torque_text2").guiText, alltextSelectedColor);
+				SetAlpha(GameObject.Find("torque_text2").guiText, 1.0f);
 				
-				alltextSelectedColor = 0.25f;
-				SetAlpha(GameObject.Find("resistance_text").guiText, alltextSelectedColor);
+				SetAlpha(GameObject.Find("resistance_text").guiText, 0.25f);
 				
 			}//end second selection
 			
@@ -277,23 +266,17 @@ public class MogaControls_upgrade : MonoBehaviour
 				
 				
 				
-				var allTextColor = 0.25f;
-				SetAlpha(GameObject.Find("speed_text").guiText, allTextColor);
+				SetAlpha(GameObject.Find("speed_text").guiText, 0.25f);
 				
-				allTextColor = 0.25f;
-				SetAlpha(GameObject.Find("torque_text").guiText, allTextColor);
+				SetAlpha(GameObject.Find("torque_text").guiText, 0.25f);
 				
-				allTextColor = 1.0f;
-				SetAlpha(GameObject.Find("weight_text").guiText, allTextColor);
+				SetAlpha(GameObject.Find("weight_text").guiText, 1.0f);
 				
-				var alltextSelectedColor = 0.25f;
-				SetAlpha(GameObject.Find("max_speed_text").guiText, alltextSelectedColor);
+				SetAlpha(GameObject.Find("max_speed_text").guiText, 0.25f);
 				
-				alltextSelectedColor = 0.25f;
-				SetAlpha(GameObject.Find("torque_text2").guiText, alltextSelectedColor);
+				SetAlpha(GameObject.Find("torque_text2").guiText, 0.25f);
 				
-				alltextSelectedColor = 1.0f;
-				SetAlpha(GameObject.Find("resistance_text").guiText, alltextSelectedColor);
+				SetAlpha(GameObject.Find("resistance_text").guiText, 1.0f);
 			}
 			
 			
@@ -304,16 +287,14 @@ public class MogaControls_upgrade : MonoBehaviour
 			var unselectedObjects = GameObject.FindGameObjectsWithTag("UnselectedGui") ;
     		for (var i = 0 ; i < unselectedObjects.Length ; i++) 
     		{
-    			var unSelectedColor = 0.25f;
-    			SetAlpha(unselectedObjects[i].guiTexture, unSelectedColor);
+    			SetAlpha(unselectedObjects[i].guiTexture, 0.25f);
             }
             
 			var selectedObjects = GameObject.FindGameObjectsWithTag("selectedGui") ;
     		for (var i = 0 ; i < selectedObjects.Length ; i++)
     		 {
     			
-    		var selectedColor = 0.5f;
-    			SetAlpha(selectedObjects[i].guiTexture, selectedColor);
+    			SetAlpha(selectedObjects[i].guiTexture, 0.5f);
             }
 			
 		
