@@ -39,7 +39,7 @@ public class change_cars2 : MonoBehaviour
     public virtual void Start()
     {
         // Rescales the inset authored for a 480x320 screen to the current screen; e.g. x=48 gives
-        // num=10, so on a 1024-wide screen x becomes 102.4. A zero inset x, y, width or height
+        // xRatio=10, so on a 1024-wide screen x becomes 102.4. A zero inset x, y, width or height
         // divides by zero and yields infinity, so the scaled value collapses to 0.
         float xRatio = 480 / guiTexture.pixelInset.x;
         float yRatio = 320 / guiTexture.pixelInset.y;
@@ -86,9 +86,9 @@ public class change_cars2 : MonoBehaviour
         if (change_cars1.ChangeCar == 1)
         {
             float a2 = 0.5f;
-            Color color3 = guiTexture.color;
-            color3.a = a2;
-            guiTexture.color = color3;
+            Color color = guiTexture.color;
+            color.a = a2;
+            guiTexture.color = color;
             car_controller_gear.Speedlvl1Car = 0;
             garage_text.torque_text = 625;
             garage_text.armor = 40;
@@ -96,9 +96,9 @@ public class change_cars2 : MonoBehaviour
         if (change_cars1.ChangeCar == 2)
         {
             float a3 = 0.5f;
-            Color color5 = guiTexture.color;
-            color5.a = a3;
-            guiTexture.color = color5;
+            Color color = guiTexture.color;
+            color.a = a3;
+            guiTexture.color = color;
             car_controller_gear.Speedlvl1Car = 10;
             garage_text.torque_text = 625;
             garage_text.armor = 40;
@@ -106,9 +106,9 @@ public class change_cars2 : MonoBehaviour
         if (change_cars1.ChangeCar == 3)
         {
             float a4 = 0.5f;
-            Color color7 = guiTexture.color;
-            color7.a = a4;
-            guiTexture.color = color7;
+            Color color = guiTexture.color;
+            color.a = a4;
+            guiTexture.color = color;
             car_controller_gear.Speedlvl1Car = 10;
             garage_text.torque_text = 750;
             garage_text.armor = 30;
@@ -116,9 +116,9 @@ public class change_cars2 : MonoBehaviour
         if (change_cars1.ChangeCar == 4)
         {
             float a5 = 0.5f;
-            Color color9 = guiTexture.color;
-            color9.a = a5;
-            guiTexture.color = color9;
+            Color color = guiTexture.color;
+            color.a = a5;
+            guiTexture.color = color;
             car_controller_gear.Speedlvl1Car = 20;
             garage_text.torque_text = 750;
             garage_text.armor = 30;
@@ -126,9 +126,9 @@ public class change_cars2 : MonoBehaviour
         if (change_cars1.ChangeCar == 5)
         {
             float a6 = 0.5f;
-            Color color11 = guiTexture.color;
-            color11.a = a6;
-            guiTexture.color = color11;
+            Color color = guiTexture.color;
+            color.a = a6;
+            guiTexture.color = color;
             car_controller_gear.Speedlvl1Car = 20;
             garage_text.torque_text = 825;
             garage_text.armor = 20;
@@ -136,9 +136,9 @@ public class change_cars2 : MonoBehaviour
         if (change_cars1.ChangeCar == 6)
         {
             float a7 = 0.5f;
-            Color color13 = guiTexture.color;
-            color13.a = a7;
-            guiTexture.color = color13;
+            Color color = guiTexture.color;
+            color.a = a7;
+            guiTexture.color = color;
             car_controller_gear.Speedlvl1Car = 30;
             garage_text.torque_text = 825;
             garage_text.armor = 20;
@@ -146,9 +146,9 @@ public class change_cars2 : MonoBehaviour
         if (change_cars1.ChangeCar == 7)
         {
             float a8 = 0.5f;
-            Color color15 = guiTexture.color;
-            color15.a = a8;
-            guiTexture.color = color15;
+            Color color = guiTexture.color;
+            color.a = a8;
+            guiTexture.color = color;
             car_controller_gear.Speedlvl1Car = 30;
             garage_text.torque_text = 950;
             garage_text.armor = 10;
@@ -156,9 +156,9 @@ public class change_cars2 : MonoBehaviour
         if (change_cars1.ChangeCar == 8)
         {
             float a9 = 0.5f;
-            Color color17 = guiTexture.color;
-            color17.a = a9;
-            guiTexture.color = color17;
+            Color color = guiTexture.color;
+            color.a = a9;
+            guiTexture.color = color;
             car_controller_gear.Speedlvl1Car = 40;
             garage_text.torque_text = 1075;
             garage_text.armor = 10;
@@ -166,9 +166,9 @@ public class change_cars2 : MonoBehaviour
         if (change_cars1.ChangeCar == 9)
         {
             float a10 = 0.5f;
-            Color color19 = guiTexture.color;
-            color19.a = a10;
-            guiTexture.color = color19;
+            Color color = guiTexture.color;
+            color.a = a10;
+            guiTexture.color = color;
             car_controller_gear.Speedlvl1Car = 40;
             garage_text.torque_text = 1125;
             garage_text.armor = 10;
@@ -176,9 +176,9 @@ public class change_cars2 : MonoBehaviour
         if (change_cars1.ChangeCar == 10)
         {
             float a11 = 0.5f;
-            Color color21 = guiTexture.color;
-            color21.a = a11;
-            guiTexture.color = color21;
+            Color color = guiTexture.color;
+            color.a = a11;
+            guiTexture.color = color;
             // Last car jumps from level 40 to 60 and torque 1125 to 1500, breaking the step
             // pattern of the earlier cars.
             car_controller_gear.Speedlvl1Car = 60;

@@ -15,9 +15,9 @@ public class shop : MonoBehaviour {
 		// 0, so a zero edge stays zero.
 		float xRatio = 480.0f/guiTexture.pixelInset.x;
 		float yRatio = 320.0f/guiTexture.pixelInset.y;
-		// Width and heightRatio are scaled the same way as the position, so the texture keeps the share
+		// Width and height are scaled the same way as the position, so the texture keeps the share
 		// of the screen it had at 480x320. A 120-wide inset always covers a quarter of the
-		// screen's widthRatio.
+		// screen's width.
 		float widthRatio = 480.0f/guiTexture.pixelInset.width;
 		float heightRatio = 320.0f/guiTexture.pixelInset.height;
 		// This overwrites the inset that the ratios were read from. Running it a second time on
