@@ -72,9 +72,8 @@ public class change_cars2 : MonoBehaviour
         // earlier to step to; every later car shows it at half alpha.
         if (change_cars1.ChangeCar == 0)
         {
-            int a = 0;
             Color color = guiTexture.color;
-            color.a = a;
+            color.a = 0;
             guiTexture.color = color;
             // Each car writes speed level, torque and armour into shared statics, rewritten every
             // frame while the index is unchanged, so other scripts see the values of the current
@@ -85,9 +84,8 @@ public class change_cars2 : MonoBehaviour
         }
         if (change_cars1.ChangeCar == 1)
         {
-            float a2 = 0.5f;
             Color color = guiTexture.color;
-            color.a = a2;
+            color.a = 0.5f;
             guiTexture.color = color;
             car_controller_gear.Speedlvl1Car = 0;
             garage_text.torque_text = 625;
@@ -95,9 +93,8 @@ public class change_cars2 : MonoBehaviour
         }
         if (change_cars1.ChangeCar == 2)
         {
-            float a3 = 0.5f;
             Color color = guiTexture.color;
-            color.a = a3;
+            color.a = 0.5f;
             guiTexture.color = color;
             car_controller_gear.Speedlvl1Car = 10;
             garage_text.torque_text = 625;
@@ -105,9 +102,8 @@ public class change_cars2 : MonoBehaviour
         }
         if (change_cars1.ChangeCar == 3)
         {
-            float a4 = 0.5f;
             Color color = guiTexture.color;
-            color.a = a4;
+            color.a = 0.5f;
             guiTexture.color = color;
             car_controller_gear.Speedlvl1Car = 10;
             garage_text.torque_text = 750;
@@ -115,9 +111,8 @@ public class change_cars2 : MonoBehaviour
         }
         if (change_cars1.ChangeCar == 4)
         {
-            float a5 = 0.5f;
             Color color = guiTexture.color;
-            color.a = a5;
+            color.a = 0.5f;
             guiTexture.color = color;
             car_controller_gear.Speedlvl1Car = 20;
             garage_text.torque_text = 750;
@@ -125,9 +120,8 @@ public class change_cars2 : MonoBehaviour
         }
         if (change_cars1.ChangeCar == 5)
         {
-            float a6 = 0.5f;
             Color color = guiTexture.color;
-            color.a = a6;
+            color.a = 0.5f;
             guiTexture.color = color;
             car_controller_gear.Speedlvl1Car = 20;
             garage_text.torque_text = 825;
@@ -135,9 +129,8 @@ public class change_cars2 : MonoBehaviour
         }
         if (change_cars1.ChangeCar == 6)
         {
-            float a7 = 0.5f;
             Color color = guiTexture.color;
-            color.a = a7;
+            color.a = 0.5f;
             guiTexture.color = color;
             car_controller_gear.Speedlvl1Car = 30;
             garage_text.torque_text = 825;
@@ -145,9 +138,8 @@ public class change_cars2 : MonoBehaviour
         }
         if (change_cars1.ChangeCar == 7)
         {
-            float a8 = 0.5f;
             Color color = guiTexture.color;
-            color.a = a8;
+            color.a = 0.5f;
             guiTexture.color = color;
             car_controller_gear.Speedlvl1Car = 30;
             garage_text.torque_text = 950;
@@ -155,9 +147,8 @@ public class change_cars2 : MonoBehaviour
         }
         if (change_cars1.ChangeCar == 8)
         {
-            float a9 = 0.5f;
             Color color = guiTexture.color;
-            color.a = a9;
+            color.a = 0.5f;
             guiTexture.color = color;
             car_controller_gear.Speedlvl1Car = 40;
             garage_text.torque_text = 1075;
@@ -165,9 +156,8 @@ public class change_cars2 : MonoBehaviour
         }
         if (change_cars1.ChangeCar == 9)
         {
-            float a10 = 0.5f;
             Color color = guiTexture.color;
-            color.a = a10;
+            color.a = 0.5f;
             guiTexture.color = color;
             car_controller_gear.Speedlvl1Car = 40;
             garage_text.torque_text = 1125;
@@ -175,9 +165,8 @@ public class change_cars2 : MonoBehaviour
         }
         if (change_cars1.ChangeCar == 10)
         {
-            float a11 = 0.5f;
             Color color = guiTexture.color;
-            color.a = a11;
+            color.a = 0.5f;
             guiTexture.color = color;
             // Last car jumps from level 40 to 60 and torque 1125 to 1500, breaking the step
             // pattern of the earlier cars.

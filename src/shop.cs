@@ -72,56 +72,44 @@ public class shop : MonoBehaviour {
 			// returned by value.
 			posCar.y=carCar;
 			GameObject.Find("Car").transform.position=posCar;
-			// The value 6000 is an int that is widened to float when it is assigned to y, so it
-			// gives the same height as 6000.0f.
-			int compCad=6000;
 			Vector3 posCompCad=GameObject.Find("computer2_cadillac").transform.position;
-			posCompCad.y=compCad;
+			posCompCad.y=6000;
 			GameObject.Find("computer2_cadillac").transform.position=posCompCad;
 			
-			int compCam=6000;
 			Vector3 posCompCam=GameObject.Find("computer2_camaro2k8").transform.position;
-			posCompCam.y=compCam;
+			posCompCam.y=6000;
 			GameObject.Find("computer2_camaro2k8").transform.position=posCompCam;
 			
-			int compCam70=6000;
 			Vector3 posCompCam70=GameObject.Find("computer2_camaro70").transform.position;
-			posCompCam70.y=compCam70;
+			posCompCam70.y=6000;
 			GameObject.Find("computer2_camaro70").transform.position=posCompCam70;
 			
-			int compAlfa=6000;
 			Vector3 posCompAlfa=GameObject.Find("computer_alfa_romeo").transform.position;
-			posCompAlfa.y=compAlfa;
+			posCompAlfa.y=6000;
 			GameObject.Find("computer_alfa_romeo").transform.position=posCompAlfa;
 			
-			int compBarr=6000;
 			Vector3 posCompBarr=GameObject.Find("computer_barracuda").transform.position;
-			posCompBarr.y=compBarr;
+			posCompBarr.y=6000;
 			GameObject.Find("computer_barracuda").transform.position=posCompBarr;
 			
-			int compNiss=6000;
 			Vector3 posCompNiss=GameObject.Find("computer_nissan").transform.position;
-			posCompNiss.y=compNiss;
+			posCompNiss.y=6000;
 			GameObject.Find("computer_nissan").transform.position=posCompNiss;
 			
-			int grand=6000;
 			Vector3 posGrand=GameObject.Find("grand_am").transform.position;
-			posGrand.y=grand;
+			posGrand.y=6000;
 			GameObject.Find("grand_am").transform.position=posGrand;
 			
-			int police=6000;
 			Vector3 posPolice=GameObject.Find("police_car").transform.position;
-			posPolice.y=police;
+			posPolice.y=6000;
 			GameObject.Find("police_car").transform.position=posPolice;
 			
-			int pimp=6000;
 			Vector3 posPimp=GameObject.Find("cadillac_pimp").transform.position;
-			posPimp.y=pimp;
+			posPimp.y=6000;
 			GameObject.Find("cadillac_pimp").transform.position=posPimp;
 			
-			int dragster=6000;
 			Vector3 posDragster=GameObject.Find("Dragster").transform.position;
-			posDragster.y=dragster;
+			posDragster.y=6000;
 			GameObject.Find("Dragster").transform.position=posDragster;
 			
 			// Every car's figures: speed level 0, 0, 10, 10, 20, 20, 30, 30, 40, 40, 60; torque
@@ -138,19 +126,16 @@ public class shop : MonoBehaviour {
 		// The branches are separate if statements, not else-if. GetIn is read again at each one,
 		// but only one value can match in a frame unless GetIn changes during this method.
 		if(GetIn_cars.GetIn==1){
-			int carCar1=6000;
 			Vector3 posCar1=GameObject.Find("Car").transform.position;
-			posCar1.y=carCar1;
+			posCar1.y=6000;
 			GameObject.Find("Car").transform.position=posCar1;
 			
-			int compCad1=6000;
 			Vector3 posCompCad1=GameObject.Find("computer2_cadillac").transform.position;
-			posCompCad1.y=compCad1;
+			posCompCad1.y=6000;
 			GameObject.Find("computer2_cadillac").transform.position=posCompCad1;
 			
-			int compCam1=6000;
 			Vector3 posCompCam1=GameObject.Find("computer2_camaro2k8").transform.position;
-			posCompCam1.y=compCam1;
+			posCompCam1.y=6000;
 			GameObject.Find("computer2_camaro2k8").transform.position=posCompCam1;
 			
 			// Index 1 shows computer2_camaro70 at 4044.9.
@@ -159,39 +144,32 @@ public class shop : MonoBehaviour {
 			posCompCam71.y=compCam71;
 			GameObject.Find("computer2_camaro70").transform.position=posCompCam71;
 			
-			int compAlfa1=6000;
 			Vector3 posCompAlfa1=GameObject.Find("computer_alfa_romeo").transform.position;
-			posCompAlfa1.y=compAlfa1;
+			posCompAlfa1.y=6000;
 			GameObject.Find("computer_alfa_romeo").transform.position=posCompAlfa1;
 			
-			int compBarr1=6000;
 			Vector3 posCompBarr1=GameObject.Find("computer_barracuda").transform.position;
-			posCompBarr1.y=compBarr1;
+			posCompBarr1.y=6000;
 			GameObject.Find("computer_barracuda").transform.position=posCompBarr1;
 			
-			int compNiss1=6000;
 			Vector3 posCompNiss1=GameObject.Find("computer_nissan").transform.position;
-			posCompNiss1.y=compNiss1;
+			posCompNiss1.y=6000;
 			GameObject.Find("computer_nissan").transform.position=posCompNiss1;
 			
-			int grand1=6000;
 			Vector3 posGrand1=GameObject.Find("grand_am").transform.position;
-			posGrand1.y=grand1;
+			posGrand1.y=6000;
 			GameObject.Find("grand_am").transform.position=posGrand1;
 			
-			int police1=6000;
 			Vector3 posPolice1=GameObject.Find("police_car").transform.position;
-			posPolice1.y=police1;
+			posPolice1.y=6000;
 			GameObject.Find("police_car").transform.position=posPolice1;
 			
-			int pimp1=6000;
 			Vector3 posPimp1=GameObject.Find("cadillac_pimp").transform.position;
-			posPimp1.y=pimp1;
+			posPimp1.y=6000;
 			GameObject.Find("cadillac_pimp").transform.position=posPimp1;
 			
-			int dragster1=6000;
 			Vector3 posDragster1=GameObject.Find("Dragster").transform.position;
-			posDragster1.y=dragster1;
+			posDragster1.y=6000;
 			GameObject.Find("Dragster").transform.position=posDragster1;
 			
 			// selected_car always equals the branch's GetIn value, so the two indices share the
@@ -203,29 +181,24 @@ public class shop : MonoBehaviour {
 		}
 		
 		if(GetIn_cars.GetIn==2){
-			int carCar2=6000;
 			Vector3 posCar2=GameObject.Find("Car").transform.position;
-			posCar2.y=carCar2;
+			posCar2.y=6000;
 			GameObject.Find("Car").transform.position=posCar2;
 			
-			int compCad2=6000;
 			Vector3 posCompCad2=GameObject.Find("computer2_cadillac").transform.position;
-			posCompCad2.y=compCad2;
+			posCompCad2.y=6000;
 			GameObject.Find("computer2_cadillac").transform.position=posCompCad2;
 			
-			int compCam2=6000;
 			Vector3 posCompCam2=GameObject.Find("computer2_camaro2k8").transform.position;
-			posCompCam2.y=compCam2;
+			posCompCam2.y=6000;
 			GameObject.Find("computer2_camaro2k8").transform.position=posCompCam2;
 			
-			int compCam72=6000;
 			Vector3 posCompCam72=GameObject.Find("computer2_camaro70").transform.position;
-			posCompCam72.y=compCam72;
+			posCompCam72.y=6000;
 			GameObject.Find("computer2_camaro70").transform.position=posCompCam72;
 			
-			int compAlfa2=6000;
 			Vector3 posCompAlfa2=GameObject.Find("computer_alfa_romeo").transform.position;
-			posCompAlfa2.y=compAlfa2;
+			posCompAlfa2.y=6000;
 			GameObject.Find("computer_alfa_romeo").transform.position=posCompAlfa2;
 			
 			// Index 2 shows computer_barracuda at 4044.8, the lowest stand height.
@@ -234,29 +207,24 @@ public class shop : MonoBehaviour {
 			posCompBarr2.y=compBarr2;
 			GameObject.Find("computer_barracuda").transform.position=posCompBarr2;
 			
-			int compNiss2=6000;
 			Vector3 posCompNiss2=GameObject.Find("computer_nissan").transform.position;
-			posCompNiss2.y=compNiss2;
+			posCompNiss2.y=6000;
 			GameObject.Find("computer_nissan").transform.position=posCompNiss2;
 			
-			int grand2=6000;
 			Vector3 posGrand2=GameObject.Find("grand_am").transform.position;
-			posGrand2.y=grand2;
+			posGrand2.y=6000;
 			GameObject.Find("grand_am").transform.position=posGrand2;
 			
-			int police2=6000;
 			Vector3 posPolice2=GameObject.Find("police_car").transform.position;
-			posPolice2.y=police2;
+			posPolice2.y=6000;
 			GameObject.Find("police_car").transform.position=posPolice2;
 			
-			int pimp2=6000;
 			Vector3 posPimp2=GameObject.Find("cadillac_pimp").transform.position;
-			posPimp2.y=pimp2;
+			posPimp2.y=6000;
 			GameObject.Find("cadillac_pimp").transform.position=posPimp2;
 			
-			int dragster2=6000;
 			Vector3 posDragster2=GameObject.Find("Dragster").transform.position;
-			posDragster2.y=dragster2;
+			posDragster2.y=6000;
 			GameObject.Find("Dragster").transform.position=posDragster2;
 			
 			change_cars1.selected_car=2;
@@ -266,34 +234,28 @@ public class shop : MonoBehaviour {
 		}
 		
 		if(GetIn_cars.GetIn==3){
-			int carCar3=6000;
 			Vector3 posCar3=GameObject.Find("Car").transform.position;
-			posCar3.y=carCar3;
+			posCar3.y=6000;
 			GameObject.Find("Car").transform.position=posCar3;
 			
-			int compCad3=6000;
 			Vector3 posCompCad3=GameObject.Find("computer2_cadillac").transform.position;
-			posCompCad3.y=compCad3;
+			posCompCad3.y=6000;
 			GameObject.Find("computer2_cadillac").transform.position=posCompCad3;
 			
-			int compCam3=6000;
 			Vector3 posCompCam3=GameObject.Find("computer2_camaro2k8").transform.position;
-			posCompCam3.y=compCam3;
+			posCompCam3.y=6000;
 			GameObject.Find("computer2_camaro2k8").transform.position=posCompCam3;
 			
-			int compCam73=6000;
 			Vector3 posCompCam73=GameObject.Find("computer2_camaro70").transform.position;
-			posCompCam73.y=compCam73;
+			posCompCam73.y=6000;
 			GameObject.Find("computer2_camaro70").transform.position=posCompCam73;
 			
-			int compAlfa3=6000;
 			Vector3 posCompAlfa3=GameObject.Find("computer_alfa_romeo").transform.position;
-			posCompAlfa3.y=compAlfa3;
+			posCompAlfa3.y=6000;
 			GameObject.Find("computer_alfa_romeo").transform.position=posCompAlfa3;
 			
-			int compBarr3=6000;
 			Vector3 posCompBarr3=GameObject.Find("computer_barracuda").transform.position;
-			posCompBarr3.y=compBarr3;
+			posCompBarr3.y=6000;
 			GameObject.Find("computer_barracuda").transform.position=posCompBarr3;
 			
 			// Index 3 shows computer_nissan at 4045.8.
@@ -302,24 +264,20 @@ public class shop : MonoBehaviour {
 			posCompNiss3.y=compNiss3;
 			GameObject.Find("computer_nissan").transform.position=posCompNiss3;
 			
-			int grand3=6000;
 			Vector3 posGrand3=GameObject.Find("grand_am").transform.position;
-			posGrand3.y=grand3;
+			posGrand3.y=6000;
 			GameObject.Find("grand_am").transform.position=posGrand3;
 			
-			int police3=6000;
 			Vector3 posPolice3=GameObject.Find("police_car").transform.position;
-			posPolice3.y=police3;
+			posPolice3.y=6000;
 			GameObject.Find("police_car").transform.position=posPolice3;
 			
-			int pimp3=6000;
 			Vector3 posPimp3=GameObject.Find("cadillac_pimp").transform.position;
-			posPimp3.y=pimp3;
+			posPimp3.y=6000;
 			GameObject.Find("cadillac_pimp").transform.position=posPimp3;
 			
-			int dragster3=6000;
 			Vector3 posDragster3=GameObject.Find("Dragster").transform.position;
-			posDragster3.y=dragster3;
+			posDragster3.y=6000;
 			GameObject.Find("Dragster").transform.position=posDragster3;
 			
 			change_cars1.selected_car=3;
@@ -329,14 +287,12 @@ public class shop : MonoBehaviour {
 		}
 		
 		if(GetIn_cars.GetIn==4){
-			int carCar4=6000;
 			Vector3 posCar4=GameObject.Find("Car").transform.position;
-			posCar4.y=carCar4;
+			posCar4.y=6000;
 			GameObject.Find("Car").transform.position=posCar4;
 			
-			int compCad4=6000;
 			Vector3 posCompCad4=GameObject.Find("computer2_cadillac").transform.position;
-			posCompCad4.y=compCad4;
+			posCompCad4.y=6000;
 			GameObject.Find("computer2_cadillac").transform.position=posCompCad4;
 			
 			// Index 4 shows computer2_camaro2k8 at 4047.5, the highest stand height.
@@ -345,44 +301,36 @@ public class shop : MonoBehaviour {
 			posCompCam4.y=compCam4;
 			GameObject.Find("computer2_camaro2k8").transform.position=posCompCam4;
 			
-			int compCam74=6000;
 			Vector3 posCompCam74=GameObject.Find("computer2_camaro70").transform.position;
-			posCompCam74.y=compCam74;
+			posCompCam74.y=6000;
 			GameObject.Find("computer2_camaro70").transform.position=posCompCam74;
 			
-			int compAlfa4=6000;
 			Vector3 posCompAlfa4=GameObject.Find("computer_alfa_romeo").transform.position;
-			posCompAlfa4.y=compAlfa4;
+			posCompAlfa4.y=6000;
 			GameObject.Find("computer_alfa_romeo").transform.position=posCompAlfa4;
 			
-			int compBarr4=6000;
 			Vector3 posCompBarr4=GameObject.Find("computer_barracuda").transform.position;
-			posCompBarr4.y=compBarr4;
+			posCompBarr4.y=6000;
 			GameObject.Find("computer_barracuda").transform.position=posCompBarr4;
 			
-			int compNiss4=6000;
 			Vector3 posCompNiss4=GameObject.Find("computer_nissan").transform.position;
-			posCompNiss4.y=compNiss4;
+			posCompNiss4.y=6000;
 			GameObject.Find("computer_nissan").transform.position=posCompNiss4;
 			
-			int grand4=6000;
 			Vector3 posGrand4=GameObject.Find("grand_am").transform.position;
-			posGrand4.y=grand4;
+			posGrand4.y=6000;
 			GameObject.Find("grand_am").transform.position=posGrand4;
 			
-			int police4=6000;
 			Vector3 posPolice4=GameObject.Find("police_car").transform.position;
-			posPolice4.y=police4;
+			posPolice4.y=6000;
 			GameObject.Find("police_car").transform.position=posPolice4;
 			
-			int pimp4=6000;
 			Vector3 posPimp4=GameObject.Find("cadillac_pimp").transform.position;
-			posPimp4.y=pimp4;
+			posPimp4.y=6000;
 			GameObject.Find("cadillac_pimp").transform.position=posPimp4;
 			
-			int dragster4=6000;
 			Vector3 posDragster4=GameObject.Find("Dragster").transform.position;
-			posDragster4.y=dragster4;
+			posDragster4.y=6000;
 			GameObject.Find("Dragster").transform.position=posDragster4;
 			
 			change_cars1.selected_car=4;
@@ -392,24 +340,20 @@ public class shop : MonoBehaviour {
 		}
 		
 		if(GetIn_cars.GetIn==5){
-			int carCar5=6000;
 			Vector3 posCar5=GameObject.Find("Car").transform.position;
-			posCar5.y=carCar5;
+			posCar5.y=6000;
 			GameObject.Find("Car").transform.position=posCar5;
 			
-			int compCad5=6000;
 			Vector3 posCompCad5=GameObject.Find("computer2_cadillac").transform.position;
-			posCompCad5.y=compCad5;
+			posCompCad5.y=6000;
 			GameObject.Find("computer2_cadillac").transform.position=posCompCad5;
 			
-			int compCam5=6000;
 			Vector3 posCompCam5=GameObject.Find("computer2_camaro2k8").transform.position;
-			posCompCam5.y=compCam5;
+			posCompCam5.y=6000;
 			GameObject.Find("computer2_camaro2k8").transform.position=posCompCam5;
 			
-			int compCam75=6000;
 			Vector3 posCompCam75=GameObject.Find("computer2_camaro70").transform.position;
-			posCompCam75.y=compCam75;
+			posCompCam75.y=6000;
 			GameObject.Find("computer2_camaro70").transform.position=posCompCam75;
 			
 			// Index 5 shows computer_alfa_romeo at 4045.8, the same height as index 3.
@@ -418,34 +362,28 @@ public class shop : MonoBehaviour {
 			posCompAlfa5.y=compAlfa5;
 			GameObject.Find("computer_alfa_romeo").transform.position=posCompAlfa5;
 			
-			int compBarr5=6000;
 			Vector3 posCompBarr5=GameObject.Find("computer_barracuda").transform.position;
-			posCompBarr5.y=compBarr5;
+			posCompBarr5.y=6000;
 			GameObject.Find("computer_barracuda").transform.position=posCompBarr5;
 			
-			int compNiss5=6000;
 			Vector3 posCompNiss5=GameObject.Find("computer_nissan").transform.position;
-			posCompNiss5.y=compNiss5;
+			posCompNiss5.y=6000;
 			GameObject.Find("computer_nissan").transform.position=posCompNiss5;
 			
-			int grand5=6000;
 			Vector3 posGrand5=GameObject.Find("grand_am").transform.position;
-			posGrand5.y=grand5;
+			posGrand5.y=6000;
 			GameObject.Find("grand_am").transform.position=posGrand5;
 			
-			int police5=6000;
 			Vector3 posPolice5=GameObject.Find("police_car").transform.position;
-			posPolice5.y=police5;
+			posPolice5.y=6000;
 			GameObject.Find("police_car").transform.position=posPolice5;
 			
-			int pimp5=6000;
 			Vector3 posPimp5=GameObject.Find("cadillac_pimp").transform.position;
-			posPimp5.y=pimp5;
+			posPimp5.y=6000;
 			GameObject.Find("cadillac_pimp").transform.position=posPimp5;
 			
-			int dragster5=6000;
 			Vector3 posDragster5=GameObject.Find("Dragster").transform.position;
-			posDragster5.y=dragster5;
+			posDragster5.y=6000;
 			GameObject.Find("Dragster").transform.position=posDragster5;
 			
 			change_cars1.selected_car=5;
@@ -455,9 +393,8 @@ public class shop : MonoBehaviour {
 		}
 		
 		if(GetIn_cars.GetIn==6){
-			int carCar6=6000;
 			Vector3 posCar6=GameObject.Find("Car").transform.position;
-			posCar6.y=carCar6;
+			posCar6.y=6000;
 			GameObject.Find("Car").transform.position=posCar6;
 			
 			// Index 6 shows computer2_cadillac at 4045.6.
@@ -466,49 +403,40 @@ public class shop : MonoBehaviour {
 			posCompCad6.y=compCad6;
 			GameObject.Find("computer2_cadillac").transform.position=posCompCad6;
 			
-			int compCam6=6000;
 			Vector3 posCompCam6=GameObject.Find("computer2_camaro2k8").transform.position;
-			posCompCam6.y=compCam6;
+			posCompCam6.y=6000;
 			GameObject.Find("computer2_camaro2k8").transform.position=posCompCam6;
 			
-			int compCam76=6000;
 			Vector3 posCompCam76=GameObject.Find("computer2_camaro70").transform.position;
-			posCompCam76.y=compCam76;
+			posCompCam76.y=6000;
 			GameObject.Find("computer2_camaro70").transform.position=posCompCam76;
 			
-			int compAlfa6=6000;
 			Vector3 posCompAlfa6=GameObject.Find("computer_alfa_romeo").transform.position;
-			posCompAlfa6.y=compAlfa6;
+			posCompAlfa6.y=6000;
 			GameObject.Find("computer_alfa_romeo").transform.position=posCompAlfa6;
 			
-			int compBarr6=6000;
 			Vector3 posCompBarr6=GameObject.Find("computer_barracuda").transform.position;
-			posCompBarr6.y=compBarr6;
+			posCompBarr6.y=6000;
 			GameObject.Find("computer_barracuda").transform.position=posCompBarr6;
 			
-			int compNiss6=6000;
 			Vector3 posCompNiss6=GameObject.Find("computer_nissan").transform.position;
-			posCompNiss6.y=compNiss6;
+			posCompNiss6.y=6000;
 			GameObject.Find("computer_nissan").transform.position=posCompNiss6;
 			
-			int grand6=6000;
 			Vector3 posGrand6=GameObject.Find("grand_am").transform.position;
-			posGrand6.y=grand6;
+			posGrand6.y=6000;
 			GameObject.Find("grand_am").transform.position=posGrand6;
 			
-			int police6=6000;
 			Vector3 posPolice6=GameObject.Find("police_car").transform.position;
-			posPolice6.y=police6;
+			posPolice6.y=6000;
 			GameObject.Find("police_car").transform.position=posPolice6;
 			
-			int pimp6=6000;
 			Vector3 posPimp6=GameObject.Find("cadillac_pimp").transform.position;
-			posPimp6.y=pimp6;
+			posPimp6.y=6000;
 			GameObject.Find("cadillac_pimp").transform.position=posPimp6;
 			
-			int dragster6=6000;
 			Vector3 posDragster6=GameObject.Find("Dragster").transform.position;
-			posDragster6.y=dragster6;
+			posDragster6.y=6000;
 			GameObject.Find("Dragster").transform.position=posDragster6;
 			
 			change_cars1.selected_car=6;
@@ -518,39 +446,32 @@ public class shop : MonoBehaviour {
 		}
 		
 		if(GetIn_cars.GetIn==7){
-			int carCar7=6000;
 			Vector3 posCar7=GameObject.Find("Car").transform.position;
-			posCar7.y=carCar7;
+			posCar7.y=6000;
 			GameObject.Find("Car").transform.position=posCar7;
 			
-			int compCad7=6000;
 			Vector3 posCompCad7=GameObject.Find("computer2_cadillac").transform.position;
-			posCompCad7.y=compCad7;
+			posCompCad7.y=6000;
 			GameObject.Find("computer2_cadillac").transform.position=posCompCad7;
 			
-			int compCam7=6000;
 			Vector3 posCompCam7=GameObject.Find("computer2_camaro2k8").transform.position;
-			posCompCam7.y=compCam7;
+			posCompCam7.y=6000;
 			GameObject.Find("computer2_camaro2k8").transform.position=posCompCam7;
 			
-			int compCam77=6000;
 			Vector3 posCompCam77=GameObject.Find("computer2_camaro70").transform.position;
-			posCompCam77.y=compCam77;
+			posCompCam77.y=6000;
 			GameObject.Find("computer2_camaro70").transform.position=posCompCam77;
 			
-			int compAlfa7=6000;
 			Vector3 posCompAlfa7=GameObject.Find("computer_alfa_romeo").transform.position;
-			posCompAlfa7.y=compAlfa7;
+			posCompAlfa7.y=6000;
 			GameObject.Find("computer_alfa_romeo").transform.position=posCompAlfa7;
 			
-			int compBarr7=6000;
 			Vector3 posCompBarr7=GameObject.Find("computer_barracuda").transform.position;
-			posCompBarr7.y=compBarr7;
+			posCompBarr7.y=6000;
 			GameObject.Find("computer_barracuda").transform.position=posCompBarr7;
 			
-			int compNiss7=6000;
 			Vector3 posCompNiss7=GameObject.Find("computer_nissan").transform.position;
-			posCompNiss7.y=compNiss7;
+			posCompNiss7.y=6000;
 			GameObject.Find("computer_nissan").transform.position=posCompNiss7;
 			
 			// Index 7 shows grand_am at 4046.1.
@@ -559,19 +480,16 @@ public class shop : MonoBehaviour {
 			posGrand7.y=grand7;
 			GameObject.Find("grand_am").transform.position=posGrand7;
 			
-			int police7=6000;
 			Vector3 posPolice7=GameObject.Find("police_car").transform.position;
-			posPolice7.y=police7;
+			posPolice7.y=6000;
 			GameObject.Find("police_car").transform.position=posPolice7;
 			
-			int pimp7=6000;
 			Vector3 posPimp7=GameObject.Find("cadillac_pimp").transform.position;
-			posPimp7.y=pimp7;
+			posPimp7.y=6000;
 			GameObject.Find("cadillac_pimp").transform.position=posPimp7;
 			
-			int dragster7=6000;
 			Vector3 posDragster7=GameObject.Find("Dragster").transform.position;
-			posDragster7.y=dragster7;
+			posDragster7.y=6000;
 			GameObject.Find("Dragster").transform.position=posDragster7;
 			
 			change_cars1.selected_car=7;
@@ -581,44 +499,36 @@ public class shop : MonoBehaviour {
 		}
 		
 		if(GetIn_cars.GetIn==8){
-			int carCar8=6000;
 			Vector3 posCar8=GameObject.Find("Car").transform.position;
-			posCar8.y=carCar8;
+			posCar8.y=6000;
 			GameObject.Find("Car").transform.position=posCar8;
 			
-			int compCad8=6000;
 			Vector3 posCompCad8=GameObject.Find("computer2_cadillac").transform.position;
-			posCompCad8.y=compCad8;
+			posCompCad8.y=6000;
 			GameObject.Find("computer2_cadillac").transform.position=posCompCad8;
 			
-			int compCam8=6000;
 			Vector3 posCompCam8=GameObject.Find("computer2_camaro2k8").transform.position;
-			posCompCam8.y=compCam8;
+			posCompCam8.y=6000;
 			GameObject.Find("computer2_camaro2k8").transform.position=posCompCam8;
 			
-			int compCam78=6000;
 			Vector3 posCompCam78=GameObject.Find("computer2_camaro70").transform.position;
-			posCompCam78.y=compCam78;
+			posCompCam78.y=6000;
 			GameObject.Find("computer2_camaro70").transform.position=posCompCam78;
 			
-			int compAlfa8=6000;
 			Vector3 posCompAlfa8=GameObject.Find("computer_alfa_romeo").transform.position;
-			posCompAlfa8.y=compAlfa8;
+			posCompAlfa8.y=6000;
 			GameObject.Find("computer_alfa_romeo").transform.position=posCompAlfa8;
 			
-			int compBarr8=6000;
 			Vector3 posCompBarr8=GameObject.Find("computer_barracuda").transform.position;
-			posCompBarr8.y=compBarr8;
+			posCompBarr8.y=6000;
 			GameObject.Find("computer_barracuda").transform.position=posCompBarr8;
 			
-			int compNiss8=6000;
 			Vector3 posCompNiss8=GameObject.Find("computer_nissan").transform.position;
-			posCompNiss8.y=compNiss8;
+			posCompNiss8.y=6000;
 			GameObject.Find("computer_nissan").transform.position=posCompNiss8;
 			
-			int grand8=6000;
 			Vector3 posGrand8=GameObject.Find("grand_am").transform.position;
-			posGrand8.y=grand8;
+			posGrand8.y=6000;
 			GameObject.Find("grand_am").transform.position=posGrand8;
 			
 			// Index 8 shows police_car at 4046.4.
@@ -627,14 +537,12 @@ public class shop : MonoBehaviour {
 			posPolice8.y=police8;
 			GameObject.Find("police_car").transform.position=posPolice8;
 			
-			int pimp8=6000;
 			Vector3 posPimp8=GameObject.Find("cadillac_pimp").transform.position;
-			posPimp8.y=pimp8;
+			posPimp8.y=6000;
 			GameObject.Find("cadillac_pimp").transform.position=posPimp8;
 			
-			int dragster8=6000;
 			Vector3 posDragster8=GameObject.Find("Dragster").transform.position;
-			posDragster8.y=dragster8;
+			posDragster8.y=6000;
 			GameObject.Find("Dragster").transform.position=posDragster8;
 			
 			change_cars1.selected_car=8;
@@ -644,49 +552,40 @@ public class shop : MonoBehaviour {
 		}
 		
 		if(GetIn_cars.GetIn==9){
-			int carCar9=6000;
 			Vector3 posCar9=GameObject.Find("Car").transform.position;
-			posCar9.y=carCar9;
+			posCar9.y=6000;
 			GameObject.Find("Car").transform.position=posCar9;
 			
-			int compCad9=6000;
 			Vector3 posCompCad9=GameObject.Find("computer2_cadillac").transform.position;
-			posCompCad9.y=compCad9;
+			posCompCad9.y=6000;
 			GameObject.Find("computer2_cadillac").transform.position=posCompCad9;
 			
-			int compCam9=6000;
 			Vector3 posCompCam9=GameObject.Find("computer2_camaro2k8").transform.position;
-			posCompCam9.y=compCam9;
+			posCompCam9.y=6000;
 			GameObject.Find("computer2_camaro2k8").transform.position=posCompCam9;
 			
-			int compCam79=6000;
 			Vector3 posCompCam79=GameObject.Find("computer2_camaro70").transform.position;
-			posCompCam79.y=compCam79;
+			posCompCam79.y=6000;
 			GameObject.Find("computer2_camaro70").transform.position=posCompCam79;
 			
-			int compAlfa9=6000;
 			Vector3 posCompAlfa9=GameObject.Find("computer_alfa_romeo").transform.position;
-			posCompAlfa9.y=compAlfa9;
+			posCompAlfa9.y=6000;
 			GameObject.Find("computer_alfa_romeo").transform.position=posCompAlfa9;
 			
-			int compBarr9=6000;
 			Vector3 posCompBarr9=GameObject.Find("computer_barracuda").transform.position;
-			posCompBarr9.y=compBarr9;
+			posCompBarr9.y=6000;
 			GameObject.Find("computer_barracuda").transform.position=posCompBarr9;
 			
-			int compNiss9=6000;
 			Vector3 posCompNiss9=GameObject.Find("computer_nissan").transform.position;
-			posCompNiss9.y=compNiss9;
+			posCompNiss9.y=6000;
 			GameObject.Find("computer_nissan").transform.position=posCompNiss9;
 			
-			int grand9=6000;
 			Vector3 posGrand9=GameObject.Find("grand_am").transform.position;
-			posGrand9.y=grand9;
+			posGrand9.y=6000;
 			GameObject.Find("grand_am").transform.position=posGrand9;
 			
-			int police9=6000;
 			Vector3 posPolice9=GameObject.Find("police_car").transform.position;
-			posPolice9.y=police9;
+			posPolice9.y=6000;
 			GameObject.Find("police_car").transform.position=posPolice9;
 			
 			// Index 9 shows cadillac_pimp at 4046.0.
@@ -695,9 +594,8 @@ public class shop : MonoBehaviour {
 			posPimp9.y=pimp9;
 			GameObject.Find("cadillac_pimp").transform.position=posPimp9;
 			
-			int dragster9=6000;
 			Vector3 posDragster9=GameObject.Find("Dragster").transform.position;
-			posDragster9.y=dragster9;
+			posDragster9.y=6000;
 			GameObject.Find("Dragster").transform.position=posDragster9;
 			
 			change_cars1.selected_car=9;
@@ -707,54 +605,44 @@ public class shop : MonoBehaviour {
 		}
 		
 		if(GetIn_cars.GetIn==10){
-			int carCar10=6000;
 			Vector3 posCar10=GameObject.Find("Car").transform.position;
-			posCar10.y=carCar10;
+			posCar10.y=6000;
 			GameObject.Find("Car").transform.position=posCar10;
 			
-			int compCad10=6000;
 			Vector3 posCompCad10=GameObject.Find("computer2_cadillac").transform.position;
-			posCompCad10.y=compCad10;
+			posCompCad10.y=6000;
 			GameObject.Find("computer2_cadillac").transform.position=posCompCad10;
 			
-			int compCam10=6000;
 			Vector3 posCompCam10=GameObject.Find("computer2_camaro2k8").transform.position;
-			posCompCam10.y=compCam10;
+			posCompCam10.y=6000;
 			GameObject.Find("computer2_camaro2k8").transform.position=posCompCam10;
 			
-			int compCam710=6000;
 			Vector3 posCompCam710=GameObject.Find("computer2_camaro70").transform.position;
-			posCompCam710.y=compCam710;
+			posCompCam710.y=6000;
 			GameObject.Find("computer2_camaro70").transform.position=posCompCam710;
 			
-			int compAlfa10=6000;
 			Vector3 posCompAlfa10=GameObject.Find("computer_alfa_romeo").transform.position;
-			posCompAlfa10.y=compAlfa10;
+			posCompAlfa10.y=6000;
 			GameObject.Find("computer_alfa_romeo").transform.position=posCompAlfa10;
 			
-			int compBarr10=6000;
 			Vector3 posCompBarr10=GameObject.Find("computer_barracuda").transform.position;
-			posCompBarr10.y=compBarr10;
+			posCompBarr10.y=6000;
 			GameObject.Find("computer_barracuda").transform.position=posCompBarr10;
 			
-			int compNiss10=6000;
 			Vector3 posCompNiss10=GameObject.Find("computer_nissan").transform.position;
-			posCompNiss10.y=compNiss10;
+			posCompNiss10.y=6000;
 			GameObject.Find("computer_nissan").transform.position=posCompNiss10;
 			
-			int grand10=6000;
 			Vector3 posGrand10=GameObject.Find("grand_am").transform.position;
-			posGrand10.y=grand10;
+			posGrand10.y=6000;
 			GameObject.Find("grand_am").transform.position=posGrand10;
 			
-			int police10=6000;
 			Vector3 posPolice10=GameObject.Find("police_car").transform.position;
-			posPolice10.y=police10;
+			posPolice10.y=6000;
 			GameObject.Find("police_car").transform.position=posPolice10;
 			
-			int pimp10=6000;
 			Vector3 posPimp10=GameObject.Find("cadillac_pimp").transform.position;
-			posPimp10.y=pimp10;
+			posPimp10.y=6000;
 			GameObject.Find("cadillac_pimp").transform.position=posPimp10;
 			
 			// Index 10 shows Dragster at 4046.47. It is the only stand height given to two decimal
