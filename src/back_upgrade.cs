@@ -37,7 +37,7 @@ public class back_upgrade : MonoBehaviour {
 	//lock upgrade
 	private GUIText locktext;
 	
-	private GameObject text;
+	private GameObject textgroup;
 	
 	public Font iPadFont; // assign in inspector
 	public Font iPadFont2; // assign in inspector
@@ -45,7 +45,7 @@ public class back_upgrade : MonoBehaviour {
 
 	public virtual void Awake()
 	{
-		text = GameObject.Find("text_group");
+		textgroup = GameObject.Find("text_group");
 	
 		speedtext = GameObject.Find("speed_text").guiText;
 		torquetext = GameObject.Find("torque_text").guiText;

@@ -5,7 +5,7 @@ public class change_cars2 : MonoBehaviour
 {
     private GUIText statstext;
     private GUIText jump;
-    private GUIText playername;
+    private GUIText carname;
     private GUIText price;
     private GUIText locktext;
     private GUIText gears;
@@ -32,7 +32,7 @@ public class change_cars2 : MonoBehaviour
         control = GameObject.Find("Weight_text").guiText;
         statstext = GameObject.Find("max_speed").guiText;
         jump = GameObject.Find("jump_in_text").guiText;
-        playername = GameObject.Find("name_car").guiText;
+        carname = GameObject.Find("name_car").guiText;
         price = GameObject.Find("car_price").guiText;
         locktext = GameObject.Find("lock_text").guiText;
     }

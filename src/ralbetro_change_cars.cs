@@ -2,7 +2,7 @@ using UnityEngine;
 
  public class ralbetro_change_cars : MonoBehaviour {
 
-private GUIText locktext;
+private GUIText welcometext;
 private GUIText or;
 private GUIText argent;
 private GUIText bronze;
@@ -33,7 +33,7 @@ gears = GameObject.Find("Gears_text").guiText;
 speed = GameObject.Find("top_speed_text").guiText;
 torque = GameObject.Find("Torque_text").guiText;
 control = GameObject.Find("Weight_text").guiText;
-locktext = GameObject.Find("welcome_text").guiText;
+welcometext = GameObject.Find("welcome_text").guiText;
 or = GameObject.Find("or_text").guiText;
 argent = GameObject.Find("silver_text").guiText;
 bronze = GameObject.Find("bronze_text").guiText;
