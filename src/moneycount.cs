@@ -13,8 +13,6 @@ public class moneycount : MonoBehaviour
     private GUIText dollar;
     private GameObject moneygroup;
 
-    public moneycount() { }
-
     public virtual void Awake()
     {
         this.moneygroup = GameObject.Find("money_time_prefab");

@@ -28,9 +28,6 @@ public class name_car : UnityEngine.MonoBehaviour
 	public static int Acheter9;
 	[System.NonSerialized]
 	public static int Acheter10;
-	public name_car()
-	{
-	}
 	public virtual void Start()
 	{
 		int fontRatio = guiText.fontSize > 0 ? 480 / guiText.fontSize : 0;
