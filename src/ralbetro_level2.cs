@@ -146,24 +146,20 @@ public class ralbetro_level2 : MonoBehaviour
 				// Writing 12 keeps the condition true, so this block repeats every frame while
 				// scene 7 is loaded.
 				selectrace1_1.levels = 12;
-				var jlhfg = GameObject.Find("stage4texture").guiTexture.pixelInset.x;
-				var iPadX = GameObject.Find("start").guiTexture.pixelInset;
+				var inset = GameObject.Find("start").guiTexture.pixelInset;
 				// pixelInset is a Rect value, so it is copied, changed and assigned back. Changing
 				// the copy alone would not move the texture.
-				iPadX.x = jlhfg;
-				GameObject.Find("start").guiTexture.pixelInset = iPadX;
-				var vhbk = GameObject.Find("stage4texture").guiTexture.pixelInset.y;
-				var Lhkji = GameObject.Find("start").guiTexture.pixelInset;
-				Lhkji.y = vhbk;
-				GameObject.Find("start").guiTexture.pixelInset = Lhkji;
-				var jhbnk = GameObject.Find("stage4texture").guiTexture.pixelInset.x;
-				var fkhvj = GameObject.Find("selectstage1_1").guiTexture.pixelInset;
-				fkhvj.x = jhbnk;
-				GameObject.Find("selectstage1_1").guiTexture.pixelInset = fkhvj;
-				var hgtuo = GameObject.Find("stage4texture").guiTexture.pixelInset.y;
-				var jghf = GameObject.Find("selectstage1_1").guiTexture.pixelInset;
-				jghf.y = hgtuo;
-				GameObject.Find("selectstage1_1").guiTexture.pixelInset = jghf;
+				inset.x = GameObject.Find("stage4texture").guiTexture.pixelInset.x;
+				GameObject.Find("start").guiTexture.pixelInset = inset;
+				inset = GameObject.Find("start").guiTexture.pixelInset;
+				inset.y = GameObject.Find("stage4texture").guiTexture.pixelInset.y;
+				GameObject.Find("start").guiTexture.pixelInset = inset;
+				inset = GameObject.Find("selectstage1_1").guiTexture.pixelInset;
+				inset.x = GameObject.Find("stage4texture").guiTexture.pixelInset.x;
+				GameObject.Find("selectstage1_1").guiTexture.pixelInset = inset;
+				inset = GameObject.Find("selectstage1_1").guiTexture.pixelInset;
+				inset.y = GameObject.Find("stage4texture").guiTexture.pixelInset.y;
+				GameObject.Find("selectstage1_1").guiTexture.pixelInset = inset;
 				// Raises the flag selectrace1_4 owns for this stage. Each branch sets only its own
 				// stage's flag.
 				selectrace1_4.reset4 = true;
@@ -174,22 +170,18 @@ public class ralbetro_level2 : MonoBehaviour
 			if (Application.loadedLevel == 7)
 			{
 				selectrace1_1.levels = 11;
-				var dfosd = GameObject.Find("stage3texture").guiTexture.pixelInset.x;
-				var dggsf = GameObject.Find("start").guiTexture.pixelInset;
-				dggsf.x = dfosd;
-				GameObject.Find("start").guiTexture.pixelInset = dggsf;
-				var sfrt2 = GameObject.Find("stage3texture").guiTexture.pixelInset.y;
-				var dfgdf = GameObject.Find("start").guiTexture.pixelInset;
-				dfgdf.y = sfrt2;
-				GameObject.Find("start").guiTexture.pixelInset = dfgdf;
-				var dfgdgg = GameObject.Find("stage3texture").guiTexture.pixelInset.x;
-				var reert = GameObject.Find("selectstage1_1").guiTexture.pixelInset;
-				reert.x = dfgdgg;
-				GameObject.Find("selectstage1_1").guiTexture.pixelInset = reert;
-				var dffg = GameObject.Find("stage3texture").guiTexture.pixelInset.y;
-				var sdfsdf = GameObject.Find("selectstage1_1").guiTexture.pixelInset;
-				sdfsdf.y = dffg;
-				GameObject.Find("selectstage1_1").guiTexture.pixelInset = sdfsdf;
+				var inset = GameObject.Find("start").guiTexture.pixelInset;
+				inset.x = GameObject.Find("stage3texture").guiTexture.pixelInset.x;
+				GameObject.Find("start").guiTexture.pixelInset = inset;
+				inset = GameObject.Find("start").guiTexture.pixelInset;
+				inset.y = GameObject.Find("stage3texture").guiTexture.pixelInset.y;
+				GameObject.Find("start").guiTexture.pixelInset = inset;
+				inset = GameObject.Find("selectstage1_1").guiTexture.pixelInset;
+				inset.x = GameObject.Find("stage3texture").guiTexture.pixelInset.x;
+				GameObject.Find("selectstage1_1").guiTexture.pixelInset = inset;
+				inset = GameObject.Find("selectstage1_1").guiTexture.pixelInset;
+				inset.y = GameObject.Find("stage3texture").guiTexture.pixelInset.y;
+				GameObject.Find("selectstage1_1").guiTexture.pixelInset = inset;
 				selectrace1_3.reset3 = true;
 			}
 		}
@@ -198,22 +190,18 @@ public class ralbetro_level2 : MonoBehaviour
 			if (Application.loadedLevel == 7)
 			{
 				selectrace1_1.levels = 10;
-				var dffgdg = GameObject.Find("stage2texture").guiTexture.pixelInset.x;
-				var ggrtgrt = GameObject.Find("start").guiTexture.pixelInset;
-				ggrtgrt.x = dffgdg;
-				GameObject.Find("start").guiTexture.pixelInset = ggrtgrt;
-				var ttryjty = GameObject.Find("stage2texture").guiTexture.pixelInset.y;
-				var jtyj = GameObject.Find("start").guiTexture.pixelInset;
-				jtyj.y = ttryjty;
-				GameObject.Find("start").guiTexture.pixelInset = jtyj;
-				var jty = GameObject.Find("stage2texture").guiTexture.pixelInset.x;
-				var ryuj = GameObject.Find("selectstage1_1").guiTexture.pixelInset;
-				ryuj.x = jty;
-				GameObject.Find("selectstage1_1").guiTexture.pixelInset = ryuj;
-				var elketj = GameObject.Find("stage2texture").guiTexture.pixelInset.y;
-				var ghjfghd = GameObject.Find("selectstage1_1").guiTexture.pixelInset;
-				ghjfghd.y = elketj;
-				GameObject.Find("selectstage1_1").guiTexture.pixelInset = ghjfghd;
+				var inset = GameObject.Find("start").guiTexture.pixelInset;
+				inset.x = GameObject.Find("stage2texture").guiTexture.pixelInset.x;
+				GameObject.Find("start").guiTexture.pixelInset = inset;
+				inset = GameObject.Find("start").guiTexture.pixelInset;
+				inset.y = GameObject.Find("stage2texture").guiTexture.pixelInset.y;
+				GameObject.Find("start").guiTexture.pixelInset = inset;
+				inset = GameObject.Find("selectstage1_1").guiTexture.pixelInset;
+				inset.x = GameObject.Find("stage2texture").guiTexture.pixelInset.x;
+				GameObject.Find("selectstage1_1").guiTexture.pixelInset = inset;
+				inset = GameObject.Find("selectstage1_1").guiTexture.pixelInset;
+				inset.y = GameObject.Find("stage2texture").guiTexture.pixelInset.y;
+				GameObject.Find("selectstage1_1").guiTexture.pixelInset = inset;
 				selectrace1_2.reset2 = true;
 			}
 		}
@@ -222,22 +210,18 @@ public class ralbetro_level2 : MonoBehaviour
 			if (Application.loadedLevel == 7)
 			{
 				selectrace1_1.levels = 9;
-				var ghcvhg = GameObject.Find("stage1texture").guiTexture.pixelInset.x;
-				var asdsad = GameObject.Find("start").guiTexture.pixelInset;
-				asdsad.x = ghcvhg;
-				GameObject.Find("start").guiTexture.pixelInset = asdsad;
-				var wragrsg = GameObject.Find("stage1texture").guiTexture.pixelInset.y;
-				var dgf = GameObject.Find("start").guiTexture.pixelInset;
-				dgf.y = wragrsg;
-				GameObject.Find("start").guiTexture.pixelInset = dgf;
-				var asdasd = GameObject.Find("stage1texture").guiTexture.pixelInset.x;
-				var sadsadsad = GameObject.Find("selectstage1_1").guiTexture.pixelInset;
-				sadsadsad.x = asdasd;
-				GameObject.Find("selectstage1_1").guiTexture.pixelInset = sadsadsad;
-				var aieazr = GameObject.Find("stage1texture").guiTexture.pixelInset.y;
-				var asdsading = GameObject.Find("selectstage1_1").guiTexture.pixelInset;
-				asdsading.y = aieazr;
-				GameObject.Find("selectstage1_1").guiTexture.pixelInset = asdsading;
+				var inset = GameObject.Find("start").guiTexture.pixelInset;
+				inset.x = GameObject.Find("stage1texture").guiTexture.pixelInset.x;
+				GameObject.Find("start").guiTexture.pixelInset = inset;
+				inset = GameObject.Find("start").guiTexture.pixelInset;
+				inset.y = GameObject.Find("stage1texture").guiTexture.pixelInset.y;
+				GameObject.Find("start").guiTexture.pixelInset = inset;
+				inset = GameObject.Find("selectstage1_1").guiTexture.pixelInset;
+				inset.x = GameObject.Find("stage1texture").guiTexture.pixelInset.x;
+				GameObject.Find("selectstage1_1").guiTexture.pixelInset = inset;
+				inset = GameObject.Find("selectstage1_1").guiTexture.pixelInset;
+				inset.y = GameObject.Find("stage1texture").guiTexture.pixelInset.y;
+				GameObject.Find("selectstage1_1").guiTexture.pixelInset = inset;
 				selectrace1_1.reset1 = true;
 			}
 		}
