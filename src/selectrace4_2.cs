@@ -76,13 +76,13 @@ public class selectrace4_2 : MonoBehaviour
                 rect = this.select.pixelInset;
                 rect.y = y;
                 this.select.pixelInset = rect;
-                float num3 = this.guiTexture.pixelInset.x;
+                float startX = this.guiTexture.pixelInset.x;
                 rect = GameObject.Find("start").guiTexture.pixelInset;
-                rect.x = num3;
+                rect.x = startX;
                 GameObject.Find("start").guiTexture.pixelInset = rect;
-                float num4 = this.guiTexture.pixelInset.y;
+                float startY = this.guiTexture.pixelInset.y;
                 rect = GameObject.Find("start").guiTexture.pixelInset;
-                rect.y = num4;
+                rect.y = startY;
                 GameObject.Find("start").guiTexture.pixelInset = rect;
             }
         }
