@@ -143,8 +143,8 @@ public class resultat_temps : MonoBehaviour
         resultat_temps.total = resultat_temps.points1 + resultat_temps.points2 + resultat_temps.points3;
         // All three leaderboards are submitted on every visit to the result screen.
         PlayGameServices.submitScore("LEADERBOARD_ID_1", (long)resultat_temps.record);
-        PlayGameServices.submitScore("LEADERBOARD_ID_2", (long)resultat_temps.total);
-        PlayGameServices.submitScore("LEADERBOARD_ID_3", (long)resultat_temps.highscore);
+        PlayGameServices.submitScore("LEADERBOARD_ID_2", resultat_temps.total);
+        PlayGameServices.submitScore("LEADERBOARD_ID_3", resultat_temps.highscore);
     }
     public virtual void Update()
     {
