@@ -55,10 +55,10 @@ public class MoveToWayPoint : MonoBehaviour {
 	
 	
 	public void OnCollisionEnter (Collision other1){
-		car_controller_gear _car_controller_gear=(car_controller_gear)GameObject.Find("move_touch").GetComponent("car_controller_gear");
+		car_controller_gear controller=(car_controller_gear)GameObject.Find("move_touch").GetComponent("car_controller_gear");
 		if(other1.gameObject.tag=="player1") {
       		
-			StartCoroutine(_car_controller_gear.ouch_bd());
+			StartCoroutine(controller.ouch_bd());
 			
 			GameObject.Find("crash_sound").audio.Play();
 		
@@ -222,8 +222,8 @@ public class MoveToWayPoint : MonoBehaviour {
 		
 		
 	    // Past the last waypoint (before Loop jumps back, or with Loop off) it faces the last one.
-	    var moveDirection1 = WayPoint[Mathf.Min(CurrentWayPoint, WayPoint.Length - 1)].position - thisTransform.position;
-	    var LookRotation = Quaternion.LookRotation(moveDirection1); 
+	    var lookDirection = WayPoint[Mathf.Min(CurrentWayPoint, WayPoint.Length - 1)].position - thisTransform.position;
+	    var LookRotation = Quaternion.LookRotation(lookDirection); 
 		 thisTransform.rotation = LookRotation;
 		
 		// Height is always forced to Y.

@@ -27,7 +27,7 @@ public class animate_gui : MonoBehaviour {
 bool km = true;
     
 // Looked up every frame: the nitro button script cd on "nitro_touch"; throws if it is absent.
-cd nitroeftoff = (cd)GameObject.Find("nitro_touch").GetComponent("cd");
+cd nitroButton = (cd)GameObject.Find("nitro_touch").GetComponent("cd");
 
     // get the index of which frame to display. Calculated by
     // taking elapsed time, multiply by framesPerSecond, and
@@ -39,7 +39,7 @@ cd nitroeftoff = (cd)GameObject.Find("nitro_touch").GetComponent("cd");
     // display the frame.
     guiTexture.texture = frames[index];
     
-float x;
+float alpha;
 if (effetOff)
 {
 
@@ -51,47 +51,47 @@ if(Speed > 0.1f)
 {
 Speed = 0.1f;
 }
-x = guiTexture.color.a + Speed;
-guiTexture.color = new Color(guiTexture.color.r, guiTexture.color.g, guiTexture.color.b, x);
+alpha = guiTexture.color.a + Speed;
+guiTexture.color = new Color(guiTexture.color.r, guiTexture.color.g, guiTexture.color.b, alpha);
 // Overwrites the faded alpha, so above 140 the overlay always ends at exactly 0.1.
-x = 0.1f;
-guiTexture.color = new Color(guiTexture.color.r, guiTexture.color.g, guiTexture.color.b, x);
+alpha = 0.1f;
+guiTexture.color = new Color(guiTexture.color.r, guiTexture.color.g, guiTexture.color.b, alpha);
 }
 else
 {
 	// Below or at 140, the nitro effect coroutine is started on every frame while nitro_yes is
 	// true, so several can run at once.
 	if(cd.nitro_yes == km)
-	StartCoroutine(nitroeftoff.effet());
+	StartCoroutine(nitroButton.effet());
 }
 
 // At exactly 140 neither branch resets alpha, so the previous value is kept.
 if(car_controller_gear.Speed < 140)
 {
-x = 0;
-guiTexture.color = new Color(guiTexture.color.r, guiTexture.color.g, guiTexture.color.b, x);
-x = 0;
-guiTexture.color = new Color(guiTexture.color.r, guiTexture.color.g, guiTexture.color.b, x);
+alpha = 0;
+guiTexture.color = new Color(guiTexture.color.r, guiTexture.color.g, guiTexture.color.b, alpha);
+alpha = 0;
+guiTexture.color = new Color(guiTexture.color.r, guiTexture.color.g, guiTexture.color.b, alpha);
 }
 // Keeps alpha within 0 to 0.1.
 if(guiTexture.color.a > 0.1f)
 {
-x = 0.1f;
-guiTexture.color = new Color(guiTexture.color.r, guiTexture.color.g, guiTexture.color.b, x);
+alpha = 0.1f;
+guiTexture.color = new Color(guiTexture.color.r, guiTexture.color.g, guiTexture.color.b, alpha);
 }
 if(guiTexture.color.a < 0)
 {
-x = 0;
-guiTexture.color = new Color(guiTexture.color.r, guiTexture.color.g, guiTexture.color.b, x);
+alpha = 0;
+guiTexture.color = new Color(guiTexture.color.r, guiTexture.color.g, guiTexture.color.b, alpha);
 }
 }
 // With effetOff false the overlay is always hidden.
 if (!effetOff)
 {
-x = 0;
-guiTexture.color = new Color(guiTexture.color.r, guiTexture.color.g, guiTexture.color.b, x);
-x = 0;
-guiTexture.color = new Color(guiTexture.color.r, guiTexture.color.g, guiTexture.color.b, x);
+alpha = 0;
+guiTexture.color = new Color(guiTexture.color.r, guiTexture.color.g, guiTexture.color.b, alpha);
+alpha = 0;
+guiTexture.color = new Color(guiTexture.color.r, guiTexture.color.g, guiTexture.color.b, alpha);
 }
 }
 }

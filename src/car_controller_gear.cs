@@ -204,18 +204,18 @@ public class car_controller_gear : MonoBehaviour
     public virtual void Start()
     {
         // Per-car speed upgrade values, chosen by car tier.
-        float mc = 0.008f;
-        float md = 0.012f;
-        float me = 0.016f;
-        float mf = 0.020f;
-        float mg = 0.05f;
+        float speedUpgradeTier1 = 0.008f;
+        float speedUpgradeTier2 = 0.012f;
+        float speedUpgradeTier3 = 0.016f;
+        float speedUpgradeTier4 = 0.020f;
+        float speedUpgradeTier5 = 0.05f;
         
         if(GetIn_cars.GetIn == 0)
         {
             // Each branch sets the Y position of the kept car to a height tuned for that model.
-            Vector3 scale = mustang.transform.position;
-            scale.y =1.65f;
-            mustang.transform.position = scale;
+            Vector3 position = mustang.transform.position;
+            position.y =1.65f;
+            mustang.transform.position = position;
             
             Destroy(cadillac);
             
@@ -339,7 +339,7 @@ public class car_controller_gear : MonoBehaviour
             
             Speedlvl1Car = 10;
             
-            SpeedUpgradeCar = mc;
+            SpeedUpgradeCar = speedUpgradeTier1;
             
             torquelvlCar = 0.025f;
             
@@ -384,7 +384,7 @@ public class car_controller_gear : MonoBehaviour
             
             Speedlvl1Car = 10;
             
-            SpeedUpgradeCar = mc;
+            SpeedUpgradeCar = speedUpgradeTier1;
             
             torquelvlCar = 0.05f;
             
@@ -429,7 +429,7 @@ public class car_controller_gear : MonoBehaviour
             
             Speedlvl1Car = 20;
             
-            SpeedUpgradeCar = md;
+            SpeedUpgradeCar = speedUpgradeTier2;
             
             torquelvlCar = 0.05f;
             
@@ -474,7 +474,7 @@ public class car_controller_gear : MonoBehaviour
             
             Speedlvl1Car = 20;
             
-            SpeedUpgradeCar = md;
+            SpeedUpgradeCar = speedUpgradeTier2;
             
             torquelvlCar = 0.075f;
             
@@ -519,7 +519,7 @@ public class car_controller_gear : MonoBehaviour
             
             Speedlvl1Car = 30;
             
-            SpeedUpgradeCar = me;
+            SpeedUpgradeCar = speedUpgradeTier3;
             
             torquelvlCar = 0.075f;
             
@@ -563,7 +563,7 @@ public class car_controller_gear : MonoBehaviour
             
             Speedlvl1Car = 30;
             
-            SpeedUpgradeCar = me;
+            SpeedUpgradeCar = speedUpgradeTier3;
             
             torquelvlCar = 0.1f;
             
@@ -607,7 +607,7 @@ public class car_controller_gear : MonoBehaviour
             
             Speedlvl1Car = 40;
             
-            SpeedUpgradeCar = mf;
+            SpeedUpgradeCar = speedUpgradeTier4;
             
             torquelvlCar = 0.125f;
             
@@ -652,7 +652,7 @@ public class car_controller_gear : MonoBehaviour
             
             Speedlvl1Car = 40;
             
-            SpeedUpgradeCar = mf;
+            SpeedUpgradeCar = speedUpgradeTier4;
             
             torquelvlCar = 0.15f;
             
@@ -697,7 +697,7 @@ public class car_controller_gear : MonoBehaviour
             
             Speedlvl1Car = 60;
             
-            SpeedUpgradeCar = mg;
+            SpeedUpgradeCar = speedUpgradeTier5;
             
             torquelvlCar = 0.6f;
             

@@ -90,16 +90,16 @@ public class chrismas_tree_script : MonoBehaviour
     /// </summary>
     public virtual IEnumerator greenlighton()
     {
-        Timer1 t = (Timer1)GameObject.Find("GUI Timer").GetComponent("Timer1");
-        computer2_timer1 t2_text = (computer2_timer1)GameObject.Find("Time_comp2").GetComponent("computer2_timer1");
-        computer_timer1 t1_text = (computer_timer1)GameObject.Find("Time_comp1").GetComponent("computer_timer1");
+        Timer1 timer1 = (Timer1)GameObject.Find("GUI Timer").GetComponent("Timer1");
+        computer2_timer1 comp2Timer = (computer2_timer1)GameObject.Find("Time_comp2").GetComponent("computer2_timer1");
+        computer_timer1 compTimer = (computer_timer1)GameObject.Find("Time_comp1").GetComponent("computer_timer1");
         MoveToWayPoint depart_comp = (MoveToWayPoint)GameObject.Find("computer").GetComponent("MoveToWayPoint");
         computer2_2 depart_comp2 = (computer2_2)GameObject.Find("computer2").GetComponent("computer2_2");
         Timer2 reaction_timer_function = (Timer2)GameObject.Find("reaction_timer").GetComponent("Timer2");
         greenlightgui.enabled = true;
-        t1_text.StartTimer();
-        t2_text.StartTimer();
-        t.StartTimer();
+        compTimer.StartTimer();
+        comp2Timer.StartTimer();
+        timer1.StartTimer();
         start = true;
         gogui.enabled = true;
         depart_comp.enabled = true;

@@ -45,18 +45,18 @@ public class computer2_2 : MonoBehaviour
 	}
 	void OnCollisionEnter(Collision other1)
 	{
-		car_controller_gear script = (car_controller_gear)GameObject.Find("move_touch").GetComponent("car_controller_gear");
+		car_controller_gear controller = (car_controller_gear)GameObject.Find("move_touch").GetComponent("car_controller_gear");
 		if(other1.gameObject.tag == "player1")
 		{
-			StartCoroutine(script.ouch_bd());
+			StartCoroutine(controller.ouch_bd());
 			GameObject.Find("crash_sound").audio.Play();
 		}
 	}
 	void FixedUpdate ()
 	{
-		Vector3 debut;
-		Vector3 fin;
-		Vector3 r;
+		Vector3 target;
+		Vector3 moveDirection;
+		Vector3 lookDirection;
 		int rand;
 		int rand1;
 		RaycastHit hit;
@@ -101,8 +101,8 @@ public class computer2_2 : MonoBehaviour
 		// entries.
 		if(CurrentWayPoint < WayPoint.Length)
 		{
-			debut = WayPoint[CurrentWayPoint].position;
-			fin = debut - thisTransform.position;
+			target = WayPoint[CurrentWayPoint].position;
+			moveDirection = target - thisTransform.position;
 			// Only hits within 200 units straight ahead trigger a lane change; which lane is
 			// picked depends on obstacle1.change_lane (player1) or change_lane2 (player2).
 			if(Physics.Raycast(transform.position, transform.TransformDirection(Vector3.forward), out hit, 200))
@@ -243,7 +243,7 @@ public class computer2_2 : MonoBehaviour
 			{
 				Speed_player3 = 0;
 			}
-			if(fin.magnitude >= 2)
+			if(moveDirection.magnitude >= 2)
 			{
 				// Distance per physics step is speed times plier2; at 200 and plier2 0.02 that is
 				// 4 units.
@@ -260,8 +260,8 @@ public class computer2_2 : MonoBehaviour
 			}
 		}
 		// Past the last waypoint (before Loop jumps back, or with Loop off) it faces the last one.
-		r = WayPoint[Mathf.Min(CurrentWayPoint, WayPoint.Length - 1)].position - thisTransform.position;
-		thisTransform.rotation = Quaternion.LookRotation(r);
+		lookDirection = WayPoint[Mathf.Min(CurrentWayPoint, WayPoint.Length - 1)].position - thisTransform.position;
+		thisTransform.rotation = Quaternion.LookRotation(lookDirection);
 		// Height is pinned to Y and x to the road edges -12.7..5.6 every step.
 		if(thisTransform.position.y < Y)
 		{

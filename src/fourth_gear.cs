@@ -16,9 +16,9 @@ public class fourth_gear : MonoBehaviour
 		// Touches count only after the start, with the car departed and the game not paused.
 		if(chrismas_tree_script.start_android == true && car_controller_gear.depart == true && pausse.pauseG == false)
 		{
-			foreach (Touch i in Input.touches) 
+			foreach (Touch touch in Input.touches) 
 			{
-				if (i.phase == TouchPhase.Began && guiTexture.HitTest (i.position)) 
+				if (touch.phase == TouchPhase.Began && guiTexture.HitTest (touch.position)) 
 				{
 					car_controller_gear.Gear = 4;
 					GameObject.Find("change_gear_sound").audio.Play();

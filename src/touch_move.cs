@@ -76,10 +76,10 @@ public class touch_move : MonoBehaviour
         Touch[] touches = Input.touches;
         for (int i = 0; i < touches.Length; i++)
         {
-            Touch ua = touches[i];
+            Touch touch = touches[i];
             // Only a stationary touch on the button speeds up, once per touch per step. Two
             // fingers double the gain.
-            if (ua.phase == TouchPhase.Stationary && this.guiTexture.HitTest(ua.position))
+            if (touch.phase == TouchPhase.Stationary && this.guiTexture.HitTest(touch.position))
             {
                 compression2 = false;
                 if (car_controller_gear.Gear == 0)
@@ -99,10 +99,10 @@ public class touch_move : MonoBehaviour
         Touch[] touches1 = Input.touches;
         for (int j = 0; j < touches1.Length; j++)
         {
-            Touch ub = touches1[j];
+            Touch touch = touches1[j];
             // Lifting a finger on the button starts deceleration on the next step. A finger that
             // slides off does not.
-            if (ub.phase == TouchPhase.Ended && this.guiTexture.HitTest(ub.position))
+            if (touch.phase == TouchPhase.Ended && this.guiTexture.HitTest(touch.position))
             {
                 compression2 = true;
             }
