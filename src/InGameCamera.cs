@@ -24,8 +24,7 @@ public class InGameCamera : MonoBehaviour
     /// </summary>
     public virtual void Update()
     {
-        bool flag = true;
-        if (Sound.SoundToggle == flag)
+        if (Sound.SoundToggle == true)
         {
             AudioListener.pause = false;
             AudioListener.volume = 1f;
@@ -37,7 +36,7 @@ public class InGameCamera : MonoBehaviour
             AudioListener.volume = 0f;
             audio.mute = true;
         }
-        if (RetryPause.guiTexture.enabled == flag)
+        if (RetryPause.guiTexture.enabled == true)
         {
             AudioListener.volume = 0f;
         }

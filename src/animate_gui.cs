@@ -24,8 +24,6 @@ public class animate_gui : MonoBehaviour {
     public void Update () {
     
     
-bool km = true;
-    
 // Looked up every frame: the nitro button script cd on "nitro_touch"; throws if it is absent.
 cd nitroButton = (cd)GameObject.Find("nitro_touch").GetComponent("cd");
 
@@ -61,7 +59,7 @@ else
 {
 	// Below or at 140, the nitro effect coroutine is started on every frame while nitro_yes is
 	// true, so several can run at once.
-	if(cd.nitro_yes == km)
+	if(cd.nitro_yes == true)
 	StartCoroutine(nitroButton.effet());
 }
 

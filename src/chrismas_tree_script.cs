@@ -212,10 +212,9 @@ public class chrismas_tree_script : MonoBehaviour
 
     public virtual void Update()
     {
-        bool flag = true;
         // reset is cleared right after starting the coroutine so the countdown is started only
         // once per level load.
-        if (reset == flag)
+        if (reset == true)
         {
             StartCoroutine(Christmas());
             reset = false;
@@ -234,7 +233,7 @@ public class chrismas_tree_script : MonoBehaviour
         // While the false-start graphic shows, all tree lights are hidden every frame and
         // collisions are stopped, overriding the countdown coroutine that may still be enabling
         // them.
-        if (falsegui.enabled == flag)
+        if (falsegui.enabled == true)
         {
             collision_reaction.stop = true;
             gogui.enabled = false;

@@ -20,11 +20,9 @@ public class third_gear : UnityEngine.MonoBehaviour
 	}
 	public virtual void Update()
 	{
-		bool yes = true;
-
-		if (chrismas_tree_script.start_android == yes)
+		if (chrismas_tree_script.start_android == true)
 		{
-			if (car_controller_gear.depart == yes)
+			if (car_controller_gear.depart == true)
 			{
 				if (!pausse.pauseG)
 				{
