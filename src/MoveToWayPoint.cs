@@ -177,8 +177,7 @@ public class MoveToWayPoint : MonoBehaviour {
 				// Speed rises by Tcomp1 each step, and the step shrinks as speed grows. Start sets
 				// Tcomp1 to 0, so build-up begins one step late. Where bands overlap, the later
 				// check wins; at 170, for example, the step is 0.1.
-				var topSpeed1 = Speed_player2 + Tcomp1;	 
-       			Speed_player2 = topSpeed1;
+				Speed_player2 += Tcomp1;
 				
 				if(0 <= Speed_player2 && Speed_player2 <= 62){
 				Tcomp1 = .25f;
@@ -223,8 +222,7 @@ public class MoveToWayPoint : MonoBehaviour {
 		
 	    // Past the last waypoint (before Loop jumps back, or with Loop off) it faces the last one.
 	    var lookDirection = WayPoint[Mathf.Min(CurrentWayPoint, WayPoint.Length - 1)].position - thisTransform.position;
-	    var LookRotation = Quaternion.LookRotation(lookDirection); 
-		 thisTransform.rotation = LookRotation;
+		 thisTransform.rotation = Quaternion.LookRotation(lookDirection);
 		
 		// Height is always forced to Y.
 		if(thisTransform.position.y < Y){

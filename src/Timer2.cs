@@ -39,9 +39,6 @@ public void StopTimer() {
 }
 public void FixedUpdate() {
 
-// Truncated to 999 to fill the fraction when the time runs out.
-float time_out = 999.999f;
-
 // The text keeps its last value while the timer is stopped.
 if (go1 == false) return;
 playTime1 = Time.time - startTime;
@@ -55,7 +52,7 @@ guiText.text = string.Format ("({0}.{1:000})", seconds1, fraction1);
 if (playTime1 > 10) {
 reaction.guiText.text = ("9.999");
 seconds1 = 9;
-fraction1 = (int)time_out;
+fraction1 = 999;
 go1 = false;
 }
 

@@ -266,11 +266,9 @@ public class car_controller_gear : MonoBehaviour
             
             Destroy(camaro2k8);
             
-            var camaro70y = -0.18f;
-            
             var camaro70cordonnee = camaro70.transform.position;
             
-            camaro70cordonnee.y = camaro70y;
+            camaro70cordonnee.y = -0.18f;
             
             camaro70.transform.position = camaro70cordonnee;
             
@@ -315,11 +313,9 @@ public class car_controller_gear : MonoBehaviour
             
             Destroy(alfa);
             
-            var barracudaz = -0.2f;
-            
             var barracudacordonnee = barracuda.transform.position;
             
-            barracudacordonnee.y = barracudaz;
+            barracudacordonnee.y = -0.2f;
             
             barracuda.transform.position = barracudacordonnee;
             
@@ -362,11 +358,9 @@ public class car_controller_gear : MonoBehaviour
             
             Destroy(barracuda);
             
-            var nissanz = 0.57f;
-            
             var nissancordonnee = nissan.transform.position;
             
-            nissancordonnee.y = nissanz;
+            nissancordonnee.y = 0.57f;
             
             nissan.transform.position = nissancordonnee;
             
@@ -399,11 +393,9 @@ public class car_controller_gear : MonoBehaviour
             
             Destroy(cadillac);
             
-            var camaro2k8z = 1.8f;
-            
             var camaro2k8cordonnee = camaro2k8.transform.position;
             
-            camaro2k8cordonnee.y = camaro2k8z;
+            camaro2k8cordonnee.y = 1.8f;
             
             camaro2k8.transform.position = camaro2k8cordonnee;
             
@@ -448,11 +440,9 @@ public class car_controller_gear : MonoBehaviour
             
             Destroy(camaro70);
             
-            var alfaz = 0.55f;
-            
             var alfacordonnee = alfa.transform.position;
             
-            alfacordonnee.y = alfaz;
+            alfacordonnee.y = 0.55f;
             
             alfa.transform.position = alfacordonnee;
             
@@ -487,11 +477,9 @@ public class car_controller_gear : MonoBehaviour
         {
             Destroy(mustang);
             
-            var cadillacz = 0.36f;
-            
             var cadillaccordonnee = cadillac.transform.position;
             
-            cadillaccordonnee.y = cadillacz;
+            cadillaccordonnee.y = 0.36f;
             
             cadillac.transform.position = cadillaccordonnee;
             
@@ -543,11 +531,9 @@ public class car_controller_gear : MonoBehaviour
             
             Destroy(nissan);
             
-            var grand_amz = 0.75f;
-            
             var grand_amcordonnee = grand_am.transform.position;
             
-            grand_amcordonnee.y = grand_amz;
+            grand_amcordonnee.y = 0.75f;
             
             grand_am.transform.position = grand_amcordonnee;
             
@@ -589,11 +575,9 @@ public class car_controller_gear : MonoBehaviour
             
             Destroy(grand_am);
             
-            var policez = 0.92f;
-            
             var policecordonnee = police.transform.position;
             
-            policecordonnee.y = policez;
+            policecordonnee.y = 0.92f;
             
             police.transform.position = policecordonnee;
             
@@ -634,11 +618,9 @@ public class car_controller_gear : MonoBehaviour
             
             Destroy(grand_am);
             
-            var pimpz = 0.51f;
-            
             var pimpcordonnee = pimp.transform.position;
             
-            pimpcordonnee.y = pimpz;
+            pimpcordonnee.y = 0.51f;
             
             pimp.transform.position = pimpcordonnee;
             
@@ -679,11 +661,9 @@ public class car_controller_gear : MonoBehaviour
             
             Destroy(grand_am);
             
-            var dragsterz = 1.1f;
-            
             var dragstercordonnee = dragster.transform.position;
             
-            dragstercordonnee.y = dragsterz;
+            dragstercordonnee.y = 1.1f;
             
             dragster.transform.position = dragstercordonnee;
             
@@ -711,11 +691,9 @@ public class car_controller_gear : MonoBehaviour
         // coasting deceleration.
         compression2 = true;
         
-        var compression5 = 3;
-        
         var maincameracordonnee = maincamera.transform.position;
         
-        maincameracordonnee.y = compression5;
+        maincameracordonnee.y = 3;
         
         maincamera.transform.position = maincameracordonnee;
         
@@ -795,11 +773,9 @@ public class car_controller_gear : MonoBehaviour
         // Width is capped at jaune_max. Only a full yellow bar passes on to the red bar.
         if(!(jaune.pixelInset.width <= jaune_max)){
             
-            var jaune_test_F = jaune_max;
-            
             var jaune_test1_F  = jaune.pixelInset;
             
-            jaune_test1_F.width = jaune_test_F;
+            jaune_test1_F.width = jaune_max;
             
             jaune.pixelInset = jaune_test1_F;
             
@@ -824,11 +800,9 @@ public class car_controller_gear : MonoBehaviour
         rouge.pixelInset = rouge_test1;
         if(!(rouge.pixelInset.width <= rouge_max)){
             
-            var rouge_test_R = rouge_max;
-            
             var rouge_test1_R = rouge.pixelInset;
             
-            rouge_test1_R.width = rouge_test_R;
+            rouge_test1_R.width = rouge_max;
             
             rouge.pixelInset = rouge_test1_R;
             
@@ -853,11 +827,9 @@ public class car_controller_gear : MonoBehaviour
         jaune.pixelInset = jaune_test;
         if(!(jaune.pixelInset.width <= jaune_max)){
             
-            var jaune_test2 = jaune_max;
-            
             var jaune_test3  = jaune.pixelInset;
             
-            jaune_test3.width = jaune_test2;
+            jaune_test3.width = jaune_max;
             
             jaune.pixelInset = jaune_test3;
             
@@ -882,11 +854,9 @@ public class car_controller_gear : MonoBehaviour
         rouge.pixelInset = rouge_test;
         if(!(rouge.pixelInset.width <= rouge_max)){
             
-            var rouge_test4 = rouge_max;
-            
             var rouge_test5 = rouge.pixelInset;
             
-            rouge_test5.width = rouge_test4;
+            rouge_test5.width = rouge_max;
             
             rouge.pixelInset = rouge_test5;
             
@@ -1467,19 +1437,17 @@ public class car_controller_gear : MonoBehaviour
         // The car's height is pinned to hauteur each frame, whatever physics or rotation did.
         if(!(carObject.transform.position.y >= hauteur))
         {
-            var carObjectHauteur = hauteur;
             var carObjectHauteurVector = carObject.transform.position;
             
-            carObjectHauteurVector.y = carObjectHauteur;
+            carObjectHauteurVector.y = hauteur;
             
             carObject.transform.position = carObjectHauteurVector;
         }
         if(!(carObject.transform.position.y <= hauteur))
         {
-            var carObjectHauteur2 = hauteur;
             var carObjectHauteurVector2 = carObject.transform.position;
             
-            carObjectHauteurVector2.y = carObjectHauteur2;
+            carObjectHauteurVector2.y = hauteur;
             
             carObject.transform.position = carObjectHauteurVector2;
         }
@@ -1487,41 +1455,34 @@ public class car_controller_gear : MonoBehaviour
         // Lateral limits of the road: X is kept within -11.2..4.6.
         if(!(carObject.transform.position.x >= -11.2f))
         {
-            var carObjectelarg = -11.2f;
             var carObjectelargvector = carObject.transform.position;
             
-            carObjectelargvector.x = carObjectelarg;
+            carObjectelargvector.x = -11.2f;
             
             carObject.transform.position = carObjectelargvector;
         }
         
         if(!(carObject.transform.position.x <= 4.6f))
         {
-            var carObjectelarg2 = 4.6f;
-            
             var carObjectelargvector2 = carObject.transform.position;
             
-            carObjectelargvector2.x = carObjectelarg2;
+            carObjectelargvector2.x = 4.6f;
             
             carObject.transform.position = carObjectelargvector2;
         }
         if(!(carObject.transform.rotation.y >= -15))
         {
-            var carObjectelarg3 = -15;
-            
             var carObjectelargvector = carObject.transform.rotation;
             
-            carObjectelargvector.y = carObjectelarg3;
+            carObjectelargvector.y = -15;
             
             carObject.transform.rotation = carObjectelargvector;
         }
         if(!(carObject.transform.rotation.y <= 15))
         {
-            var carObjectelarg4 = 15;
-            
             var carObjectelargvector2 = carObject.transform.rotation;
             
-            carObjectelargvector2.y = carObjectelarg4;
+            carObjectelargvector2.y = 15;
             
             carObject.transform.rotation = carObjectelargvector2;
             

@@ -12,8 +12,7 @@ public class touch_move : MonoBehaviour
         // Higher gears lose less: 1, then 0.85, 0.7, 0.4, 0.25 and 0.1.
         if (compression2 == vrai && car_controller_gear.Gear == 0)
         {
-            float MAXIMUM_MAGNITUDE = car_controller_gear.Speed1 - 1;
-            car_controller_gear.Speed1 = MAXIMUM_MAGNITUDE;
+            car_controller_gear.Speed1 -= 1;
             if (!(car_controller_gear.Speed1 >= 0))
             {
                 car_controller_gear.Speed1 = 0;
@@ -21,8 +20,7 @@ public class touch_move : MonoBehaviour
         }
         if (compression2 == vrai && car_controller_gear.Gear == 1)
         {
-            float MAXIMUM_MAGNITUDE1 = car_controller_gear.Speed - 1;
-            car_controller_gear.Speed = MAXIMUM_MAGNITUDE1;
+            car_controller_gear.Speed -= 1;
             if (!(car_controller_gear.Speed >= 0))
             {
                 car_controller_gear.Speed = 0;
@@ -30,8 +28,7 @@ public class touch_move : MonoBehaviour
         }
         if (compression2 == vrai && car_controller_gear.Gear == 2)
         {
-            float MAXIMUM_MAGNITUDE2 = car_controller_gear.Speed - .85f;
-            car_controller_gear.Speed = MAXIMUM_MAGNITUDE2;
+            car_controller_gear.Speed -= .85f;
             if (!(car_controller_gear.Speed >= 0))
             {
                 car_controller_gear.Speed = 0;
@@ -39,8 +36,7 @@ public class touch_move : MonoBehaviour
         }
         if (compression2 == vrai && car_controller_gear.Gear == 3)
         {
-            float MAXIMUM_MAGNITUDE3 = car_controller_gear.Speed - .7f;
-            car_controller_gear.Speed = MAXIMUM_MAGNITUDE3;
+            car_controller_gear.Speed -= .7f;
             if (!(car_controller_gear.Speed >= 0))
             {
                 car_controller_gear.Speed = 0;
@@ -48,8 +44,7 @@ public class touch_move : MonoBehaviour
         }
         if (compression2 == vrai && car_controller_gear.Gear == 4)
         {
-            float MAXIMUM_MAGNITUDE4 = car_controller_gear.Speed - .4f;
-            car_controller_gear.Speed = MAXIMUM_MAGNITUDE4;
+            car_controller_gear.Speed -= .4f;
             if (!(car_controller_gear.Speed >= 0))
             {
                 car_controller_gear.Speed = 0;
@@ -57,8 +52,7 @@ public class touch_move : MonoBehaviour
         }
         if (compression2 == vrai && car_controller_gear.Gear == 5)
         {
-            float MAXIMUM_MAGNITUDE5 = car_controller_gear.Speed - .25f;
-            car_controller_gear.Speed = MAXIMUM_MAGNITUDE5;
+            car_controller_gear.Speed -= .25f;
             if (!(car_controller_gear.Speed >= 0))
             {
                 car_controller_gear.Speed = 0;
@@ -66,8 +60,7 @@ public class touch_move : MonoBehaviour
         }
         if (compression2 == vrai && car_controller_gear.Gear == 6)
         {
-            float MAXIMUM_MAGNITUDE6 = car_controller_gear.Speed - .1f;
-            car_controller_gear.Speed = MAXIMUM_MAGNITUDE6;
+            car_controller_gear.Speed -= .1f;
             if (!(car_controller_gear.Speed >= 0))
             {
                 car_controller_gear.Speed = 0;
@@ -86,13 +79,11 @@ public class touch_move : MonoBehaviour
                 {
                     // In gear 0 the base gain is 0.7 plus the torque levels. For example, levels
                     // 0.1 and 0.2 give 1.0 per step.
-                    float ub = car_controller_gear.Speed1 + (.7f + car_controller_gear.torquelvl + car_controller_gear.torquelvlCar);
-                    car_controller_gear.Speed1 = ub;
+                    car_controller_gear.Speed1 = car_controller_gear.Speed1 + (.7f + car_controller_gear.torquelvl + car_controller_gear.torquelvlCar);
                 }
                 if (car_controller_gear.Gear > 0)
                 {
-                    float ub = car_controller_gear.Speed + (car_controller_gear.Torque + car_controller_gear.torquelvl + car_controller_gear.torquelvlCar);
-                    car_controller_gear.Speed = ub;
+                    car_controller_gear.Speed = car_controller_gear.Speed + (car_controller_gear.Torque + car_controller_gear.torquelvl + car_controller_gear.torquelvlCar);
                 }
             }
         }
