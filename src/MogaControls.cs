@@ -33,10 +33,8 @@ public class MogaControls : MonoBehaviour
     
     public virtual void Update()
     {
-        bool IsMogaPhone = true;
-        // Highlighting runs only when some other code sets the static flag to true. The local is
-        // always true.
-        if(IsMogaControls == IsMogaPhone)
+        // Highlighting runs only when some other code sets the static flag to true.
+        if(IsMogaControls)
         {
             // The choice is shown through tags. The loops below find objects by tag, so any other
             // object with these tags is also dimmed or lit.
@@ -100,7 +98,7 @@ public class MogaControls : MonoBehaviour
         }
         // The D-pad is read only when isControllerMogaPro returns true.
         bool isController = MogaController.isControllerMogaPro();
-        if(isController == IsMogaPhone)
+        if(isController)
         {
             // If controller is in D-Pad mode
             if(Moga_Input.GetKeyDown(MogaController.p1ButtonDPadUp))

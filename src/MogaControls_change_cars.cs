@@ -50,7 +50,6 @@ public class MogaControls_change_cars : MonoBehaviour
     public virtual void Update()
     {
         // Cross(A)
-        bool isMogaPhone = true;
         // Cars 8, 9 and 10 must be bought while their store flag is 0. For these, A starts the
         // purchase instead of getting in.
         if(Moga_Input.GetKeyDown(MogaController.p1ButtonA))
@@ -130,7 +129,7 @@ public class MogaControls_change_cars : MonoBehaviour
         bool isController = MogaController.isControllerMogaPro();
         // The D-pad is read only when isControllerMogaPro returns true. Left does nothing at car
         // 0, and right has no upper bound check here.
-        if(isController == isMogaPhone)
+        if(isController)
         {
             // If controller is in D-Pad mode
             if(Moga_Input.GetKeyDown(MogaController.p1ButtonDPadRight))

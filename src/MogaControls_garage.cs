@@ -72,10 +72,7 @@ public class MogaControls_garage : UnityEngine.MonoBehaviour
 
     public virtual void Update()
     {
-        // Always true; it is only compared against the flags below.
-        bool il = true;
-
-        if (MogaControls.IsMogaControls == il)
+        if (MogaControls.IsMogaControls)
         {
             // Clamps the shared index to 0..7 so exactly one of the blocks below runs each frame.
             if (selected >= 7) selected = 7;
@@ -209,8 +206,8 @@ public class MogaControls_garage : UnityEngine.MonoBehaviour
             // press never does both.
             if (Moga_Input.GetKeyDown(MogaController.p1ButtonA))
             {
-                if (Welcome_script.welcome == il && Welcome_script.skippy == 0) { welcomeRef.Welcome2(); return; }
-                else if (Welcome_script.welcome == il && Welcome_script.skippy == 1)
+                if (Welcome_script.welcome && Welcome_script.skippy == 0) { welcomeRef.Welcome2(); return; }
+                else if (Welcome_script.welcome && Welcome_script.skippy == 1)
                 {
                     // Only runs once the welcome screen has been passed (skippy 1). The index
                     // picks the screen, and returning stops a second action in the same frame.
@@ -230,7 +227,7 @@ public class MogaControls_garage : UnityEngine.MonoBehaviour
             if (Moga_Input.GetKeyDown(MogaController.p1ButtonB))
             {
                 // B and Start only advance the welcome screen. After that they just log.
-                if (Welcome_script.welcome == il && Welcome_script.skippy == 0) { welcomeRef.Welcome2(); return; }
+                if (Welcome_script.welcome && Welcome_script.skippy == 0) { welcomeRef.Welcome2(); return; }
                 UnityEngine.Debug.Log("B");
             }
             if (Moga_Input.GetKeyDown(MogaController.p1ButtonX)) UnityEngine.Debug.Log("X");
@@ -239,7 +236,7 @@ public class MogaControls_garage : UnityEngine.MonoBehaviour
             if (Moga_Input.GetKeyDown(MogaController.p1ButtonL2)) UnityEngine.Debug.Log("L2");
 
             // R1 is a shortcut for the next-car button and works from any highlighted index.
-            if (Moga_Input.GetKeyDown(MogaController.p1ButtonR1) && Welcome_script.welcome == il && Welcome_script.skippy == 1)
+            if (Moga_Input.GetKeyDown(MogaController.p1ButtonR1) && Welcome_script.welcome && Welcome_script.skippy == 1)
             {
                 carsRef.ChangeCars();
                 UnityEngine.Debug.Log("R1");
@@ -250,19 +247,19 @@ public class MogaControls_garage : UnityEngine.MonoBehaviour
 
             if (Moga_Input.GetKeyDown(MogaController.p1ButtonStart))
             {
-                if (Welcome_script.welcome == il && Welcome_script.skippy == 0) { welcomeRef.Welcome2(); return; }
+                if (Welcome_script.welcome && Welcome_script.skippy == 0) { welcomeRef.Welcome2(); return; }
                 UnityEngine.Debug.Log("Start");
             }
 
             // The D-pad is read only when the manager reports a Pro controller. The stick below is
             // read either way.
             bool isCMogaP = MogaController.isControllerMogaPro();
-            if (isCMogaP == il)
+            if (isCMogaP)
             {
                 // Grid used by all four directions: bottom row 0 1 2 3, middle row 4 5, top row 6
                 // 7. Up from 0 or 1 goes to 4, from 2 or 3 to 5; 4 goes to 6 and 5 to 7. From 6 or
                 // 7 there is no move, and the key only logs.
-                if (Moga_Input.GetKeyDown(MogaController.p1ButtonDPadUp) && Welcome_script.welcome == il && Welcome_script.skippy == 1)
+                if (Moga_Input.GetKeyDown(MogaController.p1ButtonDPadUp) && Welcome_script.welcome && Welcome_script.skippy == 1)
                 {
                     if (selected == 0 || selected == 1) { selected = 4; return; }
                     if (selected == 4) { selected = 6; return; }
@@ -272,7 +269,7 @@ public class MogaControls_garage : UnityEngine.MonoBehaviour
                 }
                 // Down reverses Up, but 4 always lands on 0 and 5 on 3, whichever column the
                 // highlight came from.
-                if (Moga_Input.GetKeyDown(MogaController.p1ButtonDPadDown) && Welcome_script.welcome == il && Welcome_script.skippy == 1)
+                if (Moga_Input.GetKeyDown(MogaController.p1ButtonDPadDown) && Welcome_script.welcome && Welcome_script.skippy == 1)
                 {
                     if (selected == 6) { selected = 4; return; }
                     if (selected == 7) { selected = 5; return; }
@@ -282,7 +279,7 @@ public class MogaControls_garage : UnityEngine.MonoBehaviour
                 }
                 // Right only moves within a row, so it is refused at each row's last index: 3, 5
                 // and 7.
-                if (Moga_Input.GetKeyDown(MogaController.p1ButtonDPadRight) && Welcome_script.welcome == il && Welcome_script.skippy == 1)
+                if (Moga_Input.GetKeyDown(MogaController.p1ButtonDPadRight) && Welcome_script.welcome && Welcome_script.skippy == 1)
                 {
                     if (selected == 0 || selected == 1 || selected == 2) { selected++; return; }
                     if (selected == 4) { selected++; return; }
@@ -291,7 +288,7 @@ public class MogaControls_garage : UnityEngine.MonoBehaviour
                 }
                 // Left only moves within a row, so it is refused at each row's first index: 0, 4
                 // and 6.
-                if (Moga_Input.GetKeyDown(MogaController.p1ButtonDPadLeft) && Welcome_script.welcome == il && Welcome_script.skippy == 1)
+                if (Moga_Input.GetKeyDown(MogaController.p1ButtonDPadLeft) && Welcome_script.welcome && Welcome_script.skippy == 1)
                 {
                     if (selected == 1 || selected == 2 || selected == 3) { selected--; return; }
                     if (selected == 5) { selected--; return; }
@@ -308,26 +305,26 @@ public class MogaControls_garage : UnityEngine.MonoBehaviour
                 StartCoroutine(OneTime());
                 // Same left rules as the D-pad. The else branches belong to the inner if, so with
                 // the welcome screen up the push is used up but nothing moves or logs.
-                if (Welcome_script.welcome == il && Welcome_script.skippy == 1) if (selected == 1 || selected == 2 || selected == 3) selected--; else if (selected == 5) selected--; else if (selected == 7) selected--; else UnityEngine.Debug.Log("DPadLeft");
+                if (Welcome_script.welcome && Welcome_script.skippy == 1) if (selected == 1 || selected == 2 || selected == 3) selected--; else if (selected == 5) selected--; else if (selected == 7) selected--; else UnityEngine.Debug.Log("DPadLeft");
             }
             else if (Moga_Input.GetAxis(MogaController.p1AxisHorizontal) > 0.5f && !OnlyOnce)
             {
                 OnlyOnce = true;
                 StartCoroutine(OneTime());
                 // Same right rules as the D-pad: 3, 5 and 7 stay put.
-                if (Welcome_script.welcome == il && Welcome_script.skippy == 1) if (selected == 0 || selected == 1 || selected == 2) selected++; else if (selected == 4) selected++; else if (selected == 6) selected++; else UnityEngine.Debug.Log("DPadRight");
+                if (Welcome_script.welcome && Welcome_script.skippy == 1) if (selected == 0 || selected == 1 || selected == 2) selected++; else if (selected == 4) selected++; else if (selected == 6) selected++; else UnityEngine.Debug.Log("DPadRight");
             }
             else if (Moga_Input.GetAxis(MogaController.p1AxisVertical) < -0.5f && !OnlyOnce)
             {
                 OnlyOnce = true;
                 StartCoroutine(OneTime());
-                if (Welcome_script.welcome == il && Welcome_script.skippy == 1) if (selected == 0 || selected == 1) selected = 4; else if (selected == 4) selected = 6; else if (selected == 2 || selected == 3) selected = 5; else if (selected == 5) selected = 7; else UnityEngine.Debug.Log("DPadUp");
+                if (Welcome_script.welcome && Welcome_script.skippy == 1) if (selected == 0 || selected == 1) selected = 4; else if (selected == 4) selected = 6; else if (selected == 2 || selected == 3) selected = 5; else if (selected == 5) selected = 7; else UnityEngine.Debug.Log("DPadUp");
             }
             else if (Moga_Input.GetAxis(MogaController.p1AxisVertical) > 0.5f && !OnlyOnce)
             {
                 OnlyOnce = true;
                 StartCoroutine(OneTime());
-                if (Welcome_script.welcome == il && Welcome_script.skippy == 1)
+                if (Welcome_script.welcome && Welcome_script.skippy == 1)
                 {
                     if (selected == 6) { selected = 4; return; }
                     if (selected == 7) { selected = 5; return; }

@@ -52,10 +52,8 @@ public class MogaControls_race : MonoBehaviour
 	/// </summary>
 	public void Update() 
 	{
-		bool ret = true;
-
 		/*! If there is a moga controller, the selected button of the pause menu is highlighted */
-		if (MogaControls.IsMogaControls == ret)
+		if (MogaControls.IsMogaControls)
 		{
 			/*! If the selection is the resume button, it becomes selected */
 			if (select == 0)
@@ -95,15 +93,15 @@ public class MogaControls_race : MonoBehaviour
 		}
 		
 		/*! once the christmas tree has started, the "A" key handles the compression and validates the pause menu selection */
-		if (chrismas_tree_script.start_android == ret)
+		if (chrismas_tree_script.start_android)
 		{
 			// Compression is off while A is held and back on when A is released. A also confirms
 			// the pause-menu entry chosen by select: 0 resumes, 1 quits.
 			if (Moga_Input.GetKeyDown(MogaController.p1ButtonA)) 
 			{
 				car_controller_gear.compression2 = false;
-				if (select == 0 && pausse.pauseG == ret)resumeRef.Resume();
-				if (select == 1 && pausse.pauseG == ret)quitRef.Quit();
+				if (select == 0 && pausse.pauseG)resumeRef.Resume();
+				if (select == 1 && pausse.pauseG)quitRef.Quit();
 			}
 			Debug.Log("A");
 			if (Moga_Input.GetKeyUp(MogaController.p1ButtonA)) car_controller_gear.compression2 = true; 
@@ -114,7 +112,7 @@ public class MogaControls_race : MonoBehaviour
 		/*! when the "B" key is pressed during the pause, the function Resume() is called */
 		if (Moga_Input.GetKeyDown(MogaController.p1ButtonB))
 		{
-			if (pausse.pauseG == ret)resumeRef.Resume();
+			if (pausse.pauseG)resumeRef.Resume();
 			
 			Debug.Log("B");
 		}	
@@ -181,7 +179,7 @@ public class MogaControls_race : MonoBehaviour
 				{
 					pausseRef.Pausse();
 				}
-				else if (pausse.pauseG == ret)
+				else if (pausse.pauseG)
 				{
 					resumeRef.Resume();
 				}
@@ -192,7 +190,7 @@ public class MogaControls_race : MonoBehaviour
 			// and down picks quit (1).
 			bool ret1 = MogaController.isControllerMogaPro();
 								
-			if (ret1 == ret)
+			if (ret1)
 			{
 				/*! when the DpadUp in clicked, the selection of the pause menu button change */
 				if (Moga_Input.GetKeyDown(MogaController.p1ButtonDPadUp))
@@ -221,7 +219,7 @@ public class MogaControls_race : MonoBehaviour
 			
 			// Steering needs departrotation set, no pause and a positive speed. angle_y acts as a
 			// dead zone on the horizontal axis.
-			if (car_controller_gear.departrotation == ret && pausse.pauseG == false 
+			if (car_controller_gear.departrotation && pausse.pauseG == false 
 			    && car_controller_gear.Speed > 0)
 			{
 				// Outside the dead zone fumer takes the sign of the stick and the car turns by
@@ -256,7 +254,7 @@ public class MogaControls_race : MonoBehaviour
 			}
 			
 			/*! these keys are for the pause menu, it changes the selected case */
-			if (pausse.pauseG == ret)
+			if (pausse.pauseG)
 			{
 				// While paused the vertical stick also chooses: below -0.5 selects resume (0) and
 				// above 0.5 selects quit (1). Between those values select is left unchanged.

@@ -59,9 +59,7 @@ public class MogaControls_shop : MonoBehaviour
 	public void Update() 
 	{
 		/*! If there is a moga controller connected */
-		bool ret = true;
-		
-		if (MogaControls.IsMogaControls == ret)
+		if (MogaControls.IsMogaControls)
 		{
 			// The clamp to 0..2 runs only when a Moga controller is flagged and before this
 			// frame's D-pad or stick change. A value pushed out of range below is pulled back on
@@ -279,7 +277,7 @@ public class MogaControls_shop : MonoBehaviour
 		// D-pad up and down move the selection only on a controller reported as Pro. Up lowers the
 		// index and down raises it.
 		bool ret1 = MogaController.isControllerMogaPro();
-		if (ret1 == ret)
+		if (ret1)
 		{
 			/*! Controller are different on the moga pro, so we test it here */
 			if (Moga_Input.GetKeyDown(MogaController.p1ButtonDPadUp))

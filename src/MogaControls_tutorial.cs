@@ -53,10 +53,9 @@ public class MogaControls_tutorial : MonoBehaviour
 	/// </summary>
 	public void Update() 
 	{	
-		bool ret = true;
 		
 		bool ret1 = MogaController.isControllerMogaPro();
-		if (MogaControls.IsMogaControls == ret && ret1 == ret)
+		if (MogaControls.IsMogaControls && ret1)
 		{
 			GameObject.Find("tuto").guiTexture.enabled = false;
 			GameObject.Find("Moga_texture").guiTexture.enabled = true;
@@ -105,7 +104,7 @@ public class MogaControls_tutorial : MonoBehaviour
 			
 			Debug.Log("R2");
 		
-		if (ret1 == ret)
+		if (ret1)
 		{
 			/*! Controller are different on the moga pro, so we test it here */
 			if (Moga_Input.GetKeyDown(MogaController.p1ButtonDPadRight))
@@ -146,7 +145,7 @@ public class MogaControls_tutorial : MonoBehaviour
 		
 		// The last two blocks run after input handling. Each group of objects ends the frame with
 		// exactly one layout enabled.
-		if (MogaControls.IsMogaControls != ret)
+		if (!MogaControls.IsMogaControls)
 		{
 			GameObject.Find("tuto").guiTexture.enabled = true;
 			GameObject.Find("Moga_texture").guiTexture.enabled = false;
@@ -160,7 +159,7 @@ public class MogaControls_tutorial : MonoBehaviour
 			GameObject.Find("pages_max").guiText.enabled = true;
 		}
 		
-		if (MogaControls.IsMogaControls == ret && ret1 == false)
+		if (MogaControls.IsMogaControls && ret1 == false)
 		{
 			GameObject.Find("tuto").guiTexture.enabled = false;
 			GameObject.Find("Moga_texture").guiTexture.enabled = false;

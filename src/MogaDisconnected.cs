@@ -21,13 +21,11 @@ public class MogaDisconnected : MonoBehaviour
     public virtual void  Update ()
     {
         
-        bool MogaControllerExists = true;
-        
         Touch[] touches = Input.touches;
     	foreach (Touch touch in touches)
     	{
         if (touch.phase == TouchPhase.Began){
-        		if(this.guiTexture.enabled == MogaControllerExists){
+        		if(this.guiTexture.enabled){
 					this.guiTexture.enabled = false;
 					this.transform.Find("DisconnectedText").guiText.enabled = false;
 				}
@@ -36,7 +34,7 @@ public class MogaDisconnected : MonoBehaviour
         
         bool Connected = MogaController.isControllerConnected();
         
-        if(MogaControls.IsMogaControls == MogaControllerExists){
+        if(MogaControls.IsMogaControls){
 	        if (!Connected){
 				
 				if(this.guiTexture.enabled == false){
@@ -51,7 +49,7 @@ public class MogaDisconnected : MonoBehaviour
 				
 			} else {
 				
-				if(this.guiTexture.enabled == MogaControllerExists){
+				if(this.guiTexture.enabled){
 						this.guiTexture.enabled = false;
 						this.transform.Find("DisconnectedText").guiText.enabled = false;
 				}

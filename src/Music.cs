@@ -9,9 +9,8 @@ public class Music : MonoBehaviour {
 	
 	
      public void Update (){
-	    var n1=true;
 	    // Mute follows Sound.SoundToggle every frame.
-	    if(n1==Sound.SoundToggle){
+	    if(Sound.SoundToggle){
 			audio.mute = false;
 		}
 		if(Sound.SoundToggle==false){

@@ -27,8 +27,7 @@ using System.Collections;
  }
 
  public void Welcome2(){
- bool test = true;
- if(welcome==test){
+ if(welcome){
  // skippy acts as a one-shot latch: the overlay closes and the sound plays only once.
  if(skippy==0){
  Welcome();

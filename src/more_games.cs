@@ -20,9 +20,7 @@ public class more_games : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual void moreGames()
 	{
-		bool yes = true;
-
-		if (start_game.go == yes)
+		if (start_game.go)
 		{
 			UnityEngine.Application.OpenURL("http://www.moregames.example/mobile/moregames1");
 			toucher2 = true;

@@ -30,8 +30,6 @@ public class music_on : UnityEngine.MonoBehaviour
 	}
 	public virtual void Update()
 	{
-		bool yes = true;
-
 		// Any value other than 0 or 1 leaves musicOn at its last state.
 		if (music_save == 1)
 		{
@@ -47,7 +45,7 @@ public class music_on : UnityEngine.MonoBehaviour
 		UnityEngine.Color onColor;
 
 		// The active label is drawn at alpha 0.5 and the inactive one at 0.2.
-		if (musicOn == yes)
+		if (musicOn)
 		{
 			offColor = UnityEngine.GameObject.Find("off_text_music").guiTexture.color;
 			offColor.a = 0.2f;

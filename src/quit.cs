@@ -29,9 +29,8 @@ public class quit : MonoBehaviour
 
 	public virtual void Quit()
 	{
-		bool flag = true;
 		// Ignores clicks unless the pause menu is open, so quit does nothing mid-race.
-		if (pausse.pauseG == flag)
+		if (pausse.pauseG)
 		{
 			GameObject.Find("menu_sound").audio.Play();
 			ha.enabled = false;

@@ -31,9 +31,8 @@ public class resume : MonoBehaviour
 	
 	public virtual void Resume()
 	{
-		bool flag = true;
 		// Acts only while paused, so a stray tap cannot unfreeze time.
-		if (pausse.pauseG == flag)
+		if (pausse.pauseG)
 		{
 			GameObject.Find("menu_sound").audio.Play();
 			// Must undo every change made in pausse.Pausse, including timeScale and both departure

@@ -20,12 +20,11 @@ public class v : MonoBehaviour
 
     public virtual void  LikeButton ()
     {
-        bool LoggedIn = true;
         bool Logged = FacebookAndroid.isSessionValid();
 
         if(!Logged) FacebookAndroid.login();
         
-        if(Logged == LoggedIn){
+        if(Logged){
 	        var options = new Dictionary<string, object>();
 		        options["link"] = Link;
 		        options["name"] = Name;
