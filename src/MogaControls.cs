@@ -53,22 +53,18 @@ public class MogaControls : MonoBehaviour
             {
                 // Unselected items get alpha 0.25 and the selected one 0.5. Only alpha changes, so
                 // each texture keeps its tint.
-                float p = 0.25f;
                 Color vp;
                 vp = us[i].guiTexture.color;
-                vp.a = p;
-                Color newColor = vp;
-                us[i].guiTexture.color = newColor;
+                vp.a = 0.25f;
+                us[i].guiTexture.color = vp;
             }
             GameObject[] sel = GameObject.FindGameObjectsWithTag("selectedGui");
             for(i = 0; i < sel.Length; i++)
             {
-                float p = 0.5f;
                 Color vp;
                 vp = sel[i].guiTexture.color;
-                vp.a = p;
-                Color newColor = vp;
-                sel[i].guiTexture.color = newColor;
+                vp.a = 0.5f;
+                sel[i].guiTexture.color = vp;
             }
         }
         // A and Start both act on the current choice.

@@ -184,9 +184,8 @@ public class MogaControls_garage : UnityEngine.MonoBehaviour
 
             for (int j = footprints.Length; i < j; i++)
             {
-                float dodo = 0.25f;
                 var tmpColor = footprints[i].guiTexture.color;
-                tmpColor.a = dodo;
+                tmpColor.a = 0.25f;
                 footprints[i].guiTexture.color = tmpColor;
             }
 
@@ -195,9 +194,8 @@ public class MogaControls_garage : UnityEngine.MonoBehaviour
 
             for (int l = footprintsSelected.Length; k < l; k++)
             {
-                float dodo2 = 0.5f;
                 var tmpColor = footprintsSelected[k].guiTexture.color;
-                tmpColor.a = dodo2;
+                tmpColor.a = 0.5f;
                 footprintsSelected[k].guiTexture.color = tmpColor;
             }
 

@@ -50,39 +50,33 @@ X = 3;
 if(X == 3)
 {
 // Dims the forward arrow on the last page and the back arrow on the first, to mark the end.
-float x = 0.2f;
 Color arrowColor = GameObject.Find("fleche_tuto2").guiTexture.color;
-arrowColor.a = x;
+arrowColor.a = 0.2f;
 GameObject.Find("fleche_tuto2").guiTexture.color = arrowColor;
 }
 else
 {
-float x2 = 0.5f;
 Color arrowColor = GameObject.Find("fleche_tuto2").guiTexture.color;
-arrowColor.a = x2;
+arrowColor.a = 0.5f;
 GameObject.Find("fleche_tuto2").guiTexture.color = arrowColor;
 }
 if(X < 0)
 X = 0;
 if(X == 0)
 {
-float x3 = 0.2f;
 Color arrowColor = GameObject.Find("fleche_tuto").guiTexture.color;
-arrowColor.a = x3;
+arrowColor.a = 0.2f;
 GameObject.Find("fleche_tuto").guiTexture.color = arrowColor;
 }
 else
 {
-float x4 = 0.5f;
 Color arrowColor = GameObject.Find("fleche_tuto").guiTexture.color;
-arrowColor.a = x4;
+arrowColor.a = 0.5f;
 GameObject.Find("fleche_tuto").guiTexture.color = arrowColor;
 }
-
-    int index = X;
     
     // display the frame.
-    guiTexture.texture = frames[index];
+    guiTexture.texture = frames[X];
 }
 
 }

@@ -47,24 +47,20 @@ public class sound_on : MonoBehaviour
 					
 			// The active choice is drawn at alpha 0.5 and the inactive one dimmed to 0.2.
 			if(SoundOn == true) {
-				float za = 0.2f;
 				Color za1 = GameObject.Find("off_text_sound").guiTexture.color;
-				za1.a = za;
+				za1.a = 0.2f;
 				GameObject.Find("off_text_sound").guiTexture.color = za1;
-				float a = 0.5f;
 				Color a1 = GameObject.Find("on_text_sound").guiTexture.color;
-				a1.a = a;
+				a1.a = 0.5f;
 				GameObject.Find("on_text_sound").guiTexture.color = a1;
 			}
 					
 			if(SoundOn == false) {
-				float z = 0.5f;
 				Color z1 = GameObject.Find("off_text_sound").guiTexture.color;
-				z1.a = z;
+				z1.a = 0.5f;
 				GameObject.Find("off_text_sound").guiTexture.color = z1;
-				float s = 0.2f;
 				Color s1 = GameObject.Find("on_text_sound").guiTexture.color;
-				s1.a = s;
+				s1.a = 0.2f;
 				GameObject.Find("on_text_sound").guiTexture.color = s1;
 			
 			}

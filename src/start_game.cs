@@ -125,8 +125,7 @@ public class start_game : MonoBehaviour
 		{
 			// Speed decreases by 0.0025 each frame and is added to alpha, so the fade accelerates
 			// with frame rate, not time.
-			float speed = this.Speed - 0.0025f;
-			this.Speed = speed;
+			this.Speed = this.Speed - 0.0025f;
 			Color logoColor = this.logogui.guiTexture.color;
 			logoColor.a = logoColor.a + this.Speed;
 			this.logogui.guiTexture.color = logoColor;
