@@ -49,22 +49,22 @@ public class MogaControls : MonoBehaviour
                 GameObject.Find("more_games").tag = "selectedGui";
             }
             int i = 0;
-            for(GameObject[] us = GameObject.FindGameObjectsWithTag("UnselectedGui"); i < us.Length; i++)
+            for(GameObject[] unselectedObjects = GameObject.FindGameObjectsWithTag("UnselectedGui"); i < unselectedObjects.Length; i++)
             {
                 // Unselected items get alpha 0.25 and the selected one 0.5. Only alpha changes, so
                 // each texture keeps its tint.
-                Color vp;
-                vp = us[i].guiTexture.color;
-                vp.a = 0.25f;
-                us[i].guiTexture.color = vp;
+                Color color;
+                color = unselectedObjects[i].guiTexture.color;
+                color.a = 0.25f;
+                unselectedObjects[i].guiTexture.color = color;
             }
-            GameObject[] sel = GameObject.FindGameObjectsWithTag("selectedGui");
-            for(i = 0; i < sel.Length; i++)
+            GameObject[] selectedObjects = GameObject.FindGameObjectsWithTag("selectedGui");
+            for(i = 0; i < selectedObjects.Length; i++)
             {
-                Color vp;
-                vp = sel[i].guiTexture.color;
-                vp.a = 0.5f;
-                sel[i].guiTexture.color = vp;
+                Color color;
+                color = selectedObjects[i].guiTexture.color;
+                color.a = 0.5f;
+                selectedObjects[i].guiTexture.color = color;
             }
         }
         // A and Start both act on the current choice.
@@ -93,8 +93,8 @@ public class MogaControls : MonoBehaviour
             }
         }
         // The D-pad is read only when isControllerMogaPro returns true.
-        bool isController = MogaController.isControllerMogaPro();
-        if(isController)
+        bool isMogaPro = MogaController.isControllerMogaPro();
+        if(isMogaPro)
         {
             // If controller is in D-Pad mode
             if(Moga_Input.GetKeyDown(MogaController.p1ButtonDPadUp))

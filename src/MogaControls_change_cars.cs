@@ -126,10 +126,10 @@ public class MogaControls_change_cars : MonoBehaviour
             nextCarRef.NextCars();
             Debug.Log("R2");
         }
-        bool isController = MogaController.isControllerMogaPro();
+        bool isMogaPro = MogaController.isControllerMogaPro();
         // The D-pad is read only when isControllerMogaPro returns true. Left does nothing at car
         // 0, and right has no upper bound check here.
-        if(isController)
+        if(isMogaPro)
         {
             // If controller is in D-Pad mode
             if(Moga_Input.GetKeyDown(MogaController.p1ButtonDPadRight))

@@ -180,23 +180,23 @@ public class MogaControls_garage : UnityEngine.MonoBehaviour
             // other active object tagged "UnselectedGui" must have a guiTexture, or this loop
             // throws.
             int i = 0;
-            UnityEngine.GameObject[] footprints = UnityEngine.GameObject.FindGameObjectsWithTag("UnselectedGui");
+            UnityEngine.GameObject[] unselectedObjects = UnityEngine.GameObject.FindGameObjectsWithTag("UnselectedGui");
 
-            for (int j = footprints.Length; i < j; i++)
+            for (int j = unselectedObjects.Length; i < j; i++)
             {
-                var tmpColor = footprints[i].guiTexture.color;
-                tmpColor.a = 0.25f;
-                footprints[i].guiTexture.color = tmpColor;
+                var color = unselectedObjects[i].guiTexture.color;
+                color.a = 0.25f;
+                unselectedObjects[i].guiTexture.color = color;
             }
 
             int k = 0;
-            UnityEngine.GameObject[] footprintsSelected = UnityEngine.GameObject.FindGameObjectsWithTag("selectedGui");
+            UnityEngine.GameObject[] selectedObjects = UnityEngine.GameObject.FindGameObjectsWithTag("selectedGui");
 
-            for (int l = footprintsSelected.Length; k < l; k++)
+            for (int l = selectedObjects.Length; k < l; k++)
             {
-                var tmpColor = footprintsSelected[k].guiTexture.color;
-                tmpColor.a = 0.5f;
-                footprintsSelected[k].guiTexture.color = tmpColor;
+                var color = selectedObjects[k].guiTexture.color;
+                color.a = 0.5f;
+                selectedObjects[k].guiTexture.color = color;
             }
 
             // While the welcome screen is up (welcome true, skippy 0), A advances it instead of
@@ -251,8 +251,8 @@ public class MogaControls_garage : UnityEngine.MonoBehaviour
 
             // The D-pad is read only when the manager reports a Pro controller. The stick below is
             // read either way.
-            bool isCMogaP = MogaController.isControllerMogaPro();
-            if (isCMogaP)
+            bool isMogaPro = MogaController.isControllerMogaPro();
+            if (isMogaPro)
             {
                 // Grid used by all four directions: bottom row 0 1 2 3, middle row 4 5, top row 6
                 // 7. Up from 0 or 1 goes to 4, from 2 or 3 to 5; 4 goes to 6 and 5 to 7. From 6 or

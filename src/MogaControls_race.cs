@@ -72,22 +72,22 @@ public class MogaControls_race : MonoBehaviour
 			// Every object tagged "UnselectedGui" or "selectedGui" must carry a guiTexture.
 			// Unselected items get alpha 0.25 and selected ones 0.5, while RGB is kept.
 			int i = 0;
-			GameObject[] color = GameObject.FindGameObjectsWithTag("UnselectedGui");
-			while (i < color.Length) 
+			GameObject[] unselectedObjects = GameObject.FindGameObjectsWithTag("UnselectedGui");
+			while (i < unselectedObjects.Length) 
 			{
-				Color unselectedColor = color[i].guiTexture.color;
+				Color unselectedColor = unselectedObjects[i].guiTexture.color;
 				unselectedColor.a = 0.25f;
-				color[i].guiTexture.color = unselectedColor;
+				unselectedObjects[i].guiTexture.color = unselectedColor;
 				i++;
 			}
 			
 			int j = 0;
-			GameObject[] color1 = GameObject.FindGameObjectsWithTag("selectedGui");
-			while (j < color1.Length) 
+			GameObject[] selectedObjects = GameObject.FindGameObjectsWithTag("selectedGui");
+			while (j < selectedObjects.Length) 
 			{
-				Color selectedColor = color1[j].guiTexture.color;
+				Color selectedColor = selectedObjects[j].guiTexture.color;
 				selectedColor.a = 0.5f;
-				color1[j].guiTexture.color = selectedColor;
+				selectedObjects[j].guiTexture.color = selectedColor;
 				j++;
 			}
 		}
@@ -188,9 +188,9 @@ public class MogaControls_race : MonoBehaviour
 				
 			// D-pad selection is read only on a controller reported as Pro. Up picks resume (0)
 			// and down picks quit (1).
-			bool ret1 = MogaController.isControllerMogaPro();
+			bool isMogaPro = MogaController.isControllerMogaPro();
 								
-			if (ret1)
+			if (isMogaPro)
 			{
 				/*! when the DpadUp in clicked, the selection of the pause menu button change */
 				if (Moga_Input.GetKeyDown(MogaController.p1ButtonDPadUp))

@@ -231,22 +231,22 @@ public class MogaControls_shop : MonoBehaviour
 			// The alpha passes must follow the tagging above so they see this frame's tags.
 			// Unselected items get 0.25 and selected ones 0.5.
 			int i = 0;
-			GameObject[] color = GameObject.FindGameObjectsWithTag("UnselectedGui");
-			while (i < color.Length) 
+			GameObject[] unselectedObjects = GameObject.FindGameObjectsWithTag("UnselectedGui");
+			while (i < unselectedObjects.Length) 
 			{
-				Color unselectedColor = color[i].guiTexture.color;
+				Color unselectedColor = unselectedObjects[i].guiTexture.color;
 				unselectedColor.a = 0.25f;
-				color[i].guiTexture.color = unselectedColor;
+				unselectedObjects[i].guiTexture.color = unselectedColor;
 				i++;
 			}
 			
 			int j = 0;
-			GameObject[] color1 = GameObject.FindGameObjectsWithTag("selectedGui");
-			while (j < color1.Length) 
+			GameObject[] selectedObjects = GameObject.FindGameObjectsWithTag("selectedGui");
+			while (j < selectedObjects.Length) 
 			{
-				Color selectedColor = color1[j].guiTexture.color;
+				Color selectedColor = selectedObjects[j].guiTexture.color;
 				selectedColor.a = 0.5f;
-				color1[j].guiTexture.color = selectedColor;
+				selectedObjects[j].guiTexture.color = selectedColor;
 				j++;
 			}
 		}
@@ -276,8 +276,8 @@ public class MogaControls_shop : MonoBehaviour
 		
 		// D-pad up and down move the selection only on a controller reported as Pro. Up lowers the
 		// index and down raises it.
-		bool ret1 = MogaController.isControllerMogaPro();
-		if (ret1)
+		bool isMogaPro = MogaController.isControllerMogaPro();
+		if (isMogaPro)
 		{
 			/*! Controller are different on the moga pro, so we test it here */
 			if (Moga_Input.GetKeyDown(MogaController.p1ButtonDPadUp))

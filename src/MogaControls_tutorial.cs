@@ -54,8 +54,8 @@ public class MogaControls_tutorial : MonoBehaviour
 	public void Update() 
 	{	
 		
-		bool ret1 = MogaController.isControllerMogaPro();
-		if (MogaControls.IsMogaControls && ret1)
+		bool isMogaPro = MogaController.isControllerMogaPro();
+		if (MogaControls.IsMogaControls && isMogaPro)
 		{
 			GameObject.Find("tuto").guiTexture.enabled = false;
 			GameObject.Find("Moga_texture").guiTexture.enabled = true;
@@ -104,7 +104,7 @@ public class MogaControls_tutorial : MonoBehaviour
 			
 			Debug.Log("R2");
 		
-		if (ret1)
+		if (isMogaPro)
 		{
 			/*! Controller are different on the moga pro, so we test it here */
 			if (Moga_Input.GetKeyDown(MogaController.p1ButtonDPadRight))
@@ -159,7 +159,7 @@ public class MogaControls_tutorial : MonoBehaviour
 			GameObject.Find("pages_max").guiText.enabled = true;
 		}
 		
-		if (MogaControls.IsMogaControls && ret1 == false)
+		if (MogaControls.IsMogaControls && isMogaPro == false)
 		{
 			GameObject.Find("tuto").guiTexture.enabled = false;
 			GameObject.Find("Moga_texture").guiTexture.enabled = false;

@@ -27,19 +27,19 @@ foreach(Touch touch in Input.touches)
 	MogaControls.IsMogaControls = false;
 	
 		   //unselected buttton color to half
-		var y1 = GameObject.FindGameObjectsWithTag("UnselectedGui");
+		var unselectedObjects = GameObject.FindGameObjectsWithTag("UnselectedGui");
 		// Dims every button tagged "UnselectedGui" to half opacity.
-		for (var j=0;j<y1.Length;j++){			
-			SetTextureAlpha(y1[j].guiTexture, 0.5f);
+		for (var j=0;j<unselectedObjects.Length;j++){			
+			SetTextureAlpha(unselectedObjects[j].guiTexture, 0.5f);
 		}
 
 
 		//selected button color to half
-		var z1 = GameObject.FindGameObjectsWithTag("selectedGui");
+		var selectedObjects = GameObject.FindGameObjectsWithTag("selectedGui");
 			// Tagged buttons are dimmed to the same alpha whether selected or not, so both sets
 			// look alike.
-			for (var i=0;i<z1.Length;i++){
-				SetTextureAlpha(z1[i].guiTexture, 0.5f);
+			for (var i=0;i<selectedObjects.Length;i++){
+				SetTextureAlpha(selectedObjects[i].guiTexture, 0.5f);
 		}
 		
 		

@@ -7,9 +7,9 @@ using System.Collections;
  
  public void Welcome ()
  {
-  GameObject tutotex2 = GameObject.Find("bckg_opacity");
+  GameObject backdrop = GameObject.Find("bckg_opacity");
   GameObject tutoText = GameObject.Find("welcome_text");
-  tutotex2.guiTexture.enabled = false;
+  backdrop.guiTexture.enabled = false;
   tutoText.guiText.enabled = false;
   // Hides the overlay backdrop, text and this button.
   guiTexture.enabled = false;
@@ -47,10 +47,10 @@ using System.Collections;
  // handler leaves visible.
  if(skippy == 1)
  {
- GameObject tutotex2 = GameObject.Find("bckg_opacity");
- GameObject texture1 = GameObject.Find("lock_rouge");
- tutotex2.guiTexture.enabled = false;
- texture1.guiTexture.enabled = false;
+ GameObject backdrop = GameObject.Find("bckg_opacity");
+ GameObject redLock = GameObject.Find("lock_rouge");
+ backdrop.guiTexture.enabled = false;
+ redLock.guiTexture.enabled = false;
  guiTexture.enabled = false;
  tutoText.guiText.enabled = false;
  }

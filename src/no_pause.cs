@@ -9,14 +9,14 @@ public class no_pause : MonoBehaviour
         // Taps are handled only while the quit confirmation is open.
         if (pausse.quit == true)
         {
-            int num1 = 0;
+            int i = 0;
             // Only touches in the Began phase on this button count, so a held finger does not fire
             // again on later GUI passes.
             Touch[] touches = Input.touches;
             int length = touches.Length;
-            while (num1 < length)
+            while (i < length)
             {
-                if (touches[num1].phase == TouchPhase.Began && guiTexture.HitTest(touches[num1].position))
+                if (touches[i].phase == TouchPhase.Began && guiTexture.HitTest(touches[i].position))
                 {
                     GameObject.Find("quit").guiTexture.enabled = true;
                     GameObject.Find("resume").guiTexture.enabled = true;
@@ -26,7 +26,7 @@ public class no_pause : MonoBehaviour
                     pausse.quit = false;
                     pausse.pauseG = true;
                 }
-                num1++;
+                i++;
             }
         }
     }

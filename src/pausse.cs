@@ -12,7 +12,7 @@ public class pausse : MonoBehaviour
 
 	private GUITexture stage;
 
-	private GUITexture quit2;
+	private GUITexture quitButton;
 
 	private GUITexture resume;
 
@@ -24,7 +24,7 @@ public class pausse : MonoBehaviour
 	{
 
 		stage = GameObject.Find("stage_bckg").guiTexture;
-		quit2 = GameObject.Find("quit").guiTexture;
+		quitButton = GameObject.Find("quit").guiTexture;
 		resume = GameObject.Find("resume").guiTexture;
 		ready = GameObject.Find("ready").guiTexture;
 		bckg = GameObject.Find("bckg_pause_opacity").guiTexture;
@@ -45,7 +45,7 @@ public class pausse : MonoBehaviour
 	{
 		GameObject.Find("menu_sound").audio.Play();
 		stage.enabled = true;
-		quit2.enabled = true;
+		quitButton.enabled = true;
 		resume.enabled = true;
 		ready.enabled = false;
 		// Freezing timeScale halts physics and WaitForSeconds coroutines until resume restores 1.

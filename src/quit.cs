@@ -4,18 +4,18 @@ using UnityEngine;
 [Serializable]
 public class quit : MonoBehaviour
 {
-	private GUITexture ha;
+	private GUITexture quitButton;
 
 	private GUITexture resume;
 
-	private GUITexture bckg;
+	private GUITexture stage;
 
 	public virtual void Awake()
 	{
 
-		ha = GameObject.Find("quit").guiTexture;
+		quitButton = GameObject.Find("quit").guiTexture;
 		resume = GameObject.Find("resume").guiTexture;
-		bckg = GameObject.Find("stage_bckg").guiTexture;
+		stage = GameObject.Find("stage_bckg").guiTexture;
 	}
 
 	public virtual void Start()
@@ -33,9 +33,9 @@ public class quit : MonoBehaviour
 		if (pausse.pauseG)
 		{
 			GameObject.Find("menu_sound").audio.Play();
-			ha.enabled = false;
+			quitButton.enabled = false;
 			resume.enabled = false;
-			bckg.enabled = false;
+			stage.enabled = false;
 			pausse.pauseG = false;
 			// Each block of four race levels returns to its own selection scene; a levels value
 			// outside these sets loads nothing.

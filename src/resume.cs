@@ -6,7 +6,7 @@ public class resume : MonoBehaviour
 {
 	private GUITexture quit;
 
-	private GUITexture hb;
+	private GUITexture resumeButton;
 
 	private GUITexture bckg;
 
@@ -15,7 +15,7 @@ public class resume : MonoBehaviour
 	public virtual void Awake()
 	{
 		quit = GameObject.Find("quit").guiTexture;
-		hb = GameObject.Find("resume").guiTexture;
+		resumeButton = GameObject.Find("resume").guiTexture;
 		bckg = GameObject.Find("bckg_pause_opacity").guiTexture;
 		stage = GameObject.Find("stage_bckg").guiTexture;
 	}
@@ -41,7 +41,7 @@ public class resume : MonoBehaviour
 			car_controller_gear.departrotation = true;
 			car_controller_gear.depart = true;
 			quit.enabled = false;
-			hb.enabled = false;
+			resumeButton.enabled = false;
 			bckg.enabled = false;
 			stage.enabled = false;
 			// Cleared so a second tap on quit or resume does nothing.

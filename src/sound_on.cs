@@ -47,21 +47,21 @@ public class sound_on : MonoBehaviour
 					
 			// The active choice is drawn at alpha 0.5 and the inactive one dimmed to 0.2.
 			if(SoundOn == true) {
-				Color za1 = GameObject.Find("off_text_sound").guiTexture.color;
-				za1.a = 0.2f;
-				GameObject.Find("off_text_sound").guiTexture.color = za1;
-				Color a1 = GameObject.Find("on_text_sound").guiTexture.color;
-				a1.a = 0.5f;
-				GameObject.Find("on_text_sound").guiTexture.color = a1;
+				Color offColor = GameObject.Find("off_text_sound").guiTexture.color;
+				offColor.a = 0.2f;
+				GameObject.Find("off_text_sound").guiTexture.color = offColor;
+				Color onColor = GameObject.Find("on_text_sound").guiTexture.color;
+				onColor.a = 0.5f;
+				GameObject.Find("on_text_sound").guiTexture.color = onColor;
 			}
 					
 			if(SoundOn == false) {
-				Color z1 = GameObject.Find("off_text_sound").guiTexture.color;
-				z1.a = 0.5f;
-				GameObject.Find("off_text_sound").guiTexture.color = z1;
-				Color s1 = GameObject.Find("on_text_sound").guiTexture.color;
-				s1.a = 0.2f;
-				GameObject.Find("on_text_sound").guiTexture.color = s1;
+				Color offColor = GameObject.Find("off_text_sound").guiTexture.color;
+				offColor.a = 0.5f;
+				GameObject.Find("off_text_sound").guiTexture.color = offColor;
+				Color onColor = GameObject.Find("on_text_sound").guiTexture.color;
+				onColor.a = 0.2f;
+				GameObject.Find("on_text_sound").guiTexture.color = onColor;
 			
 			}
 			
