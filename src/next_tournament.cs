@@ -10,7 +10,7 @@ public class next_tournament : MonoBehaviour
     /// </summary>
     public virtual void OnMouseUp()
     {
-        Time.timeScale = (float) 0;
+        Time.timeScale = 0;
         GameObject.Find("yes").guiTexture.enabled = true;
         GameObject.Find("no").guiTexture.enabled = true;
         GameObject.Find("ready").guiTexture.enabled = false;

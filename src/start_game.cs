@@ -113,9 +113,9 @@ public class start_game : MonoBehaviour
 		saveOn = 1;
 		// The logo stays fully shown for 3 s, then fades; taps are accepted 1 s after the fade
 		// starts.
-		yield return new WaitForSeconds((float) 3);
+		yield return new WaitForSeconds(3);
 		this.onOFF = true;
-		yield return new WaitForSeconds((float) 1);
+		yield return new WaitForSeconds(1);
 		start_game.go = true;
 	}
 
