@@ -24,7 +24,7 @@ public class InGameCamera : MonoBehaviour
     /// </summary>
     public virtual void Update()
     {
-        if (Sound.SoundToggle == true)
+        if (Sound.SoundToggle)
         {
             AudioListener.pause = false;
             AudioListener.volume = 1f;
@@ -36,7 +36,7 @@ public class InGameCamera : MonoBehaviour
             AudioListener.volume = 0f;
             audio.mute = true;
         }
-        if (RetryPause.guiTexture.enabled == true)
+        if (RetryPause.guiTexture.enabled)
         {
             AudioListener.volume = 0f;
         }

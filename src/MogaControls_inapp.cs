@@ -761,7 +761,7 @@ public class MogaControls_inapp : MonoBehaviour
 		// The d-pad is read only on a MOGA Pro controller. Other controllers move the highlight
 		// with the stick alone.
 		bool isMogaPro = MogaController.isControllerMogaPro();
-		if (isMogaPro == true)
+		if (isMogaPro)
 		{
 			// Up moves to the previous offer and down to the next. Each press moves one step, with
 			// no debounce needed because GetKeyDown fires once per press.

@@ -229,7 +229,7 @@ public class MogaControls_level3 : MonoBehaviour
 		bool isMogaPro = MogaController.isControllerMogaPro();
 		// The d-pad is read only on a MOGA Pro. The left stick below works on any controller and
 		// sets the same row and column.
-		if(isMogaPro == true)
+		if(isMogaPro)
 		{
 			// Check buttons for presses
 			if(Moga_Input.GetKeyDown(MogaController.p1ButtonDPadUp))		

@@ -220,7 +220,7 @@ public class MogaControls_level4 : MonoBehaviour
 		// Check if the controller is a MOGA Pro
 		bool isMogaPro = MogaController.isControllerMogaPro();
 		// The d-pad is read only on a MOGA Pro. The left stick below works on any controller.
-		if(isMogaPro == true)
+		if(isMogaPro)
 		{
 			// Check buttons for presses
 			if(Moga_Input.GetKeyDown(MogaController.p1ButtonDPadUp))		

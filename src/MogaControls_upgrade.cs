@@ -336,7 +336,7 @@ public class MogaControls_upgrade : MonoBehaviour
 		// The D-pad is only read on a MOGA Pro controller; other controllers use the analog stick
 		// below.
 		var isMogaPro = MogaController.isControllerMogaPro();
-		if(isMogaPro == true)
+		if(isMogaPro)
 		{
 			
 			if (Moga_Input.GetKeyDown(MogaController.p1ButtonDPadUp)) 

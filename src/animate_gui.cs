@@ -59,7 +59,7 @@ else
 {
 	// Below or at 140, the nitro effect coroutine is started on every frame while nitro_yes is
 	// true, so several can run at once.
-	if(cd.nitro_yes == true)
+	if(cd.nitro_yes)
 	StartCoroutine(nitroButton.effet());
 }
 

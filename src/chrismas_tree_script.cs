@@ -214,7 +214,7 @@ public class chrismas_tree_script : MonoBehaviour
     {
         // reset is cleared right after starting the coroutine so the countdown is started only
         // once per level load.
-        if (reset == true)
+        if (reset)
         {
             StartCoroutine(Christmas());
             reset = false;
@@ -233,7 +233,7 @@ public class chrismas_tree_script : MonoBehaviour
         // While the false-start graphic shows, all tree lights are hidden every frame and
         // collisions are stopped, overriding the countdown coroutine that may still be enabling
         // them.
-        if (falsegui.enabled == true)
+        if (falsegui.enabled)
         {
             collision_reaction.stop = true;
             gogui.enabled = false;

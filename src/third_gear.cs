@@ -20,9 +20,9 @@ public class third_gear : UnityEngine.MonoBehaviour
 	}
 	public virtual void Update()
 	{
-		if (chrismas_tree_script.start_android == true)
+		if (chrismas_tree_script.start_android)
 		{
-			if (car_controller_gear.depart == true)
+			if (car_controller_gear.depart)
 			{
 				if (!pausse.pauseG)
 				{
