@@ -14,8 +14,6 @@ public class FPSWalker : MonoBehaviour
     private Vector3 moveDirection = Vector3.zero;
     private bool grounded = false;
 
-    public FPSWalker() { }
-
     public virtual void FixedUpdate()
     {
         // Steering and jumping only happen on the ground, so movement keeps its direction while

@@ -10,8 +10,6 @@ public class bet2000 : MonoBehaviour
 {
     private GUITexture select;
 
-    public bet2000() { }
-
     public virtual void Awake()
     {
         this.select = GameObject.Find("select").guiTexture;

@@ -9,8 +9,6 @@ public class bet300 : MonoBehaviour
 {
     private GUITexture select;
 
-    public bet300() { }
-
     public virtual void Awake()
     {
         this.select = GameObject.Find("select").guiTexture;

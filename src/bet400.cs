@@ -10,8 +10,6 @@ public class bet400 : MonoBehaviour
 {
     private GUITexture select;
 
-    public bet400() { }
-
     public virtual void Awake()
     {
         this.select = GameObject.Find("select").guiTexture;

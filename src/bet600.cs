@@ -9,8 +9,6 @@ public class bet600 : MonoBehaviour
 {
     private GUITexture select;
 
-    public bet600() { }
-
     public virtual void Awake()
     {
         this.select = GameObject.Find("select").guiTexture;

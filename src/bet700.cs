@@ -9,8 +9,6 @@ public class bet700 : MonoBehaviour
 {
     private GUITexture select;
 
-    public bet700() { }
-
     public virtual void Awake()
     {
         this.select = GameObject.Find("select").guiTexture;

@@ -9,8 +9,6 @@ public class bet900 : MonoBehaviour
 {
     private GUITexture select;
 
-    public bet900() { }
-
     public virtual void Awake()
     {
         this.select = GameObject.Find("select").guiTexture;

@@ -12,9 +12,6 @@ public class cd : UnityEngine.MonoBehaviour
 	public static int X;
 	[System.NonSerialized]
 	public static bool nitro_yes;
-	public cd()
-	{
-	}
 	public virtual void Awake()
 	{
 		effet1 = UnityEngine.GameObject.Find("effet_de_vitesse").guiTexture;

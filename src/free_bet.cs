@@ -9,8 +9,6 @@ public class free_bet : MonoBehaviour
 {
     private GUITexture select;
 
-    public free_bet() { }
-
     public virtual void Awake()
     {
         this.select = GameObject.Find("select").guiTexture;

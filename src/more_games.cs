@@ -3,9 +3,6 @@ public class more_games : UnityEngine.MonoBehaviour
 {
 	[System.NonSerialized]
 	public static bool toucher2;
-	public more_games()
-	{
-	}
 	public virtual void Start()
 	{
 		float scaleX = 480 / guiTexture.pixelInset.x;

@@ -7,9 +7,6 @@ public class music_dontdestroy : UnityEngine.MonoBehaviour
 	public UnityEngine.AudioSource[] music;
 	[System.NonSerialized]
 	public static int track;
-	public music_dontdestroy()
-	{
-	}
 	/// <summary>
 	/// DontDestroyOnLoad keeps the playlist running across scenes.
 	/// </summary>
