@@ -135,22 +135,18 @@ public class ralbetro_level3 : MonoBehaviour
 		{
 			if (Application.loadedLevel == 22)
 			{
-				var jlhfg = GameObject.Find("stage4texture").guiTexture.pixelInset.x;
-				var iPadX = GameObject.Find("start").guiTexture.pixelInset;
-				iPadX.x = jlhfg;
-				GameObject.Find("start").guiTexture.pixelInset = iPadX;
-				var vhbk = GameObject.Find("stage4texture").guiTexture.pixelInset.y;
-				var Lhkji = GameObject.Find("start").guiTexture.pixelInset;
-				Lhkji.y = vhbk;
-				GameObject.Find("start").guiTexture.pixelInset = Lhkji;
-				var jhbnk = GameObject.Find("stage4texture").guiTexture.pixelInset.x;
-				var fkhvj = GameObject.Find("selectstage1_1").guiTexture.pixelInset;
-				fkhvj.x = jhbnk;
-				GameObject.Find("selectstage1_1").guiTexture.pixelInset = fkhvj;
-				var hgtuo = GameObject.Find("stage4texture").guiTexture.pixelInset.y;
-				var jghf = GameObject.Find("selectstage1_1").guiTexture.pixelInset;
-				jghf.y = hgtuo;
-				GameObject.Find("selectstage1_1").guiTexture.pixelInset = jghf;
+				var inset = GameObject.Find("start").guiTexture.pixelInset;
+				inset.x = GameObject.Find("stage4texture").guiTexture.pixelInset.x;
+				GameObject.Find("start").guiTexture.pixelInset = inset;
+				inset = GameObject.Find("start").guiTexture.pixelInset;
+				inset.y = GameObject.Find("stage4texture").guiTexture.pixelInset.y;
+				GameObject.Find("start").guiTexture.pixelInset = inset;
+				inset = GameObject.Find("selectstage1_1").guiTexture.pixelInset;
+				inset.x = GameObject.Find("stage4texture").guiTexture.pixelInset.x;
+				GameObject.Find("selectstage1_1").guiTexture.pixelInset = inset;
+				inset = GameObject.Find("selectstage1_1").guiTexture.pixelInset;
+				inset.y = GameObject.Find("stage4texture").guiTexture.pixelInset.y;
+				GameObject.Find("selectstage1_1").guiTexture.pixelInset = inset;
 				// Setting 16 keeps it inside the same list, so this block reruns every frame while
 				// scene 22 is loaded.
 				selectrace1_1.levels = 16;
@@ -163,24 +159,20 @@ public class ralbetro_level3 : MonoBehaviour
 		{
 			if (Application.loadedLevel == 22)
 			{
-				var dfosd = GameObject.Find("stage3texture").guiTexture.pixelInset.x;
 				// pixelInset returns a Rect copy, so each edited copy must be assigned back to
 				// move the texture.
-				var dggsf = GameObject.Find("start").guiTexture.pixelInset;
-				dggsf.x = dfosd;
-				GameObject.Find("start").guiTexture.pixelInset = dggsf;
-				var sfrt2 = GameObject.Find("stage3texture").guiTexture.pixelInset.y;
-				var dfgdf = GameObject.Find("start").guiTexture.pixelInset;
-				dfgdf.y = sfrt2;
-				GameObject.Find("start").guiTexture.pixelInset = dfgdf;
-				var dfgdgg = GameObject.Find("stage3texture").guiTexture.pixelInset.x;
-				var reert = GameObject.Find("selectstage1_1").guiTexture.pixelInset;
-				reert.x = dfgdgg;
-				GameObject.Find("selectstage1_1").guiTexture.pixelInset = reert;
-				var dffg = GameObject.Find("stage3texture").guiTexture.pixelInset.y;
-				var sdfsdf = GameObject.Find("selectstage1_1").guiTexture.pixelInset;
-				sdfsdf.y = dffg;
-				GameObject.Find("selectstage1_1").guiTexture.pixelInset = sdfsdf;
+				var inset = GameObject.Find("start").guiTexture.pixelInset;
+				inset.x = GameObject.Find("stage3texture").guiTexture.pixelInset.x;
+				GameObject.Find("start").guiTexture.pixelInset = inset;
+				inset = GameObject.Find("start").guiTexture.pixelInset;
+				inset.y = GameObject.Find("stage3texture").guiTexture.pixelInset.y;
+				GameObject.Find("start").guiTexture.pixelInset = inset;
+				inset = GameObject.Find("selectstage1_1").guiTexture.pixelInset;
+				inset.x = GameObject.Find("stage3texture").guiTexture.pixelInset.x;
+				GameObject.Find("selectstage1_1").guiTexture.pixelInset = inset;
+				inset = GameObject.Find("selectstage1_1").guiTexture.pixelInset;
+				inset.y = GameObject.Find("stage3texture").guiTexture.pixelInset.y;
+				GameObject.Find("selectstage1_1").guiTexture.pixelInset = inset;
 				selectrace1_1.levels = 15;
 				selectrace2_3.reset7 = true;
 			}
@@ -189,22 +181,18 @@ public class ralbetro_level3 : MonoBehaviour
 		{
 			if (Application.loadedLevel == 22)
 			{
-				var dffgdg = GameObject.Find("stage2texture").guiTexture.pixelInset.x;
-				var ggrtgrt = GameObject.Find("start").guiTexture.pixelInset;
-				ggrtgrt.x = dffgdg;
-				GameObject.Find("start").guiTexture.pixelInset = ggrtgrt;
-				var ttryjty = GameObject.Find("stage2texture").guiTexture.pixelInset.y;
-				var jtyj = GameObject.Find("start").guiTexture.pixelInset;
-				jtyj.y = ttryjty;
-				GameObject.Find("start").guiTexture.pixelInset = jtyj;
-				var jty = GameObject.Find("stage2texture").guiTexture.pixelInset.x;
-				var ryuj = GameObject.Find("selectstage1_1").guiTexture.pixelInset;
-				ryuj.x = jty;
-				GameObject.Find("selectstage1_1").guiTexture.pixelInset = ryuj;
-				var elketj = GameObject.Find("stage2texture").guiTexture.pixelInset.y;
-				var ghjfghd = GameObject.Find("selectstage1_1").guiTexture.pixelInset;
-				ghjfghd.y = elketj;
-				GameObject.Find("selectstage1_1").guiTexture.pixelInset = ghjfghd;
+				var inset = GameObject.Find("start").guiTexture.pixelInset;
+				inset.x = GameObject.Find("stage2texture").guiTexture.pixelInset.x;
+				GameObject.Find("start").guiTexture.pixelInset = inset;
+				inset = GameObject.Find("start").guiTexture.pixelInset;
+				inset.y = GameObject.Find("stage2texture").guiTexture.pixelInset.y;
+				GameObject.Find("start").guiTexture.pixelInset = inset;
+				inset = GameObject.Find("selectstage1_1").guiTexture.pixelInset;
+				inset.x = GameObject.Find("stage2texture").guiTexture.pixelInset.x;
+				GameObject.Find("selectstage1_1").guiTexture.pixelInset = inset;
+				inset = GameObject.Find("selectstage1_1").guiTexture.pixelInset;
+				inset.y = GameObject.Find("stage2texture").guiTexture.pixelInset.y;
+				GameObject.Find("selectstage1_1").guiTexture.pixelInset = inset;
 				selectrace1_1.levels = 14;
 				selectrace2_2.reset6 = true;
 			}
@@ -213,22 +201,18 @@ public class ralbetro_level3 : MonoBehaviour
 		{
 			if (Application.loadedLevel == 22)
 			{
-				var ghcvhg = GameObject.Find("stage1texture").guiTexture.pixelInset.x;
-				var asdsad = GameObject.Find("start").guiTexture.pixelInset;
-				asdsad.x = ghcvhg;
-				GameObject.Find("start").guiTexture.pixelInset = asdsad;
-				var wragrsg = GameObject.Find("stage1texture").guiTexture.pixelInset.y;
-				var dgf = GameObject.Find("start").guiTexture.pixelInset;
-				dgf.y = wragrsg;
-				GameObject.Find("start").guiTexture.pixelInset = dgf;
-				var asdasd = GameObject.Find("stage1texture").guiTexture.pixelInset.x;
-				var sadsadsad = GameObject.Find("selectstage1_1").guiTexture.pixelInset;
-				sadsadsad.x = asdasd;
-				GameObject.Find("selectstage1_1").guiTexture.pixelInset = sadsadsad;
-				var aieazr = GameObject.Find("stage1texture").guiTexture.pixelInset.y;
-				var asdsading = GameObject.Find("selectstage1_1").guiTexture.pixelInset;
-				asdsading.y = aieazr;
-				GameObject.Find("selectstage1_1").guiTexture.pixelInset = asdsading;
+				var inset = GameObject.Find("start").guiTexture.pixelInset;
+				inset.x = GameObject.Find("stage1texture").guiTexture.pixelInset.x;
+				GameObject.Find("start").guiTexture.pixelInset = inset;
+				inset = GameObject.Find("start").guiTexture.pixelInset;
+				inset.y = GameObject.Find("stage1texture").guiTexture.pixelInset.y;
+				GameObject.Find("start").guiTexture.pixelInset = inset;
+				inset = GameObject.Find("selectstage1_1").guiTexture.pixelInset;
+				inset.x = GameObject.Find("stage1texture").guiTexture.pixelInset.x;
+				GameObject.Find("selectstage1_1").guiTexture.pixelInset = inset;
+				inset = GameObject.Find("selectstage1_1").guiTexture.pixelInset;
+				inset.y = GameObject.Find("stage1texture").guiTexture.pixelInset.y;
+				GameObject.Find("selectstage1_1").guiTexture.pixelInset = inset;
 				selectrace1_1.levels = 13;
 				selectrace2_1.reset5 = true;
 			}
