@@ -86,13 +86,13 @@ public class selectrace1_1 : MonoBehaviour
                 Rect y1 = this.select.pixelInset;
                 y1.y = y;
                 this.select.pixelInset = y1;
-                float single = guiTexture.pixelInset.x;
+                float startX = guiTexture.pixelInset.x;
                 Rect pixelInset = GameObject.Find("start").guiTexture.pixelInset;
-                pixelInset.x = single;
+                pixelInset.x = startX;
                 GameObject.Find("start").guiTexture.pixelInset = pixelInset;
-                float y2 = guiTexture.pixelInset.y;
+                float startY = guiTexture.pixelInset.y;
                 Rect rect = GameObject.Find("start").guiTexture.pixelInset;
-                rect.y = y2;
+                rect.y = startY;
                 GameObject.Find("start").guiTexture.pixelInset = rect;
             }
         }

@@ -56,23 +56,23 @@ public class selectrace3_4 : MonoBehaviour
 			if (MogaControls.IsMogaControls != true)
 			{
 				GameObject.Find("menu_sound").audio.Play();
-				float ratio_x = guiTexture.pixelInset.x;
+				float x = guiTexture.pixelInset.x;
 				// The Rect copy is changed and reassigned, as it is a value type. Only x and y are
 				// taken from this button.
 				Rect guiTexturePositionx = select.pixelInset;
-				guiTexturePositionx.x = ratio_x;
+				guiTexturePositionx.x = x;
 				select.pixelInset = guiTexturePositionx;
-				float ratio_y = guiTexture.pixelInset.y;
+				float y = guiTexture.pixelInset.y;
 				Rect guiTexturePositiony = select.pixelInset;
-				guiTexturePositiony.y = ratio_y;
+				guiTexturePositiony.y = y;
 				select.pixelInset = guiTexturePositiony;
-				float ratio_x2 = guiTexture.pixelInset.x;
+				float startX = guiTexture.pixelInset.x;
 				Rect guiTexturePositionx2 = GameObject.Find("start").guiTexture.pixelInset;
-				guiTexturePositionx2.x = ratio_x2;
+				guiTexturePositionx2.x = startX;
 				GameObject.Find("start").guiTexture.pixelInset = guiTexturePositionx2;
-				float ratio_y2 = guiTexture.pixelInset.y;
+				float startY = guiTexture.pixelInset.y;
 				Rect guiTexturePositiony2 = GameObject.Find("start").guiTexture.pixelInset;
-				guiTexturePositiony2.y = ratio_y2;
+				guiTexturePositiony2.y = startY;
 				GameObject.Find("start").guiTexture.pixelInset = guiTexturePositiony2;
 			}
 		}
