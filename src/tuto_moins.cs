@@ -23,13 +23,13 @@ public class tuto_moins : MonoBehaviour
     }
     public virtual void Start()
     {
-        // Scales the inset from 480x320; for example, x 240 gives hscale 2, so on a 1280-wide
+        // Scales the inset from 480x320; for example, x 240 gives xRatio 2, so on a 1280-wide
         // screen x becomes 640. A zero field divides by zero.
-        float hscale = 480 / this.guiTexture.pixelInset.x;
-        float vscale = 320 / this.guiTexture.pixelInset.y;
-        float wscale = 480 / this.guiTexture.pixelInset.width;
-        float hscale1 = 320 / this.guiTexture.pixelInset.height;
-        this.guiTexture.pixelInset = new Rect(Screen.width / hscale, Screen.height / vscale, Screen.width / wscale, Screen.height / hscale1);
+        float xRatio = 480 / this.guiTexture.pixelInset.x;
+        float yRatio = 320 / this.guiTexture.pixelInset.y;
+        float widthRatio = 480 / this.guiTexture.pixelInset.width;
+        float heightRatio = 320 / this.guiTexture.pixelInset.height;
+        this.guiTexture.pixelInset = new Rect(Screen.width / xRatio, Screen.height / yRatio, Screen.width / widthRatio, Screen.height / heightRatio);
     }
     public virtual void Update()
     {
